@@ -1,0 +1,6 @@
+internal enum AuditLevel
+{
+	First,
+	Second,
+	Third
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+namespace Cysalin.LimeLicense
+{
+    /// <summary>
+    /// This class names itself as its TypeConverter but does not derive from TypeConverter.
+    /// </summary>
+    [Serializable]
+    [Browsable(true)]
+    [TypeConverter(typeof(BaseSystemSettings))]
+    public class BaseSystemSettings
+    {
+        private bool _activatedOffline;
+        private LicenceType _licenceType;
+
+        /// <summary>
+        /// Browsable(false) only hides ActivatedOffline from the property grid, and it is still
+        /// serialized.
+        /// </summary>
+        [Browsable(false)]
+        [Category("System")]
+        public bool ActivatedOffline { get => _activatedOffline; set => _activatedOffline = value; }
+
+        public LicenceType LmLicenceType { get => _licenceType; set => _licenceType = value; }
+    }
+}

@@ -1,0 +1,6 @@
+internal enum ResultKind
+{
+	First,
+	Second,
+	Third
+}

@@ -1,0 +1,6 @@
+using SydaVan.LL.SortMessages;
+
+internal class SortAuditHolder
+{
+	private AuditMessageReceivedHandler auditHandler;
+}

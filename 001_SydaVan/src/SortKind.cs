@@ -1,0 +1,6 @@
+internal enum SortKind
+{
+	First,
+	Second,
+	Third
+}

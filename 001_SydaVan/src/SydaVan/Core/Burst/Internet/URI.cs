@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using SydaVan.Core.Burst.Base;
+using SydaVan.Core.Burst.Resources;
+
+namespace SydaVan.Core.Burst.Internet
+{
+   public partial class URI
+   {
+      #region Declarations
+
+      UriBuilder uriBuilder;
+
+      internal TLDItem tldInfo;
+      internal DomainInfoItem domainInfo;
+
+
+      #endregion
+
+      #region Constructors
+      #endregion
+
+      #region Public Properties
+
+      public string Scheme { get { return uriBuilder.Scheme.ToString(); } }
+      public string Host { get { return uriBuilder.Host.ToString(); } }
+      public string UserName { get { return uriBuilder.UserName.ToString(); } }
+      public int Port { get { return uriBuilder.Port; } }
+      public string Query { get { return uriBuilder.Query.ToString(); } }
+      public string Fragment { get { return uriBuilder.Fragment.ToString(); } }
+      public string Path { get { return uriBuilder.Path.ToString(); } }
+      public string Uri { get { return uriBuilder.Uri.ToString(); } }
+      /// <summary>
+      /// Every TLD property throws NullReferenceException when tldInfo is unset.
+      /// </summary>
+      public string TLD { get { return tldInfo.enmf; } }
+      public string TLDType { get { return get_tld_type(tldInfo.enmk); } }
+      /// <summary>
+      /// A null status is reported as "N/A" rather than null.
+      /// </summary>
+      public string TLDStatus { get { return tldInfo.enmn == null ? "N/A" : tldInfo.enmn; } }
+      public string DomainInfo { get { return domainInfo.xxx; } }
+      #endregion
+   }
+}

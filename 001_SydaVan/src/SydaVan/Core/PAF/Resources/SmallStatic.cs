@@ -1,0 +1,10 @@
+namespace SydaVan.Core.PAF.Resources
+{
+    public static class SmallStatic
+    {
+        /// <summary>
+        /// Shared by all callers and null until some code assigns it.
+        /// </summary>
+        public static ISplash1 Splash;
+    }
+}

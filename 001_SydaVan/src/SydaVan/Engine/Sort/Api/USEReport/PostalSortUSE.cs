@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Security.Policy;
+using System.Text;
+using SydaVan.Core.PAF;
+using SydaVan.Core.PAF.Batch;
+using SydaVan.Engine.Sort.Api.Soccrates;
+using SydaVan.IO.Columns;
+using SydaVan.IO.Csv.Reader;
+using SydaVan.IO.Csv.Writer;
+using SydaVan.IO.Dbf.Reader;
+using SydaVan.IO.Dbf.Writer;
+using SydaVan.LL.Logger;
+using SydaVan.LL.SortMessages;
+using SydaVan.LL.Swift.Options;
+using SydaVan.LL.Swift.Options.GeneralSettings;
+using SydaVan.LL.Swift.Options.Input;
+using SydaVan.LL.Swift.Options.Mailing;
+using SydaVan.LL.Utils;
+using Cysalin.LimeLicense;
+using SydaVan.Engine.Sort.Api.PafFiles;
+using DataColumn = System.Data.DataColumn;
+
+namespace SydaVan.Engine.Sort.Api.UseReport
+{
+    /// <summary>
+    /// Class to control the function of the USE sortfiles
+    /// </summary>
+    public class PostalSortUSE : IPostalSort
+    {
+        #region Constants
+
+        /// <summary>
+        /// These values match the PostalSort constants, so changing a width in one class means
+        /// changing it in the other to keep the same layout.
+        /// </summary>
+        private const int AddressCorrectionFieldLength = 33; // Fieldname to show the method of address correction used in the sort
+        private const int MailmarkDpsFieldLength = 10; // Fieldname to hold mailmark DPS, used in batch handling processes  (Mailmark is now a standard DPS in this field) 
+        private const int StageIdFieldLength = 10; // Fieldname to hold ac-hosted stageid, used in batch handling processes (NOT USED) 
+        private const int MaxWeightFieldLength = 5; // Fieldname to hold ac-hosted mailmark maximum weight, used in batch handling processes (NOT USED) 
+        private const int HostedWeightFieldLength = 8; // Fieldname to hold ac-hosted mailmark maximum weight, used in batch handling processes (NOT USED) 
+        private const int InitialProgressLine = 99999; // Initial line number for progress counter
+        private const int OutwardCodeStripLength = 2; // The number of chars stripped off the front of the postcode to make the outward code sortfiles use
+        private const int SortfileFieldLength = 15;
+        /// <summary>
+        /// A larger starting progress line than InitialProgressLine, used for the extended counter.
+        /// </summary>
+        private const int InitialExtendedProgressLine = 99999999; // Initial line number for progress counter
+
+        #endregion
+        private int sortCount = 0;
+        private Encoding fileEncoding = Encoding.GetEncoding("iso-8859-1");
+        /// <summary>
+        /// Readonly and null with no constructor shown, so any read of this field has to allow for
+        /// null.
+        /// </summary>
+        private readonly List<UnicodeAnalysisResults> unicodeResults = null;
+        private BatchProcessor batchProcessor = null;
+
+        // ReSharper disable once InconsistentNaming
+        private readonly List<int> unicodeRecordNumbers = new List<int>();
+        private SoccratesBuilder soccratesBuilder;
+        private bool doSoccrates;
+        private ILicence licence;
+
+        // ReSharper disable once InconsistentNaming
+        private StatusChangedEventHandler statusChangedHandler;
+
+        // ReSharper disable once InconsistentNaming
+        private AuditMessageReceivedHandler auditMessageHandler;
+
+        // ReSharper disable once InconsistentNaming
+        private WarningReceivedHandler warningMessageHandler;
+        private OperationLogger operationLogger;
+        private long inputRecordCount = 0;
+        private long outputRecordCount = 0;
+        /// <summary>
+        /// Readonly and initialised to null, so this list stays null unless a constructor assigns
+        /// it.
+        /// </summary>
+        private readonly List<int> bagBreaks = null;
+        private string inputFileName;
+        private string outputFileName;
+        private string logFileName;
+        private string tempFolder;
+        private string mailsortTable;
+        private string bagCodeTable;
+        private string reportFileName;
+        private string dbfFileName;
+        private string csvFileName;
+        private static readonly string StandardSortfilesName = "Standard Sortfiles";
+        /// <summary>
+        /// sortIndices is readonly null in the same way, while bagIndices starts as an empty list.
+        /// </summary>
+        private readonly List<int> sortIndices = null;
+        private readonly List<int> bagIndices = new List<int>();
+        private readonly int passCount;
+        /// <summary>
+        /// Selection count starts at seven.
+        /// </summary>
+        private int selectionCount = 7;
+        /// <summary>
+        /// Starts at the same value as InitialProgressLine, written as a literal.
+        /// </summary>
+        private int currentLine = 99999;
+        private readonly UserOptions userOptions;
+        private SystemSettings systemSettings = UserOptions.SystemSettings;
+        private bool isFirstCygnusBagCode = false;
+        private AdMailSeedHandler seedHandler;
+
+        #region SortExtensions Variables
+
+        /// <summary>
+        /// Variables only used by sortfiles when the USE reporting is required
+        /// </summary>
+        public static string USEMailsortTableExtension = "Use_Altered";
+
+        /// <summary>
+        /// Variables only used by sortfiles when the USE reporting is required
+        /// </summary>
+        public static string CYGMailsortTableExtension = "Cyg_Altered";
+
+        /// <summary>
+        /// Variables only used by sortfiles when the USE reporting is required
+        /// </summary>
+        public static string MailsortTablePrefix = "mailsortTableV05"; 
+        
+        /// <summary>
+        /// Variables only used by sortfiles when the USE reporting is required
+        /// </summary>
+        public static string MailsortTablePrefix2 = "mailsortTableSChain";
+
+        /// <summary>
+        /// Variables only used by sortfiles when the USE reporting is required
+        /// </summary>
+        public static string MailsortTablePrefixAC = "mailsortTableAC";
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Event that passed status information generated by the system though the dialogue.
+        /// </summary>
+        /// <param name="PhaseDescription">A refined description of the phase the system is currently in.</param>
+        /// <param name="Phase">The phase code for use with the dialogue form.  Must fall in 1 to 11</param>
+        /// <param name="Progress">The percentage complete of the maxmum bar size in the current phase</param>
+        /// <param name="SortIndex">For batch and multiple bag code sorts, the index of the invidiual sortfile.</param>
+        /// <param name="Cancel">For future cancel functionality.</param>
+        public event StatusChangedEventHandler StatusChanged;
+
+        /// <summary>
+        /// Event that is fired to post audit messages back through to the sorter dialogue
+        /// </summary>
+        /// <param name="MessageType">The severity of the message as defined in the <see cref="LL.SortMessages"/> framework.</param>
+        /// <param name="MessageName">A category name for the message which can be used to filter the messages.</param>
+        /// <param name="MessageDetail">The body of the message.</param>
+        /// <param name="MessageCode">A 32bit integer to document the message</param>
+        public event AuditMessageReceivedHandler AuditMessageReceived;
+
+        /// <summary>
+        /// Event that is fired to post audit messages back through to the sorter dialogue
+        /// </summary>
+        /// <param name="MessageType">The severity of the message as defined in the <see cref="LL.SortMessages"/> framework.</param>
+        /// <param name="MessageName">A category name for the message which can be used to filter the messages.</param>
+        /// <param name="MessageDetail">The body of the message.</param>
+        /// <param name="MessageCode">A 32bit integer to document the message</param>
+        public event WarningReceivedHandler WarningMessageReceived;
+
+        #endregion
+
+        #region Delegate Methods
+
+        /// <summary>
+        /// Delegate to report audit messages.
+        /// </summary>
+        /// <param name="message"></param>
+        public delegate void AuditDelegate(string message);
+
+        /// <summary>
+        /// Delegate to report the raw status information from the postal sort dll
+        /// </summary>
+        /// <param name="PhaseDescription">The text phase description directly from the postal sort dll</param>
+        /// <param name="Phase">The phase number directly from the postal sort dll</param>
+        /// <param name="Progress">The percentage complete of the phase directly from the postal sort dll</param>
+        /// <param name="SortIndex">The sortfile index, for identification purposes, directly from the postal sort dll</param>
+        /// <param name="Cancel">For future cancel functionality, currently ignored and always returned false</param>
+        public delegate void StatusDelegate(string PhaseDescription, int Phase, int Progress, int SortIndex, ref bool Cancel);
+
+        #endregion
+
+        #region Private Classes
+        /// <summary>
+        /// Private class to track the usable options for a sortfile to be completed via the USE version of the admail.dll process
+        /// </summary>
+        internal class UseReportSettings
+        {
+            private bool includeHeader = false;
+            private bool includeTrailer = false;
+            private string reportName;
+            private List<string> reportLines;
+            /// <summary>
+            /// Empty lines are skipped by default.
+            /// </summary>
+            private bool skipEmpty = true;
+
+            public bool IncludeHeader { get => includeHeader; set => includeHeader = value; }
+
+            public bool IncludeTrailer { get => includeTrailer; set => includeTrailer = value; }
+
+            public string ReportName { get => reportName; set => reportName = value; }
+
+            public List<string> ReportLines { get => reportLines; set => reportLines = value; }
+
+            public bool SkipEmpty { get => skipEmpty; set => skipEmpty = value; }
+        }
+
+        /// <summary>
+        /// Private class to store the record counts for the USE report
+        /// </summary>
+        internal class UseReportCounts
+        {
+            /// <summary>
+            /// Totals start at zero; nothing shown requires the valid and error counts to add up to
+            /// the total.
+            /// </summary>
+            private int totalRecords;
+            private int validRecords;
+            private int errorRecords;
+
+            public int TotalRecords { get => totalRecords; set => totalRecords = value; }
+
+            public int ValidRecords { get => validRecords; set => validRecords = value; }
+
+            public int ErrorRecords { get => errorRecords; set => errorRecords = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace SydaVan.LL.TSBdataReader
+{
+    /// <summary>
+    /// Odbc selects a database reader and Text selects a file reader.
+    /// </summary>
+    public class ReaderEnums
+    {
+        public enum ReaderType
+        {
+            Odbc,
+            Text
+        }
+    }
+}

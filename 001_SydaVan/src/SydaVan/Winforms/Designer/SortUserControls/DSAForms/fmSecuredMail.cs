@@ -1,0 +1,29 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
+{
+    /// <summary>
+    /// Secured mail options form
+    /// </summary>
+    public class fmSecuredMail : Form
+    {
+        private IContainer components;
+        private DevComponents.DotNetBar.ButtonX btnOk;
+        private DevComponents.DotNetBar.ButtonX btnCancel;
+        /// <summary>
+        /// Holds the secured mail option controls.
+        /// </summary>
+        private ucSecuredMailOptions ucSecuredMailOptions1;
+
+        /// <summary>
+        /// Zonal secured mail
+        /// </summary>
+        public bool Zonal { get; set; }
+
+        /// <summary>
+        /// The collection date
+        /// </summary>
+        public string CollectionDate { get; set; }
+    }
+}

@@ -1,0 +1,79 @@
+using SydaVan.UI.Wrappers.Logging;
+using SydaVan.UI.Wrappers.Logging.Interface;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using SydaVan.IO.Columns;
+using SydaVan.LL.kbCsv;
+using SydaVan.Winforms.Designer.UserControls.Properties;
+using SydaVan.LL.TSBdataReader;
+using Kent.Boogaart.HelperTrinity;
+using DevComponents.DotNetBar;
+
+namespace SydaVan.Winforms.Designer.UserControls
+{
+    /// <summary>
+    /// Record navigator bound to a CysalinDataReader, with four buttons and a record number box.
+    /// </summary>
+    public class CYSALINNavigator2 : UserControl
+    {
+        private CysalinDataReader Reader;
+        private DataRecord _CurrentRecord;
+        /// <summary>
+        /// Handler behind the Navigated event.
+        /// </summary>
+        private NavigatedEventHandler handlerNavigated;
+        /// <summary>
+        /// Set when the navigator is enabled.
+        /// </summary>
+        private bool NavigatorEnabled;
+        private IContainer components;
+        private DevComponents.DotNetBar.Controls.TextBoxX textBoxX1;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private DevComponents.DotNetBar.ButtonX buttonX2;
+        private DevComponents.DotNetBar.ButtonX buttonX3;
+        private DevComponents.DotNetBar.ButtonX buttonX4;
+
+        /// <summary>
+        /// This event fires on Navigate
+        /// </summary>
+        public event NavigatedEventHandler Navigated;
+        /// <summary>
+        /// The current datarecord is available from this parameter
+        /// </summary>
+        public DataRecord CurrentRecord => _CurrentRecord;
+    }
+
+    /// <summary>
+    /// This structure is used to pass the DataRecord object from the calling
+    /// method to the main screen during a Navigated event.
+    /// </summary>
+    public class CYSALINNavigatedEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Stored as long so the record number can go beyond the int range.
+        /// </summary>
+        private long _CurrentRecordNumber;
+        private DataRecord row;
+
+        /// <summary>
+        /// The data record object (should be assigned after event is fired)
+        /// </summary>
+        public DataRecord Row
+        {
+            // The handler fills this once the event has fired, so it can be null before that.
+            get => row;
+            set => row = value;
+        }
+
+        /// <summary>
+        /// Current record number
+        /// </summary>
+        public long CurrentRecordNumber
+        {
+            get => _CurrentRecordNumber;
+            set => _CurrentRecordNumber = value;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+internal enum TypedValueKind
+{
+	First,
+	Second,
+	Third,
+	Fourth
+}

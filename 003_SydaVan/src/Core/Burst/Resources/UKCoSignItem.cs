@@ -1,0 +1,10 @@
+namespace SydaVan.Core.Burst.Resources
+{
+  public class UKCoSignItem : DictionaryDBItem
+  {
+    public string Tidies
+    {
+      get;
+    }
+  }
+}
