@@ -46,12 +46,154 @@ internal sealed partial class CsvRecordParser : IDisposable, ITextfileParser
     public const char DefaultValueSeparator = ',';
     public const char DefaultValueQualifier = '"';
 
-    public bool PreserveLeadingWhiteSpace { get; set; }
-    public bool PreserveTrailingWhiteSpace { get; set; }
-    public char ValueSeparator { get; set; }
-    public bool ValuesQualified { get; set; }
-    public char ValuesQualifier { get; set; }
-    public bool HasMoreRecords { get; }
+    public CsvRecordParser(TextReader reader)
+    {
+        _reader = reader;
+        _buffer = new char[_BUFFER_SIZE];
+        _valueBuffer = new char[128];
+        _values = new string[16];
+        _valueSeparator = DefaultValueSeparator;
+        _valueQualifier = DefaultValueQualifier;
+        _valuesQualified = true;
+    }
 
-    public bool PassedFirstRecord { get; set; }
+    public bool PreserveLeadingWhiteSpace { get => _preserveLeadingWhiteSpace; set => _preserveLeadingWhiteSpace = value; }
+    public bool PreserveTrailingWhiteSpace { get => _preserveTrailingWhiteSpace; set => _preserveTrailingWhiteSpace = value; }
+    public char ValueSeparator { get => _valueSeparator; set => _valueSeparator = value; }
+    public bool ValuesQualified { get => _valuesQualified; set => _valuesQualified = value; }
+    public char ValuesQualifier { get => _valueQualifier; set => _valueQualifier = value; }
+    /// <summary>
+    /// False at the end of the data or at a Ctrl+Z.
+    /// </summary>
+    public bool HasMoreRecords { get => Peek(out _); }
+
+    public bool PassedFirstRecord { get => _passedFirstRecord; set => _passedFirstRecord = value; }
+
+    public int RecordCount => _recordCount;
+
+    public bool SkipRecord()
+    {
+        return ReadRecord() != null;
+    }
+
+    public string[] ParseHeaderRecord()
+    {
+        return ReadRecord();
+    }
+
+    public string[] ParseRecord(HeaderRecord header)
+    {
+        if (header != null && _values.Length < header.Values.Count) _values = new string[header.Values.Count];
+        return ReadRecord();
+    }
+
+    public void Close()
+    {
+        _reader.Close();
+    }
+
+    public void Dispose()
+    {
+        Close();
+    }
+
+    /// <summary>
+    /// Looks at the next character without taking it, refilling the buffer when it is used up;
+    /// false at the end of the data or at a Ctrl+Z.
+    /// </summary>
+    private bool Peek(out char c)
+    {
+        if (_bufferIndex >= _bufferEndIndex)
+        {
+            _bufferEndIndex = _reader.Read(_buffer, 0, _BUFFER_SIZE);
+            _bufferIndex = 0;
+        }
+        c = _bufferIndex < _bufferEndIndex ? _buffer[_bufferIndex] : _END_OF_FILE;
+        return c != _END_OF_FILE;
+    }
+
+    private void Take()
+    {
+        _bufferIndex++;
+        _position++;
+    }
+
+    /// <summary>
+    /// Reads the values of one record, or null when there are no more records.
+    /// </summary>
+    private string[] ReadRecord()
+    {
+        if (!HasMoreRecords) return null;
+        ValuesCount = 0;
+        while (ReadValue()) { }
+        _recordCount++;
+        _passedFirstRecord = true;
+        var record = new string[ValuesCount];
+        Array.Copy(_values, record, ValuesCount);
+        return record;
+    }
+
+    /// <summary>
+    /// Reads one value into _values; true when more values of the same record follow.
+    /// Outside qualifiers, leading and trailing spaces and tabs are dropped unless preserved.
+    /// </summary>
+    private bool ReadValue()
+    {
+        _valueBufferLength = 0;
+        _valueStart = -1;
+        _valueEnd = -1;
+        _quotedValue = false;
+        bool inQuotes = false;
+        bool moreValues = false;
+        char c;
+        while (Peek(out c))
+        {
+            if (inQuotes)
+            {
+                Take();
+                if (c == _valueQualifier)
+                {
+                    if (Peek(out char next) && next == _valueQualifier) { Take(); Append(c, true); }
+                    else inQuotes = false;
+                }
+                else Append(c, true);
+                continue;
+            }
+            if (c == _valueSeparator) { Take(); moreValues = true; break; }
+            if (c == _CARRIAGE_RETURN || c == _LINE_FEED)
+            {
+                Take();
+                if (c == _CARRIAGE_RETURN && Peek(out char next) && next == _LINE_FEED) Take();
+                break;
+            }
+            Take();
+            if (_valuesQualified && c == _valueQualifier && _valueStart < 0)
+            {
+                inQuotes = true;
+                _quotedValue = true;
+                _valueStart = _valueBufferLength;
+                _valueEnd = _valueBufferLength;
+                continue;
+            }
+            Append(c, c != _SPACE && c != _TAB);
+        }
+
+        int start = _preserveLeadingWhiteSpace || _valueStart < 0 ? 0 : _valueStart;
+        int end = _preserveTrailingWhiteSpace ? _valueBufferLength : Math.Max(start, _valueEnd);
+        if (!_preserveLeadingWhiteSpace && _valueStart < 0) end = 0;
+        if (ValuesCount == _values.Length) Array.Resize(ref _values, _values.Length * 2);
+        _values[ValuesCount++] = new string(_valueBuffer, start, end - start);
+        return moreValues;
+    }
+
+    private void Append(char c, bool significant)
+    {
+        if (_valueBufferLength == _valueBuffer.Length) Array.Resize(ref _valueBuffer, _valueBuffer.Length * 2);
+        _valueBuffer[_valueBufferLength++] = c;
+        if (significant)
+        {
+            if (_valueStart < 0) _valueStart = _valueBufferLength - 1;
+            _valueEnd = _valueBufferLength;
+        }
+    }
 }

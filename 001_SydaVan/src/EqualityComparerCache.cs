@@ -19,4 +19,18 @@ internal partial class EqualityComparerCache<T0> : IEqualityComparer<object> whe
 	public static readonly EqualityComparerCache<T0> Instance;
 
 	private readonly IEqualityComparer<T0> comparer;
+
+	/// <summary>
+	/// Both objects are compared as T0 by the default comparer; a value of another type throws
+	/// InvalidCastException.
+	/// </summary>
+	public new bool Equals(object x, object y)
+	{
+		return this.comparer.Equals((T0)x, (T0)y);
+	}
+
+	public int GetHashCode(object obj)
+	{
+		return this.comparer.GetHashCode((T0)obj);
+	}
 }

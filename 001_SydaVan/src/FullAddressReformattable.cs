@@ -7,6 +7,47 @@ internal class FullAddressReformattable : IUKAddressRefomattable
 {
     private IFullAddress fullAddress;
 
+    public FullAddressReformattable(IFullAddress fullAddress)
+    {
+        this.fullAddress = fullAddress;
+    }
+
+    /// <summary>
+    /// The premise rule of this address's building name, sub-building and building number.
+    /// </summary>
+    public int GetPremiseElemetRule()
+    {
+        return GetPremiseElemetRule(fullAddress.BuildingName, fullAddress.SubBuilding, fullAddress.BuildingNumber);
+    }
+
+    /// <summary>
+    /// Which premise elements are present: 1 none, 2 number only, 3 name only, 4 name and number,
+    /// 5 sub-building and number, 6 sub-building and name, 7 all three. A sub-building alone
+    /// counts as a name (3).
+    /// </summary>
+    public int GetPremiseElemetRule(string BN, string SBN, string BNum)
+    {
+        bool name = !string.IsNullOrEmpty(BN);
+        bool sub = !string.IsNullOrEmpty(SBN);
+        bool number = !string.IsNullOrEmpty(BNum);
+        if (sub && name && number)
+            return 7;
+        if (sub && name)
+            return 6;
+        if (sub && number)
+            return 5;
+        if (name && number)
+            return 4;
+        if (name || sub)
+            return 3;
+        return number ? 2 : 1;
+    }
+
+    public int GetPremiseElemetRule(AddressChunk BN, AddressChunk SBN, AddressChunk BNum)
+    {
+        return GetPremiseElemetRule(BN == null ? null : BN.Value, SBN == null ? null : SBN.Value, BNum == null ? null : BNum.Value);
+    }
+
     /// <summary>
     /// Always true here. StringReformattable computes it from the job title instead.
     /// </summary>
@@ -20,19 +61,31 @@ internal class FullAddressReformattable : IUKAddressRefomattable
         get { return (null); }
     }
 
+    /// <summary>
+    /// Only the "M", "L" and "P" best formats move the concatenated building text out of Building
+    /// into Department, Company or POBox, so these getters and Building stay in step.
+    /// </summary>
     public string Department
     {
-        get { return (null); }
+        get { return (BestFormatBuilding("M")); }
     }
 
     public string Company
     {
-        get { return (null); }
+        get { return (BestFormatBuilding("L")); }
     }
 
     public string POBox
     {
-        get { return (null); }
+        get { return (BestFormatBuilding("P")); }
+    }
+
+    private string BestFormatBuilding(string format)
+    {
+        // Equals here is case sensitive, so a lower case "m" falls through to Building instead.
+        if (fullAddress.BestFormat != null && fullAddress.BestFormat.Equals(format))
+            return (fullAddress.ConcatenatedBuilding());
+        return (null);
     }
 
     public string Block
@@ -56,9 +109,9 @@ internal class FullAddressReformattable : IUKAddressRefomattable
     {
         get
         {
-            // A null description yields no flat. A non-empty description is needed below, because
-            // its first and last characters are read directly.
-            if (fullAddress.FlatDescription != null)
+            // A null or empty description yields no flat; the first and last characters are read
+            // below.
+            if (!string.IsNullOrEmpty(fullAddress.FlatDescription))
             {
                 // For PBO addresses the description passes through unchanged, with no shape check.
                 if (fullAddress.PBO)
@@ -125,7 +178,12 @@ internal class FullAddressReformattable : IUKAddressRefomattable
 
     public string Building
     {
-        get { return (null); }
+        get
+        {
+            if (Department != null || Company != null || POBox != null)
+                return (null);
+            return (fullAddress.ConcatenatedBuilding());
+        }
     }
 
     public string ThroughfareWhole
@@ -140,7 +198,7 @@ internal class FullAddressReformattable : IUKAddressRefomattable
     {
         get
         {
-            return (fullAddress.DependantThroughfareName.ToString());
+            return (fullAddress.DepThroughfareWhole.ToString());
         }
     }
 

@@ -1,4 +1,3 @@
-using SydaVan.Core.Burst.Text;
 using SydaVan.Core.PAF.Score;
 using System.Collections.Generic;
 

@@ -5,5 +5,11 @@ internal enum ProcessStage
 	Step2,
 	Step3,
 	Step4,
-	Step5
+	Step5,
+	// The kinds of TypeReference (alcp.cs).
+	Named,
+	Array,
+	Generic,
+	ByRef,
+	Pointer
 }

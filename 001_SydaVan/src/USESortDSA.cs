@@ -1,11 +1,4 @@
 using System.Collections.Generic;
-using SydaVan.Common;
-using SydaVan.Core.MailSort.Lookups;
-using IbexExceptionTracker;
-using Kent.Boogaart.HelperTrinity;
-using Kent.Boogaart.HelperTrinity.Extensions;
-using SydaVan.UniversalSortEngine.Streams;
-using DevComponents.DotNetBar;
 
 /// <summary>
 /// Holds the running counts of one sort: bag, item and reject totals plus per-key dictionaries.

@@ -440,9 +440,10 @@ namespace SydaVan.LL.Inifiles
             {
                 section = "Mailmark " + carrierString + " National Supply Chain IDs";
             }
-            // The national key is deleted even when SupplyChainID is empty. With an empty key, the
-            // outcome depends on how the API treats an empty key name.
-            DeleteSCID(iniFilePath, section, mailmark.SupplyChainID);
+            // An entry known only by its zonal ID has no national key, and a null key would delete
+            // the whole national section.
+            if (!string.IsNullOrEmpty(mailmark.SupplyChainID))
+                DeleteSCID(iniFilePath, section, mailmark.SupplyChainID);
             if (!string.IsNullOrEmpty(mailmark.ZonalSupplyChainID))
             {
                 section = "Mailmark " + carrierString + " Zonal Supply Chain IDs";
@@ -498,7 +499,8 @@ namespace SydaVan.LL.Inifiles
                     // The existing item's IDs are deleted before the new definition is written, so
                     // an ID that changed is not left behind. Only the first matching item is
                     // replaced, because the method returns here.
-                    DeleteSCID(iniFilePath, section, item.SupplyChainID);
+                    if (!string.IsNullOrEmpty(item.SupplyChainID))
+                        DeleteSCID(iniFilePath, section, item.SupplyChainID);
                     if (!string.IsNullOrEmpty(item.ZonalSupplyChainID))
                     {
 

@@ -1,10 +1,15 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Cysalin.LimeLicense;
+using Cysalin.LimeLicence.Forms;
 
 /// <summary>
 /// Shows licence and product details for the active licence; the display properties are read only.
 /// </summary>
-internal class LicenceDialog : Office2007Form
+internal partial class LicenceDialog : Office2007Form
 {
   private ILicence licence;
   private LicenceInfo licenceInfo;
@@ -60,6 +65,22 @@ internal class LicenceDialog : Office2007Form
   private LabelX labelX34;
   private ButtonX buttonX4;
 
+  /// <summary>
+  /// Shows licence (null: unlicensed) for the product named by licenceInfo; the customer comes from
+  /// the system settings' user.
+  /// </summary>
+  public LicenceDialog(ILicence licence, LicenceInfo licenceInfo, LicenceBandMethod bandMethod, SydaVan.LL.Swift.Options.GeneralSettings.SystemSettings systemSettings)
+  {
+    InitializeComponent();
+    this.licence = licence;
+    this.licenceInfo = licenceInfo;
+    this.bandMethod = bandMethod;
+    this.systemSettings = systemSettings;
+    CustomerName = systemSettings?.User?.Name;
+    CustomerCompany = systemSettings?.User?.Company?.CompanyName;
+    ShowLicence();
+  }
+
   public string CustomerName
   {
     get;
@@ -72,42 +93,89 @@ internal class LicenceDialog : Office2007Form
     set;
   }
 
-  public ILicence ActiveLicence
-  {
-    get;
-  }
+  public ILicence ActiveLicence => licence;
 
   /// <summary>
   /// Hides the ProductName inherited from the form, so a reference to the base form type still
   /// reads the original value.
   /// </summary>
-  public new string ProductName
-  {
-    get;
-  }
+  public new string ProductName => string.IsNullOrEmpty(licenceInfo?.EXENAME) ? base.ProductName : licenceInfo.EXENAME;
 
-  public string ProductEdition
-  {
-    get;
-  }
+  /// <summary>The licence band of a valid licence; otherwise the status.</summary>
+  public string ProductEdition => licence != null && licence.Valid
+    ? (bandMethod != null ? bandMethod(licence.Permissions) : licence.GetLicenceBand())
+    : LicenceStatus.Unlicensed.ToString();
 
-  public string LicenceExpiry
-  {
-    get;
-  }
+  public string LicenceExpiry => licence == null || !licence.Valid || licence.Permissions == null || licence.Permissions.Expires == default(DateTime)
+    ? "-" : licence.Permissions.Expires.ToString("d");
 
-  public string LicenceStatusText
-  {
-    get;
-  }
+  /// <summary>The status in words, e.g. "Not Activated".</summary>
+  public string LicenceStatusText => Regex.Replace(licenceStatus.ToString(), "(\\B[A-Z])", " $1");
 
+  /// <summary>The licence info's extra fields that the licence allows.</summary>
   public string UsageSummary
   {
-    get;
+    get
+    {
+      string[] features = (licenceInfo?.ExtraFields ?? new string[0]).Where(f => licence != null && licence.IsFeatureLicensed(f)).ToArray();
+      return features.Length == 0 ? "No licensed features" : string.Join(", ", features);
+    }
   }
 
-  public string SupportContact
+  public string SupportContact => licence?.Permissions?.Company ?? string.Empty;
+
+  /// <summary>Fills the labels from the licence.</summary>
+  private void ShowLicence()
   {
-    get;
+    licenceStatus = licence == null ? LicenceStatus.Unlicensed : licence.LicenceStatus;
+    message = licence == null ? "No licence." : licence.LicenceDetails;
+    labelX2.Text = ProductName;
+    labelX3.Text = message;
+    labelX5.Text = CustomerName;
+    labelX7.Text = CustomerCompany;
+    labelX10.Text = ProductName;
+    labelX12.Text = ProductEdition;
+    labelX14.Text = LicenceStatusText;
+    labelX16.Text = LicenceExpiry;
+    labelX18.Text = licence?.CreationMessage;
+    labelX22.Text = UsageSummary;
+    labelX30.Text = SupportContact;
+    linkLabel2.Text = SupportContact;
+  }
+
+  private void buttonX2_Click(object sender, EventArgs e)
+  {
+    using (var form = new frmLicenceSelection(licence) { LicenceInfo = licenceInfo, LicenceBandMethod = bandMethod, ProxySettings = systemSettings?.Proxy })
+    {
+      form.ShowDialog(this);
+      if (form.Licence != null)
+        licence = form.Licence;
+      if (systemSettings != null)
+        systemSettings.ActivatedOffline = form.ActivatedOffline;
+    }
+    ShowLicence();
+  }
+
+  private void buttonX3_Click(object sender, EventArgs e)
+  {
+    using (var form = new frmActivate { LicenceInfo = licenceInfo, LicenceBandMethod = bandMethod, ProxySettings = systemSettings?.Proxy })
+    {
+      form.ShowDialog(this);
+      licence = form.LimeLmLicence;
+      if (systemSettings != null)
+        systemSettings.ActivatedOffline = form.ActivatedOffline;
+    }
+    ShowLicence();
+  }
+
+  private void buttonX4_Click(object sender, EventArgs e)
+  {
+    using (var form = new frmConfigServer(licenceInfo, bandMethod))
+    {
+      form.ShowDialog(this);
+      if (form.LimeLmLicence != null)
+        licence = form.LimeLmLicence;
+    }
+    ShowLicence();
   }
 }

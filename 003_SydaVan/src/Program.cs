@@ -9,14 +9,10 @@ using System.Xml.Serialization;
 using SydaVan.Core.PAF;
 using SydaVan.Core.Burst;
 using SydaVan.Core.Burst.Resources;
-using SydaVan.LL.Swift.Core.Utilities;
-using static SydaVan.LL.Swift.Core.Utilities.CultureManager;
 using System.Data.SQLite;
-using Kent.Boogaart.HelperTrinity;
-using SydaVan.Core.Search.Engine;
-using SydaVan.Core.Search.Indexes.Name;
 using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
+using SydaVan.SwiftSort;
 
 /// <summary>
 /// Entry point that starts the main form on a single threaded apartment, as Windows Forms needs.
@@ -32,7 +28,12 @@ internal static class Program
       // do not take effect.
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
-      Application.Run(new MainForm());
+      if (!Form1.OnlyInstance())
+      {
+        MessageBox.Show(Form1.AlreadyRunningMessage);
+        return;
+      }
+      Application.Run(new Form1());
     }
     catch (Exception ex)
     {

@@ -10,32 +10,21 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Keyboard;
 using DevComponents.Editors;
-using DevComponents.Instrumentation;
-using DevComponents.WinForms;
-using Kent.Boogaart.HelperTrinity.Extensions;
 using MySql.Data.MySqlClient;
 using SydaVan.IO;
 using SydaVan.IO.Columns;
 using SydaVan.IO.Columns.LegacyFields;
-using SydaVan.IO.Mailmark;
 using SydaVan.IO.Options;
-using SydaVan.LL.Library;
-using SydaVan.LL.Library.CrashReporting.Objects;
 using SydaVan.LL.Swift;
-using SydaVan.LL.Swift.NETDPLink;
 using SydaVan.LL.Swift.Options;
-using SydaVan.LL.Swift.Options.General;
 using SydaVan.LL.Swift.Options.GeneralSettings;
 using SydaVan.LL.Swift.Options.Inputs;
-using SydaVan.LL.Swift.Skeleton;
-using SydaVan.LL.Swift.TransApp;
-using SydaVan.LL.Winforms;
 using SydaVan.Winforms.Designer.SortUserControls.DSAUserControls;
 using SydaVan.Winforms.Designer.UserControls;
 using Cysalin.LimeLicense;
-using SydaVan.LL.Library.CrashReporting.Senders;
 using SydaVan.UniversalSortEngine;
 using SydaVan.LL.FileAnalyserObjects;
+using SydaVan.LL.Inifiles;
 using Application = System.Windows.Forms.Application;
 using Timer = System.Windows.Forms.Timer;
 #pragma warning disable 1591
@@ -403,6 +392,52 @@ public partial class Form1 : Office2007Form
 		private        System.Windows.Forms.Label fieldLabel;
 		private        TextBoxX                      mappingTextBox;
 		private        TextBoxX                      fieldTextBox;
+
+		/// <summary>
+		/// Shown when the Singleton switch is on and another copy of the program already runs.
+		/// </summary>
+		internal const string AlreadyRunningMessage = ProgramName + " is already running.";
+
+		public Form1()
+		{
+			InitializeComponent();
+			programTitle = ProgramName;
+			Text = programTitle;
+			ShowSplash();
+		}
+
+		/// <summary>
+		/// Reads the Singleton switch in Settings.ini beside the program; when it is on, takes
+		/// singleInstanceMutex and answers false if another copy already holds it.
+		/// </summary>
+		internal static bool OnlyInstance()
+		{
+			if (!Ini.Singleton())
+				return true;
+			bool createdNew;
+			singleInstanceMutex = new Mutex(true, ApplicationName + ".SingleInstance", out createdNew);
+			return createdNew;
+		}
+
+		/// <summary>
+		/// Shows the splash while the program starts; splashTimer closes it.
+		/// </summary>
+		private void ShowSplash()
+		{
+			splashForm = new frmSplash();
+			splashForm.Show();
+			splashTimer = new Timer { Interval = 2000 };
+			splashTimer.Tick += (s, e) => CloseSplash();
+			splashTimer.Start();
+		}
+
+		private void CloseSplash()
+		{
+			splashTimer.Stop();
+			if (splashForm != null)
+				splashForm.Close();
+			splashForm = null;
+		}
 
         /// <summary>
         /// The states follow the order of analysis: a file moves from NotAnalysed to either

@@ -6,7 +6,7 @@ namespace SydaVan.SwiftSort
   /// <summary>
   /// The How To dialog lets the user choose not to see it again.
   /// </summary>
-  public class frmHowToProgress : Office2007Form
+  public partial class frmHowToProgress : Office2007Form
   {
     private System.ComponentModel.IContainer components;
     private ButtonX buttonX1;

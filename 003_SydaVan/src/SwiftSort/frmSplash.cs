@@ -8,7 +8,7 @@ namespace SydaVan.SwiftSort
   /// Splash window shown while the program starts; the main form's splashTimer decides when it
   /// closes.
   /// </summary>
-  public class frmSplash : Form
+  public partial class frmSplash : Form
   {
     private System.ComponentModel.IContainer components;
   }

@@ -6,7 +6,7 @@ namespace SydaVan.SwiftSort
   /// <summary>
   /// Form that hosts a WebBrowser control for showing web pages inside the program.
   /// </summary>
-  public class frmWebBrowser : Form
+  public partial class frmWebBrowser : Form
   {
     private System.ComponentModel.IContainer components;
     private WebBrowser _browser;

@@ -5,12 +5,13 @@ using System.ComponentModel;
 namespace Cysalin.LimeLicense
 {
     /// <summary>
-    /// This class names itself as its TypeConverter but does not derive from TypeConverter.
+    /// The class is its own TypeConverter and derives from ExpandableObjectConverter, so a
+    /// PropertyGrid shows it, and the settings derived from it, as expandable objects.
     /// </summary>
     [Serializable]
     [Browsable(true)]
     [TypeConverter(typeof(BaseSystemSettings))]
-    public class BaseSystemSettings
+    public class BaseSystemSettings : ExpandableObjectConverter
     {
         private bool _activatedOffline;
         private LicenceType _licenceType;

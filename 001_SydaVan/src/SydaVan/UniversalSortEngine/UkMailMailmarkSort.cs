@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ProtoBuf;
 
 namespace SydaVan.UniversalSortEngine
@@ -239,7 +240,12 @@ namespace SydaVan.UniversalSortEngine
             /// <summary>
             /// Arbitrage Split
             /// </summary>
-            Arbitrage
+            Arbitrage,
+
+            /// <summary>
+            /// Post detail style split: the IDs are UCIDs
+            /// </summary>
+            PostDetailStyle
         }
 
         #region Fields
@@ -549,12 +555,12 @@ namespace SydaVan.UniversalSortEngine
         public string Spare6;
 
         /// <summary>
-        /// Not Used - spare8
+        /// Not Used - spare7
         /// </summary>
         public string Spare7;
 
         /// <summary>
-        /// Not Used - spare9
+        /// Not Used - spare8
         /// </summary>
         public string Spare8;
 
@@ -646,11 +652,6 @@ namespace SydaVan.UniversalSortEngine
         /// Mailmark spec - force Admail spec
         /// </summary>
         public bool ForceSpare10;
-
-        /// <summary>
-        /// UKMail Specific - List of SSC's to be excluded (set to be Bag Level) for that sort
-        /// </summary>
-        public new List<string> UKMailExcludedSSCs;
         #endregion
     }
     #endregion
@@ -1061,6 +1062,313 @@ namespace SydaVan.UniversalSortEngine
         /// Previous Route
         /// </summary>
         protected string lastRoute;
+
+        /// <summary>
+        /// DSA code lookup read by OpenDSACodeStream
+        /// </summary>
+        protected DSACodes MDSACodeLup;
+
+        /// <summary>
+        /// The bags of the sort by bag number, filled by the profile
+        /// </summary>
+        protected readonly SortedDictionary<int, DSABag> MDSABags = new SortedDictionary<int, DSABag>();
+
+        /// <summary>
+        /// Whether the parameters ask for a zonal split
+        /// </summary>
+        protected bool ZonalSplit => (MUSEParams as USEDSAParams)?.DSASplitType == USEDSAParams.DSASplitTypes.Zonal;
+
+        /// <summary>
+        /// An item is residue when its DRU indicator says R, else direct
+        /// </summary>
+        protected static bool IsResidue(IUSEable item) => item.DRUIndicator == "R";
+
+        /// <summary>
+        /// Zone letter (A-D, Z) of the item
+        /// </summary>
+        protected static char ZoneOf(IUSEable item) => string.IsNullOrEmpty(item.Zone) ? ' ' : char.ToUpperInvariant(item.Zone[0]);
+
+        /// <summary>
+        /// Profiles the allocated items: direct and residue totals of the split (Channel Islands
+        /// apart) and a DSABag per bag with its zone counts.
+        /// </summary>
+        protected override void ExtraProcess()
+        {
+            MZonalDirects = MZonalResidues = MNationalDirects = MNationalResidues = 0;
+            MZonalDirectsCI = MZonalResiduesCI = MNationalDirectsCI = MNationalResiduesCI = 0;
+            MDSABags.Clear();
+            bool zonal = ZonalSplit;
+            foreach (T item in MItems)
+            {
+                bool residue = IsResidue(item);
+                if (zonal && item.IslandItem) { if (residue) MZonalResiduesCI++; else MZonalDirectsCI++; }
+                else if (zonal) { if (residue) MZonalResidues++; else MZonalDirects++; }
+                else if (item.IslandItem) { if (residue) MNationalResiduesCI++; else MNationalDirectsCI++; }
+                else { if (residue) MNationalResidues++; else MNationalDirects++; }
+
+                DSABag bag;
+                if (!MDSABags.TryGetValue(item.BagNo, out bag))
+                {
+                    bag = new DSABag { SSC = item.UsedMailSortCode ?? "", BagID = item.BagId ?? "", Depot = item.Depot ?? "",
+                        SplitIndicator = zonal ? DSABag.SplitIndcators.zonal : DSABag.SplitIndcators.national };
+                    MDSABags[item.BagNo] = bag;
+                }
+                bag.BagItems++;
+                switch (ZoneOf(item))
+                {
+                    case 'A': bag.ZoneA++; break;
+                    case 'B': bag.ZoneB++; break;
+                    case 'C': bag.ZoneC++; break;
+                    case 'D': bag.ZoneD++; break;
+                    case 'Z': bag.ZoneZ++; break;
+                }
+                string area = new string((item.OutCode ?? "").TakeWhile(char.IsLetter).ToArray());
+                if (area.Length > 0 && !bag.BagPostcodeArea.Contains(area))
+                {
+                    bag.BagPostcodeArea.Add(area);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads the DSA code lookup (protobuf) from the file
+        /// </summary>
+        public void OpenDSACodeStream(string dsaCodePath)
+        {
+            using (var stream = File.OpenRead(dsaCodePath))
+            {
+                MDSACodeLup = Serializer.Deserialize<DSACodes>(stream);
+            }
+        }
+
+        /// <summary>
+        /// CSV report of the DSA profile: direct/residue totals per split, then one line per bag
+        /// </summary>
+        public Stream DSAReport()
+        {
+            var report = new MemoryStream();
+            using (var writer = new StreamWriter(report, System.Text.Encoding.UTF8, 1024, true))
+            {
+                writer.WriteLine("Split,Directs,Residues,DirectsCI,ResiduesCI");
+                writer.WriteLine("National," + MNationalDirects + "," + MNationalResidues + "," + MNationalDirectsCI + "," + MNationalResiduesCI);
+                writer.WriteLine("Zonal," + MZonalDirects + "," + MZonalResidues + "," + MZonalDirectsCI + "," + MZonalResiduesCI);
+                writer.WriteLine("BagNo,BagID,SSC,Items,ZoneA,ZoneB,ZoneC,ZoneD,ZoneZ,Split,Depot,Areas");
+                foreach (var bag in MDSABags)
+                {
+                    DSABag b = bag.Value;
+                    writer.WriteLine(string.Join(",", bag.Key, b.BagID, b.SSC, b.BagItems, b.ZoneA, b.ZoneB, b.ZoneC, b.ZoneD, b.ZoneZ,
+                        b.SplitIndicator, b.Depot, string.Join(" ", b.BagPostcodeArea)));
+                }
+            }
+            report.Position = 0;
+            return report;
+        }
+
+        #region UK Mail outputs (USESortUKMail, USESortUKMailMailmark)
+
+        /// <summary>
+        /// A UKMailBag per bag: the SSC (through the translation table), its number within the
+        /// SSC and the zone counts
+        /// </summary>
+        protected Dictionary<string, UKMailBag> UKMailBags(Dictionary<string, string> translation)
+        {
+            var bags = new Dictionary<string, UKMailBag>();
+            var perSsc = new Dictionary<string, int>();
+            foreach (var bag in MDSABags)
+            {
+                string ssc;
+                if (translation == null || !translation.TryGetValue(bag.Value.SSC, out ssc))
+                {
+                    ssc = bag.Value.SSC;
+                }
+                int no;
+                perSsc.TryGetValue(ssc, out no);
+                perSsc[ssc] = ++no;
+                bags[bag.Key.ToString()] = new UKMailBag
+                {
+                    SSC = ssc, SSCBagNo = no, BagID = bag.Value.BagID, Zonal = bag.Value.SplitIndicator == DSABag.SplitIndcators.zonal,
+                    ZoneAItems = bag.Value.ZoneA, ZoneBItems = bag.Value.ZoneB, ZoneCItems = bag.Value.ZoneC,
+                    ZoneDItems = bag.Value.ZoneD, ZoneZItems = bag.Value.ZoneZ, TotalItems = bag.Value.BagItems
+                };
+            }
+            return bags;
+        }
+
+        /// <summary>
+        /// XML of the UK Mail bags, with the items of each bag unless simple
+        /// </summary>
+        protected System.Xml.Linq.XDocument UKMailDocument(Dictionary<string, UKMailBag> bags, bool simple)
+        {
+            var root = new System.Xml.Linq.XElement("UKMail",
+                new System.Xml.Linq.XAttribute("Account", (MUSEParams as USEDSAParams)?.DSAAccountNo ?? ""),
+                new System.Xml.Linq.XAttribute("Depot", (MUSEParams as USEDSAParams)?.DSADepot ?? ""));
+            foreach (var bag in bags)
+            {
+                var element = new System.Xml.Linq.XElement("Bag",
+                    new System.Xml.Linq.XAttribute("BagNo", bag.Key), new System.Xml.Linq.XAttribute("SSC", bag.Value.SSC),
+                    new System.Xml.Linq.XAttribute("SSCBagNo", bag.Value.SSCBagNo), new System.Xml.Linq.XAttribute("BagID", bag.Value.BagID),
+                    new System.Xml.Linq.XAttribute("Zonal", bag.Value.Zonal), new System.Xml.Linq.XAttribute("Items", bag.Value.TotalItems),
+                    new System.Xml.Linq.XAttribute("ZoneA", bag.Value.ZoneAItems), new System.Xml.Linq.XAttribute("ZoneB", bag.Value.ZoneBItems),
+                    new System.Xml.Linq.XAttribute("ZoneC", bag.Value.ZoneCItems), new System.Xml.Linq.XAttribute("ZoneD", bag.Value.ZoneDItems),
+                    new System.Xml.Linq.XAttribute("ZoneZ", bag.Value.ZoneZItems));
+                if (!simple)
+                {
+                    foreach (T item in MItems.Where(i => i.BagNo.ToString() == bag.Key))
+                    {
+                        element.Add(new System.Xml.Linq.XElement("Item", new System.Xml.Linq.XAttribute("URN", item.URN ?? ""),
+                            new System.Xml.Linq.XAttribute("Postcode", ((item.OutCode ?? "") + " " + (item.Incode ?? "")).Trim())));
+                    }
+                }
+                root.Add(element);
+            }
+            return new System.Xml.Linq.XDocument(root);
+        }
+
+        /// <summary>
+        /// Stream of an XML document
+        /// </summary>
+        protected static Stream XmlStream(System.Xml.Linq.XDocument document)
+        {
+            var stream = new MemoryStream();
+            document.Save(stream);
+            stream.Position = 0;
+            return stream;
+        }
+
+        /// <summary>
+        /// Writes the UK Mail bag file: header, a line per bag (zone counts unless simple), trailer
+        /// </summary>
+        /// <returns>Filename of the generated bagfile</returns>
+        protected string WriteUKMailBagFile(Dictionary<string, UKMailBag> bags, string path, bool simple, bool appendDefaultFilename)
+        {
+            string file = appendDefaultFilename ? Path.Combine(path, "UKMailBagFile.csv") : path;
+            using (var writer = new StreamWriter(file))
+            {
+                writer.WriteLine("HDR," + (MUSEParams as USEDSAParams)?.DSAAccountNo + "," + (MUSEParams as USEDSAParams)?.DSADepot);
+                foreach (var bag in bags.Values)
+                {
+                    writer.WriteLine("BAG," + bag.SSC + "," + bag.SSCBagNo + "," + bag.BagID + "," + bag.TotalItems
+                        + (simple ? "" : "," + bag.ZoneAItems + "," + bag.ZoneBItems + "," + bag.ZoneCItems + "," + bag.ZoneDItems + "," + bag.ZoneZItems));
+                }
+                writer.WriteLine("TRL," + bags.Count + "," + bags.Values.Sum(b => b.TotalItems));
+            }
+            return file;
+        }
+
+        #endregion
+
+        #region Whistl outputs (USESortWhistl, USESortWhistlMailmark)
+
+        /// <summary>
+        /// Whistl code of an item (column 24 of the Whistl files): split (N/Z), direct or residue
+        /// (D/R) and zone letter
+        /// </summary>
+        protected static string WhistlCode(IUSEable item, bool zonal)
+        {
+            return (zonal ? "Z" : "N") + (IsResidue(item) ? "R" : "D") + ZoneOf(item).ToString().Trim();
+        }
+
+        /// <summary>
+        /// Fills the format codes (indexed by Direct|Residue, then URN) and returns the codes of the
+        /// sort, comma separated
+        /// </summary>
+        protected string WhistlCodes(Dictionary<string, Dictionary<string, string>> formatCodes, bool zonal)
+        {
+            formatCodes.Clear();
+            foreach (T item in MItems)
+            {
+                string type = IsResidue(item) ? "Residue" : "Direct";
+                if (!formatCodes.ContainsKey(type))
+                {
+                    formatCodes[type] = new Dictionary<string, string>();
+                }
+                formatCodes[type][item.URN ?? ""] = WhistlCode(item, zonal);
+            }
+            return string.Join(",", formatCodes.Values.SelectMany(c => c.Values).Distinct().OrderBy(c => c));
+        }
+
+        /// <summary>
+        /// Writes a Whistl file: one file, or when generateLabelName one per Whistl code named from
+        /// the user's filename; lines builds the lines of a file from its items
+        /// </summary>
+        /// <returns>Array of generated file names</returns>
+        protected string[] WriteWhistlFiles(string filename, bool generateLabelName, string header, Func<IEnumerable<T>, IEnumerable<string>> lines)
+        {
+            bool zonal = ZonalSplit;
+            var groups = generateLabelName
+                ? MItems.GroupBy(i => WhistlCode(i, zonal)).OrderBy(g => g.Key)
+                    .Select(g => new { File = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(filename)),
+                        Path.GetFileNameWithoutExtension(filename) + "_" + g.Key + Path.GetExtension(filename)), Items = g.AsEnumerable() })
+                : new[] { new { File = filename, Items = MItems.AsEnumerable() } }.AsEnumerable();
+            var files = new List<string>();
+            foreach (var group in groups)
+            {
+                File.WriteAllLines(group.File, new[] { header }.Concat(lines(group.Items)));
+                files.Add(group.File);
+            }
+            return files.ToArray();
+        }
+
+        /// <summary>
+        /// Upload file: a line per item
+        /// </summary>
+        protected string[] WhistlUploadFile(string filename, bool generateLabelName)
+        {
+            bool zonal = ZonalSplit;
+            return WriteWhistlFiles(filename, generateLabelName, "URN,Postcode,BagNo,BagId,Depot,Code",
+                items => items.Select(i => string.Join(",", i.URN, ((i.OutCode ?? "") + " " + (i.Incode ?? "")).Trim(), i.BagNo, i.BagId, i.Depot, WhistlCode(i, zonal))));
+        }
+
+        /// <summary>
+        /// Bag file: a line per bag
+        /// </summary>
+        protected string[] WhistlBagFile(string filename, bool generateLabelName)
+        {
+            return WriteWhistlFiles(filename, generateLabelName, "BagNo,BagId,Depot,Items",
+                items => items.GroupBy(i => i.BagNo).Select(b => string.Join(",", b.Key, b.First().BagId, b.First().Depot, b.Count())));
+        }
+
+        /// <summary>
+        /// Pre-receipt details file: items, bags and weight per Whistl code
+        /// </summary>
+        protected string[] WhistlPRDFile(string filename, bool generateLabelName)
+        {
+            bool zonal = ZonalSplit;
+            return WriteWhistlFiles(filename, generateLabelName, "Code,Items,Bags,Weight",
+                items => items.GroupBy(i => WhistlCode(i, zonal)).OrderBy(g => g.Key)
+                    .Select(g => string.Join(",", g.Key, g.Count(), g.Select(i => i.BagNo).Distinct().Count(), g.Sum(i => i.Weight))));
+        }
+
+        /// <summary>
+        /// Segregation file: bags and items per depot
+        /// </summary>
+        protected string[] WhistlSecFile(string filename, bool generateLabelName)
+        {
+            return WriteWhistlFiles(filename, generateLabelName, "Depot,Bags,Items",
+                items => items.GroupBy(i => i.Depot ?? "").OrderBy(g => g.Key)
+                    .Select(g => string.Join(",", g.Key, g.Select(i => i.BagNo).Distinct().Count(), g.Count())));
+        }
+
+        /// <summary>
+        /// XML of the sort's bags and items with their Whistl codes
+        /// </summary>
+        protected Stream WhistlDocument()
+        {
+            bool zonal = ZonalSplit;
+            var root = new System.Xml.Linq.XElement("Whistl",
+                new System.Xml.Linq.XAttribute("MailingHouse", (MUSEParams as USEDSAParams)?.WhistlMailingHouse ?? ""),
+                new System.Xml.Linq.XAttribute("PoNumber", (MUSEParams as USEDSAParams)?.WhistlPoNumber ?? ""));
+            foreach (var bag in Bags)
+            {
+                root.Add(new System.Xml.Linq.XElement("Bag", new System.Xml.Linq.XAttribute("BagNo", bag.Key),
+                    new System.Xml.Linq.XAttribute("BagId", bag.First().BagId ?? ""),
+                    bag.Select(i => new System.Xml.Linq.XElement("Item", new System.Xml.Linq.XAttribute("URN", i.URN ?? ""),
+                        new System.Xml.Linq.XAttribute("Code", WhistlCode(i, zonal))))));
+            }
+            return XmlStream(new System.Xml.Linq.XDocument(root));
+        }
+
+        #endregion
     }
     #endregion
 
@@ -1105,7 +1413,33 @@ namespace SydaVan.UniversalSortEngine
 
         #endregion
 
+        /// <summary>
+        /// Writes the XML report of the UK Mail bags to the path (bags only when simple)
+        /// </summary>
+        public void UKMailReport(string path, bool simple)
+        {
+            _UKMBags = UKMailBags(TranslationTable);
+            UKMailDocument(_UKMBags, simple).Save(path);
+        }
 
+        /// <summary>
+        /// Stream of the XML of the UK Mail bags and their items
+        /// </summary>
+        public Stream UKMailXml()
+        {
+            _UKMBags = UKMailBags(TranslationTable);
+            return XmlStream(UKMailDocument(_UKMBags, false));
+        }
+
+        /// <summary>
+        /// Writes the UK Mail bag file
+        /// </summary>
+        /// <returns>Filename of the generated bagfile</returns>
+        public string GenerateUKMailBagFile(string path, bool simple, bool appendDefaultFilename)
+        {
+            _UKMBags = UKMailBags(TranslationTable);
+            return WriteUKMailBagFile(_UKMBags, path, simple, appendDefaultFilename);
+        }
 
     }
     #endregion
@@ -1145,6 +1479,35 @@ namespace SydaVan.UniversalSortEngine
         /// Used for item selection to be able to spread random seeds
         /// </summary>
         private readonly Random ranGen;
+
+        /// <summary>
+        /// Writes the XML report of the UK Mail bags to the path (bags only when simple)
+        /// </summary>
+        public void UKMailReport(string path, bool simple)
+        {
+            _UKMBags = UKMailBags(TranslationTable);
+            UKMailDocument(_UKMBags, simple).Save(path);
+        }
+
+        /// <summary>
+        /// Stream of the XML of the UK Mail bags and their items
+        /// </summary>
+        public Stream UKMailXml()
+        {
+            _UKMBags = UKMailBags(TranslationTable);
+            return XmlStream(UKMailDocument(_UKMBags, false));
+        }
+
+        /// <summary>
+        /// Writes the UK Mail bag file
+        /// </summary>
+        /// <returns>Filename of the generated bagfile</returns>
+        public string GenerateUKMailBagFile(string path, bool simple, bool appendDefaultFilename)
+        {
+            _UKMBags = UKMailBags(TranslationTable);
+            return WriteUKMailBagFile(_UKMBags, path, simple, appendDefaultFilename);
+        }
+
     }
     #endregion
 
@@ -1188,6 +1551,42 @@ namespace SydaVan.UniversalSortEngine
         /// </summary>
         private Dictionary<string, string> MWhistlGsortKeys;
         #endregion
+
+        /// <summary>
+        /// Stream of the XML of the sort's bags and items
+        /// </summary>
+        public Stream WhistlXML() => WhistlDocument();
+
+        /// <summary>
+        /// Calculates the Whistl code (column 24) of each item
+        /// </summary>
+        /// <returns>The sort's Whistl codes, comma separated</returns>
+        public string WhistlFileCodeGeneration(bool zonal = false)
+        {
+            MWhistlTypeFormatCodes = MWhistlTypeFormatCodes ?? new Dictionary<string, Dictionary<string, string>>();
+            return WhistlCodes(MWhistlTypeFormatCodes, zonal);
+        }
+
+        public string[] GenerateWhistlUploadFile(string filename, bool generateLabelName) => WhistlUploadFile(filename, generateLabelName);
+
+        public string[] GenerateWhistlBagFile(string filename, bool generateLabelName) => WhistlBagFile(filename, generateLabelName);
+
+        public string[] GenerateWhistlPRDFile(string filename, bool generateLabelName) => WhistlPRDFile(filename, generateLabelName);
+
+        public string[] GenerateWhistlSecFile(string filename, bool generateLabelName) => WhistlSecFile(filename, generateLabelName);
+
+        /// <summary>
+        /// The format codes of the sort (calculated for its split if not yet done)
+        /// </summary>
+        public string[] WhistlFormatCodes()
+        {
+            if (MWhistlTypeFormatCodes == null || MWhistlTypeFormatCodes.Count == 0)
+            {
+                WhistlFileCodeGeneration(ZonalSplit);
+            }
+            return MWhistlTypeFormatCodes.Values.SelectMany(c => c.Values).Distinct().OrderBy(c => c).ToArray();
+        }
+
     }
     #endregion
 
@@ -1227,6 +1626,42 @@ namespace SydaVan.UniversalSortEngine
         /// Whistl Gsorts'  - Sort Key Index
         /// </summary>
         private Dictionary<string, string> MWhistlGsortKeys;
+
+        /// <summary>
+        /// Stream of the XML of the sort's bags and items
+        /// </summary>
+        public Stream WhistlXML() => WhistlDocument();
+
+        /// <summary>
+        /// Calculates the Whistl code (column 24) of each item
+        /// </summary>
+        /// <returns>The sort's Whistl codes, comma separated</returns>
+        public string WhistlFileCodeGeneration(bool zonal = false)
+        {
+            MWhistlTypeFormatCodes = MWhistlTypeFormatCodes ?? new Dictionary<string, Dictionary<string, string>>();
+            return WhistlCodes(MWhistlTypeFormatCodes, zonal);
+        }
+
+        public string[] GenerateWhistlUploadFile(string filename, bool generateLabelName) => WhistlUploadFile(filename, generateLabelName);
+
+        public string[] GenerateWhistlBagFile(string filename, bool generateLabelName) => WhistlBagFile(filename, generateLabelName);
+
+        public string[] GenerateWhistlPRDFile(string filename, bool generateLabelName) => WhistlPRDFile(filename, generateLabelName);
+
+        public string[] GenerateWhistlSecFile(string filename, bool generateLabelName) => WhistlSecFile(filename, generateLabelName);
+
+        /// <summary>
+        /// The format codes of the sort (calculated for its split if not yet done)
+        /// </summary>
+        public string[] WhistlFormatCodes()
+        {
+            if (MWhistlTypeFormatCodes == null || MWhistlTypeFormatCodes.Count == 0)
+            {
+                WhistlFileCodeGeneration(ZonalSplit);
+            }
+            return MWhistlTypeFormatCodes.Values.SelectMany(c => c.Values).Distinct().OrderBy(c => c).ToArray();
+        }
+
     }
     #endregion
 }

@@ -218,20 +218,6 @@ namespace SydaVan.UniversalSortEngine
             (string path, bool simple, bool appendDefaultFilename);
     }
 
-    public interface IUSESortWhistl : IUSESortDSA, IUSESort
-    {
-        System.IO.Stream WhistlXML();
-
-        string GenerateWhistlBagFile
-            (string path, bool appendDefaultFilename);
-
-        string GenerateWhistlBreakdownFile
-            (string path, bool appendDefaultFilename);
-
-        string[] WhistlReports
-            (string path, bool appendDefaultFilename);
-    }
-
     /// <summary>
     /// Citipost implementers must also provide every Whistl output.
     /// </summary>

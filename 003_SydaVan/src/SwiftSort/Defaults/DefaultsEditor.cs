@@ -7,7 +7,7 @@ namespace SydaVan.SwiftSort.Defaults
   /// <summary>
   /// Edits a selected settings object in a property grid under a caption the caller sets.
   /// </summary>
-  public class DefaultsEditor : Form
+  public partial class DefaultsEditor : Form
   {
     private System.ComponentModel.IContainer components;
     private GroupPanel groupPanel1;

@@ -9,7 +9,12 @@ namespace SydaVan.SwiftSort.Properties
 
     public static Settings Instance
     {
-      get;
+      get
+      {
+        if (defaultInstance == null)
+          defaultInstance = (Settings)Synchronized(new Settings());
+        return defaultInstance;
+      }
     }
 
     [global::System.Configuration.ApplicationScopedSettingAttribute()]
@@ -17,7 +22,7 @@ namespace SydaVan.SwiftSort.Properties
     [global::System.Configuration.DefaultSettingValueAttribute("SwiftSort")]
     public string ProgramName
     {
-      get;
+      get { return (string)this["ProgramName"]; }
     }
   }
 }

@@ -33,6 +33,70 @@ namespace Castle.Components.DictionaryAdapter
 
         #endregion
 
+        public BindingListInitializer(System.Func<object> addNew, System.Func<int, object, object> addAt, System.Func<int, object, object> setAt, System.Action<int> removeAt, System.Action reset)
+        {
+            this.addNew = addNew;
+            this.addAt = addAt;
+            this.setAt = setAt;
+            this.removeAt = removeAt;
+            this.reset = reset;
+        }
+
+        /// <summary>
+        /// Hooks the BindingList&lt;T&gt; value so its changes reach the callbacks. An item that
+        /// addAt or setAt hands back replaces the list's item, with list events held off meanwhile.
+        /// </summary>
+        public void Initialize(IDictionaryAdapter dictionaryAdapter, object value)
+        {
+            var list = (System.ComponentModel.BindingList<T>)value;
+            if (addNew != null)
+            {
+                list.AddingNew += (sender, e) =>
+                {
+                    e.NewObject = addNew();
+                    addingNew = true;
+                };
+            }
+            list.ListChanged += (sender, e) =>
+            {
+                object item;
+                switch (e.ListChangedType)
+                {
+                    case System.ComponentModel.ListChangedType.ItemAdded:
+                        // An item made by addNew is already known to the owner.
+                        if (addingNew)
+                        {
+                            addingNew = false;
+                            return;
+                        }
+                        if (addAt == null)
+                            return;
+                        item = addAt(e.NewIndex, list[e.NewIndex]);
+                        break;
+                    case System.ComponentModel.ListChangedType.ItemChanged:
+                        if (setAt == null)
+                            return;
+                        item = setAt(e.NewIndex, list[e.NewIndex]);
+                        break;
+                    case System.ComponentModel.ListChangedType.ItemDeleted:
+                        if (removeAt != null)
+                            removeAt(e.NewIndex);
+                        return;
+                    case System.ComponentModel.ListChangedType.Reset:
+                        if (reset != null)
+                            reset();
+                        return;
+                    default:
+                        return;
+                }
+                if (item != null)
+                {
+                    using (new ListScope(list))
+                        list[e.NewIndex] = (T)item;
+                }
+            };
+        }
+
         #region Inner Types
 
         private partial class ListScope : System.IDisposable
@@ -47,6 +111,18 @@ namespace Castle.Components.DictionaryAdapter
             private readonly System.ComponentModel.BindingList<T> list;
 
             #endregion
+
+            public ListScope(System.ComponentModel.BindingList<T> list)
+            {
+                this.list = list;
+                raiseListChangedEvents = list.RaiseListChangedEvents;
+                list.RaiseListChangedEvents = false;
+            }
+
+            public void Dispose()
+            {
+                list.RaiseListChangedEvents = raiseListChangedEvents;
+            }
         }
 
         #endregion
@@ -94,6 +170,11 @@ namespace Castle.Components.DictionaryAdapter
         public abstract T Value { get; }
 
         #endregion
+
+        public object GetValue()
+        {
+            return Value;
+        }
     }
 }
 

@@ -1,8 +1,6 @@
-using System.IO;
+using System;
 using System.Windows.Forms;
 using Cysalin.LimeLicense;
-using kbCentral;
-using kBCmp;
 
 namespace Cysalin.LimeLicence.Forms
 {
@@ -10,7 +8,7 @@ namespace Cysalin.LimeLicence.Forms
     /// Stores the licence activation state. LicenceInfo, LicenceBandMethod and ProxySettings are
     /// auto-properties separate from the _info, _bandMethod and _proxy fields.
     /// </summary>
-    public class frmActivate : System.Windows.Forms.Form
+    public partial class frmActivate : System.Windows.Forms.Form
     {
         private FixedLicence _licence;
         /// <summary>
@@ -55,10 +53,18 @@ namespace Cysalin.LimeLicence.Forms
         private LinkLabel linkLabelLicenceFAQ;
 
         /// <summary>
+        /// The licence is read from LicenceInfo and LicenceBandMethod when the form loads.
+        /// </summary>
+        public frmActivate()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
         /// Permissions reads through LimeLmLicence, so it throws NullReferenceException while
         /// _licence is null.
         /// </summary>
-        public LicensePermissions Permissions =>  LimeLmLicence.LicensePermissions;
+        public LicensePermissions Permissions =>  LimeLmLicence.Permissions;
 
         public FixedLicence LimeLmLicence => _licence;
 
@@ -78,5 +84,66 @@ namespace Cysalin.LimeLicence.Forms
         public ProxySettings ProxySettings { get; set; }
 
         public bool ActivatedOffline { get; set; }
+
+        private void frmActivate_Load(object sender, EventArgs e)
+        {
+            if (_licence == null)
+                _licence = new FixedLicence(LicenceInfo, LicenceBandMethod);
+            _status = _licence.LicenceStatus;
+            _loaded = true;
+            ShowLicence();
+        }
+
+        /// <summary>Shows the licence's details and status, and the captions for activating or deactivating it.</summary>
+        private void ShowLicence()
+        {
+            bool activated = _licence.Valid;
+            lblDetails.Text = _licence.LicenceDetails;
+            lblLastUpdate.Text = _licence.CreationMessage;
+            lblRef.Text = _licence.LimeLmVersionGuid;
+            lbl.Text = activated ? _licence.LicenceStatus.ToString() : NOT_ACTIVATED;
+            cmdOffline.Text = activated ? OFFLINE_DEACTIVATE : OFFLINE_ACTIVATE;
+            cmdSaveRequestFile.Text = activated ? SAVE_DEACTIVATION : SAVE_REQUEST;
+            grpRequestFile.Text = OFFLINE_TEXT;
+            grpResponseFile.Enabled = !activated;
+            grpServiceDateError.Visible = _licence.LicenceStatus == LicenceStatus.Expired;
+            if (grpServiceDateError.Visible)
+            {
+                lblServiceDateExpired.Text = "Licence expired: " + _licence.Permissions.Expires.ToString("d");
+                lblServiceDateErrormsg.Text = _licence.LicenceDetails;
+            }
+        }
+
+        /// <summary>Shows the outcome of an activation or deactivation; the status is the licence's own.</summary>
+        private void ShowResult(bool result)
+        {
+            _result = result;
+            _status = _licence.LicenceStatus;
+            ActivatedOffline = _licence.ActivatedOffline;
+            ShowLicence();
+            if (!result)
+                lbl.Text = ACTIVATION_FAILED;
+            else if (_licence.Valid)
+                DialogResult = DialogResult.OK;
+        }
+
+        private void cmdOffline_Click(object sender, EventArgs e)
+        {
+            ShowResult(_licence.Valid ? _licence.Deactivate() : _licence.Activate(txtEmailAddress.Text));
+        }
+
+        private void cmdSaveRequestFile_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            ShowResult(_licence.Valid ? _licence.Deactivate(saveFileDialog1.FileName)
+                : _licence.ActivationRequestToFile(saveFileDialog1.FileName, txtEmailAddress.Text));
+        }
+
+        private void cmdLocateResponseFile_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                ShowResult(_licence.ActivateFromFile(openFileDialog1.FileName));
+        }
     }
 }

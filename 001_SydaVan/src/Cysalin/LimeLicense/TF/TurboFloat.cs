@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using Cysalin.LimeLicense.TF;
 
 namespace Cysalin.LimeLicense.TF
 {
@@ -63,11 +62,64 @@ namespace Cysalin.LimeLicense.TF
         private const int ResultCode18 = 18;
         private const int ResultCode28 = 28;
 
-        public string VersionGUID { get; }
+        /// <summary>
+        /// Gets the native handle for the product version GUID. Lease changes reach LeaseChange on
+        /// the SynchronizationContext of the creating thread.
+        /// </summary>
+        public TurboFloat(string versionGuid)
+        {
+            this.versionGuid = versionGuid;
+            handle = Is64 ? TurboFloat64Native.GetHandle(versionGuid) : TurboFloatNative.GetHandle(versionGuid);
+            asyncOperation = AsyncOperationManager.CreateOperation(null);
+            statusCallback = OnStatus;
+        }
+
+        public string VersionGUID => versionGuid;
+
+        private static bool Is64 => IntPtr.Size == 8;
 
         private event TurboFloat.LeaseCallbackHandler leaseChangeInternal;
 
         public event TurboFloat.LeaseCallbackHandler LeaseChange;
+
+        /// <summary>Names the floating-licence server for this handle.</summary>
+        public bool SaveServer(string host, ushort port, TF_Flags flags)
+        {
+            return (Is64 ? TurboFloat64Native.SaveServer(handle, host, port, flags) : TurboFloatNative.SaveServer(handle, host, port, flags)) == ResultOk;
+        }
+
+        /// <summary>Registers the lease callback and asks the server for a lease.</summary>
+        public bool RequestLease()
+        {
+            if ((Is64 ? TurboFloat64Native.SetLeaseCallback(handle, statusCallback) : TurboFloatNative.SetLeaseCallback(handle, statusCallback)) != ResultOk)
+                return false;
+            return (Is64 ? TurboFloat64Native.RequestLease(handle) : TurboFloatNative.RequestLease(handle)) == ResultOk;
+        }
+
+        public bool HasLease()
+        {
+            return (Is64 ? TurboFloat64Native.HasLease(handle) : TurboFloatNative.HasLease(handle)) == ResultOk;
+        }
+
+        public bool DropLease()
+        {
+            return (Is64 ? TurboFloat64Native.DropLease(handle) : TurboFloatNative.DropLease(handle)) == ResultOk;
+        }
+
+        /// <summary>The leased licence's value for a feature, or null when there is none.</summary>
+        public string GetFeatureValue(string name)
+        {
+            var value = new StringBuilder(256);
+            int result = Is64 ? TurboFloat64Native.GetFeatureValue(handle, name, value, value.Capacity) : TurboFloatNative.GetFeatureValue(handle, name, value, value.Capacity);
+            return result == ResultOk ? value.ToString() : null;
+        }
+
+        /// <summary>Called by the native library on its own thread; posts the change to LeaseChange.</summary>
+        private void OnStatus(uint status)
+        {
+            var args = new StatusArgs { Status = (TF_LeaseStatus)status };
+            asyncOperation.Post(state => LeaseChange?.Invoke(this, (StatusArgs)state), args);
+        }
 
         /// <summary>
         /// Cdecl must match the native callback convention. Otherwise the stack is left unbalanced

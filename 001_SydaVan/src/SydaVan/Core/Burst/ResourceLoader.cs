@@ -1,20 +1,8 @@
-using System;
 using System.Collections.Generic;
-using System.Timers;
 using SydaVan.Core.Burst.Address;
-using SydaVan.Core.Burst.Address.Regex;
-using SydaVan.Core.Burst.Address.Token;
-using SydaVan.Core.Burst.Address.UK_Culture;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
-using SydaVan.Core.Burst.Logging;
 using SydaVan.Core.Burst.Name;
-using SydaVan.Core.Burst.Name.Regex;
-using SydaVan.Core.Burst.Name.Word;
 using SydaVan.Core.Burst.Resources;
-using SydaVan.Core.Burst.Unix;
-using SydaVan.Core.Hierarchy;
-using SydaVan.Core.PAF.Indexes;
-using SydaVan.Core.Burst.Date;
 using ProtoBuf;
 
 namespace SydaVan.Core.Burst

@@ -15,7 +15,7 @@ namespace SydaVan.Core.Debugging
 		/// <summary>
 		/// The value of one nanosecond, to get ellapsed nanoseconds, you muliply the Stopwatch.ElapsedTicks by this value.
 		/// </summary>
-		public long NanoSecondsPerTick = 1000000000L / System.Diagnostics.Stopwatch.Frequency;
+		public double NanoSecondsPerTick = 1000000000.0 / System.Diagnostics.Stopwatch.Frequency;
 
 		private List<Pair<string, long>> m_laps;
 
@@ -27,7 +27,7 @@ namespace SydaVan.Core.Debugging
 			get
 			{
 				// The multiplication could overflow a long only after an extremely long run.
-				return this.NanoSecondsPerTick * base.ElapsedTicks;
+				return (long)(this.NanoSecondsPerTick * base.ElapsedTicks);
 			}
 		}
 

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using SydaVan.Core.Exceptions;
 using SydaVan.Core.File;
-using Kent.Boogaart.HelperTrinity;
 namespace SydaVan.Core.File
 {
     /// <summary>

@@ -28,12 +28,91 @@ namespace SydaVan.Core.Indexes
 		protected string[] m_valueField = null;
 
 		/// <summary>
-		/// This auto-property is separate from m_DictValues, the field that is serialised.
+		/// The values by key, backed by m_DictValues, the field that is serialised.
 		/// </summary>
 		public Dictionary<K, V> DictValues
 		{
-			get;
-			set;
+			get
+			{
+				return this.m_DictValues;
+			}
+			set
+			{
+				this.m_DictValues = value;
+			}
+		}
+
+		private Dictionary<K, V> Values
+		{
+			get
+			{
+				if (this.m_DictValues == null)
+					this.m_DictValues = new Dictionary<K, V>(this.m_comparer ?? EqualityComparer<K>.Default);
+				return this.m_DictValues;
+			}
+		}
+
+		/// <summary>Indexes the value under each of the keys; a key already present takes the new value.</summary>
+		public void AddIndex(K[] keys, V obj)
+		{
+			foreach (K key in keys)
+				this.AddIndex(key, obj);
+		}
+
+		public void AddIndex(K key, V obj)
+		{
+			this.Values[key] = obj;
+		}
+
+		public void Remove(params K[] keys)
+		{
+			foreach (K key in keys)
+				this.Values.Remove(key);
+		}
+
+		/// <summary>The value of each key that is present, in key order.</summary>
+		public List<V> Get(params K[] keys)
+		{
+			List<V> result = new List<V>();
+			foreach (K key in keys)
+			{
+				V value;
+				if (this.Values.TryGetValue(key, out value))
+					result.Add(value);
+			}
+			return result;
+		}
+
+		/// <summary>True when any of the keys is present.</summary>
+		public bool Contains(params K[] keys)
+		{
+			foreach (K key in keys)
+				if (this.Values.ContainsKey(key))
+					return true;
+			return false;
+		}
+
+		/// <summary>The value of the first key that is present, else the default.</summary>
+		public V GetFirst(params K[] keys)
+		{
+			foreach (K key in keys)
+			{
+				V value;
+				if (this.Values.TryGetValue(key, out value))
+					return value;
+			}
+			return default(V);
+		}
+
+		/// <summary>Entries take effect as they are added, so nothing is pending here.</summary>
+		public void Commit()
+		{
+		}
+
+		public void Dispose()
+		{
+			this.m_DictValues?.Clear();
+			this.m_DictValues = null;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using SydaVan.Core.Burst.Address;
-using SydaVan.Core.Burst.Address.Country;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
 using static SydaVan.Core.Burst.Address.UK_Culture.UK.UKCountry;
 

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using SydaVan.Core.Burst.Address;
-using SydaVan.Core.Burst.Address.Functions;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
 using SydaVan.Core.Indexes;
 using SydaVan.Core.Indexes.Sets;

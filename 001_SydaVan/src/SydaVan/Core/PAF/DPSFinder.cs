@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SydaVan.Core.Burst.Address;
-using SydaVan.Core.Burst.Address.Functions;
 using SydaVan.Core.Burst.Address.UK_Culture;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
 using SydaVan.Core.PAF.Indexes;

@@ -1,8 +1,6 @@
 using SydaVan.Core.PAF;
 using System.Collections.Concurrent;
 using SydaVan.Core.Indexes.SQLiteManager;
-using Kent.Boogaart.HelperTrinity;
-using Kent.Boogaart.HelperTrinity.Collections;
 
 namespace SydaVan.Core.PAF
 {

@@ -23,6 +23,40 @@ namespace SydaVan.Core.PAF
 
         private Settings m_settings;
 
+        public PAFSettings()
+        {
+            InitializeComponent();
+            btnSaveSettings.Click += btnSaveSettings_Click;
+        }
+
+        /// <summary>The PAF database path; setting it shows it on the screen, Save reads it back.</summary>
+        public string DatabasePath
+        {
+            get { return m_DatabasePath; }
+            set { m_DatabasePath = value; tbDBPath.Text = value; }
+        }
+
+        public string BurstBinPath
+        {
+            get { return m_BurstBinPath; }
+            set { m_BurstBinPath = value; tbBurstBrinPath.Text = value; }
+        }
+
+        public string MatchDatabasePath
+        {
+            get { return m_MatchDatabasePath; }
+            set { m_MatchDatabasePath = value; tbMatchDBPath.Text = value; }
+        }
+
+        /// <summary>Takes the paths shown on the screen, then tells the subscribers.</summary>
+        private void btnSaveSettings_Click(object sender, EventArgs e)
+        {
+            m_DatabasePath = tbDBPath.Text;
+            m_BurstBinPath = tbBurstBrinPath.Text;
+            m_MatchDatabasePath = tbMatchDBPath.Text;
+            SaveHandler?.Invoke();
+        }
+
         /// <summary>
         /// Layout is suspended on every panel before controls are placed and resumed afterwards,
         /// which avoids a relayout per added control. panel1/Panel1 and panel2/Panel2 are distinct
@@ -304,13 +338,13 @@ namespace SydaVan.Core.PAF
             cbIgnoreDept.Name = "cbIgnoreDept";
             cbIgnoreDept.Size = new Size(187, 17);
             cbIgnoreDept.TabIndex = 63;
-            cbIgnoreDept.Text = "Always ignore organisation level data";
+            cbIgnoreDept.Text = "Always ignore department level data";
             cbIgnoreOrg.AutoSize = true;
             cbIgnoreOrg.Location = new Point(416, 48);
             cbIgnoreOrg.Name = "cbIgnoreOrg";
             cbIgnoreOrg.Size = new Size(176, 17);
             cbIgnoreOrg.TabIndex = 64;
-            cbIgnoreOrg.Text = "Always ignore department level data";
+            cbIgnoreOrg.Text = "Always ignore organisation level data";
             cbRequireFullPC.AutoSize = true;
             cbRequireFullPC.Location = new Point(16, 24);
             cbRequireFullPC.Name = "cbRequireFullPC";
@@ -455,6 +489,8 @@ namespace SydaVan.Core.PAF
             cbIgnoreOrganisation.Text = "Ignore organisation level data (Default)";
             Panel1.AutoScroll = true;
             Panel1.Controls.Add(cbIgnoreOrganisation);
+            Panel1.Controls.Add(cbIgnoreDept);
+            Panel1.Controls.Add(cbIgnoreOrg);
             Panel1.Controls.Add(cbRequireFullPC);
             Panel1.Controls.Add(cbFindDPSOnIncompleteButSufficientAddress);
             Panel1.Controls.Add(cbFindDPSOnIncompleteButSufficientPostcode);
@@ -514,7 +550,17 @@ namespace SydaVan.Core.PAF
             BackColor = SystemColors.Window;
             BackgroundImageLayout = ImageLayout.Stretch;
             BorderStyle = BorderStyle.FixedSingle;
-            Controls.Add(panel1);
+            // The three groups share the control's whole area, so each gets a page of its own.
+            TabControl tabs = new TabControl { Dock = DockStyle.Fill, Name = "tabs" };
+            TabPage databasePage = new TabPage("Database");
+            TabPage matchingPage = new TabPage("Matching");
+            TabPage testsPage = new TabPage("Tests");
+            databasePage.Controls.Add(panel1);
+            matchingPage.Controls.Add(Panel1);
+            matchingPage.Controls.Add(Panel2);
+            testsPage.Controls.Add(panel2);
+            tabs.TabPages.AddRange(new[] { databasePage, matchingPage, testsPage });
+            Controls.Add(tabs);
             DoubleBuffered = true;
             Margin = new Padding(0);
             Name = "PAFSettings";

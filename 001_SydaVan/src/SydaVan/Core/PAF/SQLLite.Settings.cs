@@ -11,6 +11,12 @@ namespace SydaVan.Core.PAF
     /// </summary>
     public struct Settings : IPAFSettings
     {
+        /// <summary>
+        /// How buildings are matched; its values are named nowhere, so it prints as a number.
+        /// </summary>
+        public enum MatchBuildings
+        {
+        }
 
 
         /// <summary>

@@ -4,7 +4,6 @@ using SydaVan.Core.PAF.Resources;
 using System.Runtime.InteropServices;
 using System.Resources;
 using System.ComponentModel;
-using Kent.Boogaart.HelperTrinity;
 namespace SydaVan.Core.PAF
 {
     public partial class Splash : Form, ISplash1

@@ -1,3 +1,4 @@
+using SydaVan.Core.Burst.Address;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
 using static SydaVan.Core.Burst.Address.Styling;
 using static SydaVan.Core.Burst.Address.UK_Culture.UK.UKCountry;

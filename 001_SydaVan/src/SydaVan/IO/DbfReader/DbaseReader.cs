@@ -10,7 +10,7 @@ namespace SydaVan.IO.DbfReader
     public class DbaseReader
     {
         private string _filename;
-        private DbfHeader _header = null;
+        private DbfHeader _header;
         private DbfField[] _fields = null;
         private BinaryReader _br = null;
         private int _recordCount;

@@ -7,7 +7,7 @@ namespace SydaVan.IO.Writers
 {
     public class DbfWriter : FileWriter
     {
-        private DbfHeader _header = null;
+        private DbfHeader _header;
         private DbfField[] _fields = null;
 
         /// <summary>

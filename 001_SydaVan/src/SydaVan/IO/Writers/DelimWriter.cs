@@ -17,7 +17,7 @@ namespace SydaVan.IO.Writers
         private string _recordEnding;
         private string _encoding;
         private StringBuilder _outputLine;
-        internal string FieldSeparator { get => _qualifier; set => _qualifier = value; }
+        internal string FieldSeparator { get => _fieldSeperator; set => _fieldSeperator = value; }
         internal bool EncloseFields { get; set; }
     }
 }

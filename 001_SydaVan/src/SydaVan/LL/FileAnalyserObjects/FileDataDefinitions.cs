@@ -54,10 +54,18 @@ namespace SydaVan.LL.FileAnalyserObjects
     /// FileDefinitionField throws InvalidCastException when read.
     /// </summary>
     [Serializable()]
-    [TypeConverter(typeof(FileDefinitionFieldCollection))]
+    [TypeConverter(typeof(CollectionConverter))]
     [Browsable(true)]
     public class FileDefinitionFieldCollection : CollectionBase
     {
+        /// <summary>
+        /// Typed Add, which XmlSerializer needs to read the collection back.
+        /// </summary>
+        public int Add(FileDefinitionField item)
+        {
+            return List.Add(item);
+        }
+
         public FileDefinitionField this[int index]
         {
             get { return ((FileDefinitionField)List[index]); }
@@ -228,10 +236,18 @@ namespace SydaVan.LL.FileAnalyserObjects
     /// throws InvalidCastException when read through the indexer.
     /// </summary>
     [Serializable()]
-    [TypeConverter(typeof(ParameterDefinitionCollection))]
+    [TypeConverter(typeof(CollectionConverter))]
     [Browsable(true)]
     public class ParameterDefinitionCollection : CollectionBase
     {
+
+        /// <summary>
+        /// Typed Add, which XmlSerializer needs to read the collection back.
+        /// </summary>
+        public int Add(ParameterDefinition item)
+        {
+            return List.Add(item);
+        }
 
         public ParameterDefinition this[int index]
         {
@@ -276,10 +292,18 @@ namespace SydaVan.LL.FileAnalyserObjects
     /// Typed collection of XmlTableDefinition; the indexer casts each item on read.
     /// </summary>
     [Serializable()]
-    [TypeConverter(typeof(XmlTableDefinitionCollection))]
+    [TypeConverter(typeof(CollectionConverter))]
     [Browsable(true)]
     public class XmlTableDefinitionCollection : CollectionBase
     {
+        /// <summary>
+        /// Typed Add, which XmlSerializer needs to read the collection back.
+        /// </summary>
+        public int Add(XmlTableDefinition item)
+        {
+            return List.Add(item);
+        }
+
         public XmlTableDefinition this[int index]
         {
             get { return ((XmlTableDefinition)List[index]); }

@@ -11,6 +11,8 @@ namespace SydaVan.LL.Helpers
     {
         protected bool _4sRequired;
 
+        public FourSbarcodeRequiredAttribute(bool required) { this._4sRequired = required; }
+
         public bool FourSbarcodeRequired { get => this._4sRequired; }
 
     }
@@ -19,6 +21,8 @@ namespace SydaVan.LL.Helpers
     {
         protected string _abbreviation;
 
+        public AbbreviationAttribute(string abbreviation) { this._abbreviation = abbreviation; }
+
         public string Abbreviation { get => this._abbreviation; }
     }
 
@@ -26,11 +30,15 @@ namespace SydaVan.LL.Helpers
     {
         protected bool _collectionDateRequired;
 
+        public CollectionDateRequiredAttribute(bool required) { this._collectionDateRequired = required; }
+
         public bool CollectionDateRequired { get => this._collectionDateRequired; }
     }
     public class DPSRequiredAttribute : Attribute
     {
         protected bool _dpsRequired;
+
+        public DPSRequiredAttribute(bool required) { this._dpsRequired = required; }
 
         public bool DPSRequired { get => this._dpsRequired; }
     }

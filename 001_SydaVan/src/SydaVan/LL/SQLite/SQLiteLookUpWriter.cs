@@ -25,6 +25,9 @@ namespace SydaVan.LL.SQLite
         private SQLiteCommand mSqLiteCommand;
         
         private string mTableName;
+        private bool mIsPaf;
+        private string mFilePath;
+        private string mMaster;
         /// <summary>
         /// Plain accessor with no validation, so null or empty table names pass through unchanged.
         /// </summary>

@@ -20,6 +20,10 @@ namespace SydaVan.LL.SQLite
         private string mTableName;
         private string mCurrentHash;
         private string mLookUpTableName;
+        private string mFilePath;
+        private string mMasterTablePath;
+        private string mSequenceField;
+        private string mPassFailField;
 
         private List<string> mList;
 

@@ -30,10 +30,10 @@ namespace SydaVan.LL.SimpleODBCAnalysis
         public IList<string> FieldNames { get => this._nameArray; set => this._nameArray = value; }
         public KBFileFormat FileFormat { get => this._fileFormat; set => this._fileFormat = value; }
         /// <summary>
-        /// This is the count of field lengths, not their sum. For example, lengths 10, 20 and 5
-        /// give 3. Reading it before MaximumFieldLengths is set throws NullReferenceException.
+        /// The sum of the field lengths, as in the file analyser. Reading it before
+        /// MaximumFieldLengths is set throws NullReferenceException.
         /// </summary>
-        public int RecordLength { get => this._maximumLenArray.Count; }
+        public int RecordLength { get => System.Linq.Enumerable.Sum(this._maximumLenArray); }
         public List<int> UnicodeRecNums { get => this._umRecNums; }
     }
 }

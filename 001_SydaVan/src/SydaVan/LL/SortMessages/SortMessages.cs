@@ -137,7 +137,7 @@ namespace SydaVan.LL.SortMessages
         SuspectMailsort = -13,
         PenetrationTooLow = -14,
         NoSortKeysDefined = -15,
-        InvalidSortKeyElement = 16,
+        InvalidSortKeyElement = -16,
         UserInterruption = -17,
         ExcessiveSortKey = -18,
         WalksortUnlicensed = -19,

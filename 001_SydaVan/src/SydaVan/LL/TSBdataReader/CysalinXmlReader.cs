@@ -1,4 +1,3 @@
-using kBCmp;
 using System;
 using System.Collections.Generic;
 using System.Xml;

@@ -8,7 +8,11 @@ namespace SydaVan.LL.TSBdataReader
         public enum ReaderType
         {
             Odbc,
-            Text
+            Text,
+            /// <summary>
+            /// A text file read through a user-defined (customised) definition.
+            /// </summary>
+            Customised
         }
     }
 }

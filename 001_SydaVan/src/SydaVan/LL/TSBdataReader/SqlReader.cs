@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using kbCentral;
-using kBCmp;
 using SydaVan.LL.FileAnalyserObjects;
 using SydaVan.LL.kbCsv;
 

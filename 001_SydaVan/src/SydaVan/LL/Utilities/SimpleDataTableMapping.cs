@@ -46,5 +46,18 @@ namespace SydaVan.LL.Utilities
             set { List[index] = value; }
             get { return (SimpleDataTableMap)List[index]; }
         }
+
+        /// <summary>
+        /// True when every character of the text is printable ASCII (space to '~'), the characters
+        /// a 2D barcode's extra field may hold.
+        /// </summary>
+        public bool CharacterIsLegal(string text)
+        {
+            foreach (char c in text)
+            {
+                if (c < ' ' || c > '~') return false;
+            }
+            return true;
+        }
     }
 }

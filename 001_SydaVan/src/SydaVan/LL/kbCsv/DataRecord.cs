@@ -15,7 +15,12 @@ namespace SydaVan.LL.kbCsv
         /// <summary>
         /// Gets or sets the header record associated with this data record
         /// </summary>
-        public HeaderRecord HeaderRecord { get; set; }
+        public HeaderRecord HeaderRecord { get => _headerRecord; set => _headerRecord = value; }
+
+        public DataRecord(HeaderRecord headerRecord, string[] values) : base(values)
+        {
+            _headerRecord = headerRecord;
+        }
         /// <summary>
         /// Gets the value of the given column for this record.
         /// </summary>

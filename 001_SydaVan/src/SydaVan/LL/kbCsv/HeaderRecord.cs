@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Kent.Boogaart.HelperTrinity;
 using SydaVan.LL.Swift.Options.Inputs;
 
 namespace SydaVan.LL.kbCsv
@@ -18,6 +17,23 @@ namespace SydaVan.LL.kbCsv
         private IList<int> _lengths;
 
         private List<MapList> _maplists = null;
+
+        public HeaderRecord(IList<string> columns) : this(columns, new List<int>())
+        {
+        }
+
+        /// <summary>
+        /// The first of two columns of the same name keeps the name.
+        /// </summary>
+        public HeaderRecord(IList<string> columns, IList<int> lengths) : base(columns)
+        {
+            _columnToIndexMap = new Dictionary<string, int>();
+            for (int i = 0; i < columns.Count; i++)
+            {
+                if (!_columnToIndexMap.ContainsKey(columns[i])) _columnToIndexMap.Add(columns[i], i);
+            }
+            _lengths = lengths;
+        }
 
         /// <summary>
         /// Gets the lengths of the fields

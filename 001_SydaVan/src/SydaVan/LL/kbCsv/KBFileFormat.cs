@@ -7,6 +7,10 @@ namespace SydaVan.LL.kbCsv
     {
         Xsv = 0,
         Fxd = 1,
-        Odbc =2
+        Odbc =2,
+        /// <summary>
+        /// Not delimited: read as fixed width.
+        /// </summary>
+        NonDelimited = Fxd
     }
 }

@@ -16,6 +16,11 @@ namespace SydaVan.LL.kbCsv
 
         private System.Collections.Generic.IList<string> _values;
 
+        protected RecordBase(System.Collections.Generic.IList<string> values)
+        {
+            _values = values;
+        }
+
         /// <summary>
         /// Gets the values defined in the record.
         /// </summary>
@@ -26,6 +31,14 @@ namespace SydaVan.LL.kbCsv
             get { return _values[index]; }
             set { _values[index] = value; }
         }
-        public System.Collections.Generic.IList<string> Values { get; }
+        public System.Collections.Generic.IList<string> Values { get => _values; }
+
+        /// <summary>
+        /// The values joined by ValueSeparator.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Join(ValueSeparator.ToString(), _values);
+        }
     }
 }

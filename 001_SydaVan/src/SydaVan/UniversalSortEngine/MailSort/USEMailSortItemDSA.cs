@@ -67,5 +67,10 @@ namespace SydaVan.UniversalSortEngine.MailSort
 		[ProtoBuf.ProtoMember(38)] public string TheDeiveryGroupRouteBreak { get; set; }
 		[ProtoBuf.ProtoMember(39)] public string Flags { get; set; }
 		[ProtoBuf.ProtoMember(40)] public string UserDefined { get; set; }
+
+		/// <summary>
+		/// CSV header record of the item: its serialised fields in field-number order
+		/// </summary>
+		public string HeaderRecord() => SydaVan.UniversalSortEngine.Streams.USEMailSortItemConverter.Header(this, ",", AddLines?.Length ?? 0);
 	}
 }

@@ -164,5 +164,10 @@ namespace SydaVan.UniversalSortEngine.MailSort
 
         [ProtoBuf.ProtoMember(45)]
         public string UserDefined { get; set; }
+
+        /// <summary>
+        /// CSV header record of the item: its serialised fields in field-number order
+        /// </summary>
+        public string HeaderRecord() => SydaVan.UniversalSortEngine.Streams.USEMailSortItemConverter.Header(this, ",", AddLines?.Length ?? 0);
     }
 }

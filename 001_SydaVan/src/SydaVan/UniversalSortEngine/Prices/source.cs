@@ -948,5 +948,10 @@ namespace SydaVan.UniversalSortEngine.MailSort
                 this.userDefined = value;
             }
         }
+
+        /// <summary>
+        /// CSV header record of the item: its serialised fields in field-number order
+        /// </summary>
+        public string HeaderRecord() => SydaVan.UniversalSortEngine.Streams.USEMailSortItemConverter.Header(this, ",", AddLines?.Length ?? 0);
     }
 }

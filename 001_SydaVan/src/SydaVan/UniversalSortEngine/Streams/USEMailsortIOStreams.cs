@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 
 namespace SydaVan.UniversalSortEngine.Streams
 {
@@ -41,5 +45,78 @@ namespace SydaVan.UniversalSortEngine.Streams
         /// The streamwriter stream used for direct stream writes to a csv file
         /// </summary>
         private StreamWriter _csvWriter;
+
+        /// <summary>
+        /// Creates a converter writing the given number of additional address line columns
+        /// </summary>
+        /// <param name="maxAddLines">count of additional address lines written per item</param>
+        public USEMailSortItemConverter(int maxAddLines)
+        {
+            _maxAddLines = maxAddLines;
+        }
+
+        /// <inheritdoc />
+        public void AttachCSVWriter(StreamWriter cw)
+        {
+            _csvWriter = cw;
+        }
+
+        /// <inheritdoc />
+        public void WriteHeader(IUSEable item, string delim)
+        {
+            _csvWriter.WriteLine(Header(item, delim, _maxAddLines));
+        }
+
+        /// <inheritdoc />
+        public void WriteFields(IUSEable item, string delim)
+        {
+            _csvWriter.WriteLine(Fields(item, delim, _maxAddLines));
+        }
+
+        /// <summary>
+        /// The item's serialised properties in field-number order
+        /// </summary>
+        private static IEnumerable<PropertyInfo> Columns(IUSEable item)
+        {
+            return item.GetType().GetProperties()
+                .Select(p => new { p, m = p.GetCustomAttribute<ProtoBuf.ProtoMemberAttribute>() })
+                .Where(x => x.m != null).OrderBy(x => x.m.Tag).Select(x => x.p);
+        }
+
+        /// <summary>
+        /// Header record of the item: one column per property, AddLines as AddLine1..n
+        /// </summary>
+        internal static string Header(IUSEable item, string delim, int maxAddLines)
+        {
+            var names = new List<string>();
+            foreach (var p in Columns(item))
+            {
+                if (p.Name == nameof(IUSEable.AddLines))
+                    names.AddRange(Enumerable.Range(1, maxAddLines).Select(i => "AddLine" + i));
+                else
+                    names.Add(p.Name);
+            }
+            return string.Join(delim, names);
+        }
+
+        /// <summary>
+        /// Field record of the item in the header's column order, quoted where a value needs it
+        /// </summary>
+        internal static string Fields(IUSEable item, string delim, int maxAddLines)
+        {
+            var values = new List<string>();
+            foreach (var p in Columns(item))
+            {
+                if (p.Name == nameof(IUSEable.AddLines))
+                {
+                    var lines = item.AddLines ?? new string[0];
+                    values.AddRange(Enumerable.Range(0, maxAddLines).Select(i => i < lines.Length ? lines[i] : ""));
+                }
+                else
+                    values.Add(Convert.ToString(p.GetValue(item), CultureInfo.InvariantCulture) ?? "");
+            }
+            return string.Join(delim, values.Select(v => v.Contains(delim) || v.Contains("\"") || v.Contains("\n")
+                ? "\"" + v.Replace("\"", "\"\"") + "\"" : v));
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace SydaVan.Core.Burst.Address
       /// <summary>
       /// Returns 0 when no resource matched, so 0 also stands for an unmatched element.
       /// </summary>
-      public int ElementType { get { return (MatchedResource != null ? MatchedResource.type : 0); } }
+      public int ElementType { get { return (MatchedResource != null ? (int)MatchedResource.DictionaryKind : 0); } }
 
       public char PatternType { get { return patternType; } set { patternType = value; } }
 

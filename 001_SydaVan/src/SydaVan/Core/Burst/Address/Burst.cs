@@ -1,4 +1,3 @@
-using Lannetec;
 
 namespace SydaVan.Core.Burst.Address
 {

@@ -1,7 +1,6 @@
-using Lannetec;
-using SydaVan.Core.Burst.Exceptions;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace SydaVan.Core.Burst.Address
@@ -193,5 +192,79 @@ namespace SydaVan.Core.Burst.Address
         public Paragraph.CountrySelectionTier CountrySelectionReason { get { return m_baseAddress == null ? Paragraph.CountrySelectionTier.Undefined : m_baseAddress.CountrySelectionReason; } }
 
         public virtual Styling Style { get; set; }
+
+        /// <summary>
+        /// The pattern character of a word: '#' for a number, '?' for a word not recognised. The
+        /// word is cleaned first (surrounding punctuation dropped) unless assumeClean is set.
+        /// </summary>
+        protected internal virtual char WordPattern(string word)
+        {
+            return word.Length > 0 && word.All(char.IsDigit) ? '#' : '?';
+        }
+
+        static string Clean(string word, bool assumeClean)
+        {
+            return assumeClean ? word : word.Trim(',', '.', ';', ':', '"', '\'', '(', ')');
+        }
+
+        /// <summary>
+        /// One pattern character per word, lines joined by '/'. The bottom is the last populated
+        /// line, the top the populated lines above it.
+        /// </summary>
+        protected string LinePattern(Base.Paragraph address, bool bottom, bool assumeClean)
+        {
+            List<string> lines = new List<string>();
+            int last = address.LastPopulatedLinePosition;
+            for (int i = bottom ? last : 0; i < (bottom ? last + 1 : last) && i < address.Sentences.Count; i++)
+                if (address[i] != null && address[i].isPopulatedSentence)
+                    lines.Add(new string(address[i].Select(w => WordPattern(Clean(w.Value, assumeClean))).ToArray()));
+            return string.Join("/", lines);
+        }
+
+        /// <summary>
+        /// The rule of the country's rule table for a pattern, or null when it has none.
+        /// </summary>
+        protected internal virtual string FindRule(string pattern)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Builds the top and bottom patterns of the address and finds their rules, or takes the
+        /// forced rule for both.
+        /// </summary>
+        protected void MatchRules(Paragraph address, string forcedRule, bool assumeClean)
+        {
+            m_baseAddress = address;
+            m_addressBottomStartLine = address.LastPopulatedLinePosition;
+            m_topPattern = LinePattern(address, false, assumeClean);
+            m_bottomPattern = LinePattern(address, true, assumeClean);
+            m_formattedAddress = address.Where(s => s.isPopulatedSentence).Select(s => s.GetValue).ToList();
+            if (forcedRule != null)
+            {
+                m_topRule = m_bottomRule = forcedRule;
+                m_topRuleStatus = TopRuleStatuses.Forced;
+                m_bottomRuleStatus = BottomRuleStatuses.Forced;
+                return;
+            }
+            m_topRule = FindRule(m_topPattern);
+            m_bottomRule = FindRule(m_bottomPattern);
+            m_topRuleStatus = m_topRule == null ? TopRuleStatuses.NotFound : TopRuleStatuses.Found;
+            m_bottomRuleStatus = m_bottomRule == null ? BottomRuleStatuses.Guessed : BottomRuleStatuses.Found;
+        }
+
+        /// <summary>
+        /// The country's name as a word of the last populated line (level 1), the line above it
+        /// (level 2) or any line (level 3).
+        /// </summary>
+        protected bool NameInLines(int level, Base.Paragraph address)
+        {
+            int last = address.LastPopulatedLinePosition;
+            for (int i = 0; i <= last && i < address.Sentences.Count; i++)
+                if ((level >= 3 || i == last - level + 1) && address[i] != null
+                    && address[i].Any(w => string.Equals(Clean(w.Value, false), Name, StringComparison.OrdinalIgnoreCase)))
+                    return true;
+            return false;
+        }
     }
 }

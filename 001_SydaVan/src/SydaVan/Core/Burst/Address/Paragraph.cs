@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Lannetec;
-using SydaVan.Core.Burst.Exceptions;
 using SydaVan.Core.Burst.Resources;
 using SydaVan.Core.Burst.Base;
 using IEnumerable = System.Collections.IEnumerable;
@@ -41,8 +39,19 @@ namespace SydaVan.Core.Burst.Address
         Country cachedCountryInstance;
         CountryItem countryLinked;
         CountrySelectionTier straceCountrySelectionReason = CountrySelectionTier.Undefined;
-        Base.Sentence.HazardStatuses hazardStatus = Base.Sentence.HazardStatuses.None;
+        Base.Sentence.HazardStatuses hazardStatus = Base.Sentence.HazardStatuses.NotChecked;
 
+
+        public Paragraph()
+        {
+        }
+
+        /// <summary>
+        /// An address of one sentence per line.
+        /// </summary>
+        public Paragraph(params string[] lines) : base(lines)
+        {
+        }
 
         public CountrySelectionTier CountrySelectionReason
         {

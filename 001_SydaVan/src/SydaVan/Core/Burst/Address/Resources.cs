@@ -1,7 +1,5 @@
 using System;
-using Lannetec;
 using SydaVan.Core.Burst.Resources;
-using SydaVan.Core.Burst.Address.Progression;
 using Object = System.Object;
 using Type = System.Type;
 using TArray = System.Array;

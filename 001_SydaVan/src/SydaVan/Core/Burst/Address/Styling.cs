@@ -25,5 +25,13 @@ namespace SydaVan.Core.Burst.Address
         /// </summary>
         public bool SplitLines { get { return m_SpiltLines; } set { m_SpiltLines = value; } }
         public bool JoinLines { get { return m_JoinLines; } set { m_JoinLines = value; } }
+
+        /// <summary>
+        /// A copy of these options (casing included).
+        /// </summary>
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 }

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using SydaVan.Core.Burst.Resources;
-using Lannetec;
-using SydaVan.Core.Burst.Process;
 using SydaVan.Core.Burst.Address;
-using SydaVan.Core.Burst.Exceptions;
-using SydaVan.Core.Burst.Exceptions.Sentence;
-using SydaVan.Core.Burst.Resources.ResourceDictionaries;
 
 namespace SydaVan.Core.Burst.Address
 {
@@ -36,16 +31,16 @@ namespace SydaVan.Core.Burst.Address
         /// Derived from the sentence's running resource total, so it equals this word's index only
         /// while it is the newest resource added.
         /// </summary>
-        internal int WordIndex { get { return m_Sentence.iTotalResources-1; } }
-        internal List<Word> SiblingWords { get { return m_Sentence.resourceUnknownWords; } }
+        internal int WordIndex { get { return ownerSentence.iTotalResources-1; } }
+        internal List<Word> SiblingWords { get { return ownerSentence.resourceUnknownWords; } }
 
-        public Word Previous { get { return m_Prev; } set { m_Prev = value; } }
-        public Word Next { get { return m_Next; } set { m_Next = value; } }
-        public Sentence Sentence { get { return ((Sentence)m_Sentence); } }
+        public new Word Previous { get { return base.Previous as Word; } set { base.Previous = value; } }
+        public new Word Next { get { return base.Next as Word; } set { base.Next = value; } }
+        public new Sentence Sentence { get { return ownerSentence as Sentence; } }
 
         /// <summary>
         /// Returns null when the sentence has no resource dictionary instead of throwing.
         /// </summary>
-        internal CountryItem CountryRecord { get { return m_Sentence.dictResources == null ? null : m_Sentence.dictResources[iRule]; } }
+        internal CountryItem CountryRecord { get { return ownerSentence.dictResources == null ? null : ownerSentence.dictResources[iRule]; } }
     }
 }

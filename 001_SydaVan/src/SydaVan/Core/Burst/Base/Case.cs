@@ -1,6 +1,4 @@
 using SydaVan.Core.Burst.Resources;
-using Kent.Boogaart.HelperTrinity;
-using Kent.Boogaart.HelperTrinity.Extensions;
 
 namespace SydaVan.Core.Burst.Base
 {

@@ -51,6 +51,32 @@ namespace SydaVan.Core.Burst.Base
       #region Conversion
 
       #region From String
+
+      public Paragraph()
+      {
+         m_baseSentence = new List<Sentence>();
+      }
+
+      /// <summary>
+      /// One sentence per line, linked to its neighbours; LastPopulatedLinePosition is the last
+      /// line that holds a word.
+      /// </summary>
+      public Paragraph(IEnumerable<string> lines) : this()
+      {
+         Sentence previous = null;
+         foreach (string line in lines)
+         {
+            Sentence sentence = new Sentence(line);
+            sentence.paragraph = this;
+            sentence.previousSentence = previous;
+            if (previous != null)
+               previous.nextSentence = sentence;
+            if (sentence.isPopulatedSentence)
+               lastPopulatedLinePosition = m_baseSentence.Count;
+            m_baseSentence.Add(sentence);
+            previous = sentence;
+         }
+      }
       #endregion
 
       #region To String
@@ -80,6 +106,41 @@ namespace SydaVan.Core.Burst.Base
       #region Conversion
 
       #region From String
+
+      public Sentence()
+      {
+         words = baseWords = new List<Word>();
+      }
+
+      /// <summary>
+      /// Splits the line into words at white space, linking each word to the next.
+      /// </summary>
+      public Sentence(string line) : this()
+      {
+         baseValue = line;
+         Word previous = null;
+         foreach (string text in (line ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+         {
+            previous = new Word(text, this, words.Count, previous);
+            words.Add(previous);
+         }
+         length = words.Count;
+         isPopulatedSentence = length > 0;
+         FirstWord = length > 0 ? words[0] : null;
+         LastWord = previous;
+      }
+
+      /// <summary>
+      /// The words of the sentence, from FirstWord along Next, joined by single spaces.
+      /// </summary>
+      string GetValueX()
+      {
+         return string.Join(" ", this.Select(w => w.Value));
+      }
+
+      internal int iTotalResources;
+      internal List<SydaVan.Core.Burst.Address.Word> resourceUnknownWords;
+      internal List<CountryItem> dictResources;
       #endregion
 
       #region To String
@@ -195,6 +256,32 @@ namespace SydaVan.Core.Burst.Base
       internal Resources.DictionaryDBItemMatch[] matches;
       internal int matchCount;
       internal bool isMatched;
+      internal Resources.HazardItem HazardItem;
+      internal int iRule;
+
+      public Word()
+      {
+      }
+
+      /// <summary>
+      /// A word of a sentence at index, linked after previous.
+      /// </summary>
+      public Word(string text, Sentence sentence, int index, Word previous)
+      {
+         this.text = text;
+         this.length = text.Length;
+         this.isPunctuation = text.All(char.IsPunctuation);
+         this.containsPunctuation = text.Any(char.IsPunctuation);
+         this.ownerSentence = sentence;
+         this.index = index;
+         this.previousBase = previous;
+         this.Previous = previous;
+         if (previous != null)
+         {
+            previous.nextBase = this;
+            previous.Next = this;
+         }
+      }
       /// <summary>
       /// Indexes the raw text, so i must lie in 0..text.Length-1.
       /// </summary>

@@ -33,13 +33,28 @@ namespace SydaVan.Core.Burst.Internet
       /// <summary>
       /// Every TLD property throws NullReferenceException when tldInfo is unset.
       /// </summary>
-      public string TLD { get { return tldInfo.enmf; } }
-      public string TLDType { get { return get_tld_type(tldInfo.enmk); } }
+      public string TLD { get { return tldInfo.TLD; } }
+      public string TLDType { get { return get_tld_type(tldInfo.Type); } }
       /// <summary>
       /// A null status is reported as "N/A" rather than null.
       /// </summary>
-      public string TLDStatus { get { return tldInfo.enmn == null ? "N/A" : tldInfo.enmn; } }
-      public string DomainInfo { get { return domainInfo.xxx; } }
+      public string TLDStatus { get { return tldInfo.Category == null ? "N/A" : tldInfo.Category; } }
+      public string DomainInfo { get { return domainInfo.Description; } }
       #endregion
+
+      /// <summary>
+      /// The description of a TLD type code; an unknown code is returned as it is.
+      /// </summary>
+      static string get_tld_type(string type)
+      {
+         switch (type)
+         {
+            case "g": return "generic";
+            case "cc": return "country-code";
+            case "s": return "sponsored";
+            case "i": return "infrastructure";
+         }
+         return type;
+      }
    }
 }

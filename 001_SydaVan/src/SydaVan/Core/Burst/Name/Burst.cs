@@ -150,7 +150,7 @@ namespace SydaVan.Core.Burst.Name
 
       public Styling Style { get { return m_Style; } set { m_Style = value; } }
 
-      public string SocialStatus { get { return socialStatusItems[m_Person].cjfd; } }
+      public string SocialStatus { get { return socialStatusItems[m_Person].SocStatus; } }
 
       /// <summary>
       /// Hazards are held per line, not per person, so this ignores Person.

@@ -1,4 +1,3 @@
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -181,7 +180,8 @@ namespace SydaVan.Core.Burst.Name
          BeginningOfContentiousWord = '<', EndOfContentiousWord = '>',
          NoTitle = '?',
          JointPersonSeparator = '/', Continuation = '=', SkipOver = '-',
-         Hazard = '£'
+         Hazard = '£',
+         ProperName = 0
       };
 
       private ForenameItem m_ForenameItem;

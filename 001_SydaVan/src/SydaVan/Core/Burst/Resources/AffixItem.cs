@@ -1,6 +1,4 @@
 using System;
-using SydaVan.Core.Burst.Name.Word;
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Burst.Resources
 {

@@ -1,4 +1,3 @@
-using SydaVan.Core.Hierarchy;
 
 
 namespace SydaVan.Core.Burst.Resources
@@ -9,6 +8,13 @@ namespace SydaVan.Core.Burst.Resources
   /// </summary>
   public class CountryItem :DictionaryDBItem
   {
+    /// <summary>
+    /// The country's name: the row's key.
+    /// </summary>
+    public string Country
+    {
+      get { return (Value); }
+    }
     public string Styles
     {
       get { return (Fields[0]); }

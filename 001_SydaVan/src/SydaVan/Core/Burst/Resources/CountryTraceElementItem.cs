@@ -1,4 +1,3 @@
-using SydaVan.Core.Hierarchy;
 
 
 namespace SydaVan.Core.Burst.Resources

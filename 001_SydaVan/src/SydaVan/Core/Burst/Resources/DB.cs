@@ -3,8 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
-using SydaVan.Core.Burst.Name.Word;
-using SydaVan.Core.Hierarchy;
 using ProtoBuf;
 
 namespace SydaVan.Core.Burst.Resources
@@ -35,12 +33,12 @@ namespace SydaVan.Core.Burst.Resources
         }
 
         // A missing payload throws before anything changes, so the previous resources stay loaded.
-        if (File.Exists (payloadFile ) == false)
-          throw (new Exception("The Address Resource File must be set OUTSIDE any Account/Transport methods."));
+        if (System.IO.File.Exists (payloadFile ) == false)
+          throw (new FileNotFoundException("The resource payload file was not found.", payloadFile));
 
-        FileStream fs = new FileStream(payloadFile, FileMode.Open);
-        ResourceLoader.ProtoResources rsl = ProtoBuf.Serializer.Deserialize<ResourceLoader.ProtoResources>(fs);
-        fs.Close();
+        ResourceLoader.ProtoResources rsl;
+        using (FileStream fs = new FileStream(payloadFile, FileMode.Open, FileAccess.Read))
+          rsl = ProtoBuf.Serializer.Deserialize<ResourceLoader.ProtoResources>(fs);
 
         // Assigned only after deserialization succeeds, so a failed load keeps the old resources.
         loadedResources = rsl;

@@ -1,5 +1,3 @@
-using SydaVan.Core.Burst.Name.Word;
-using SydaVan.Core.Hierarchy;
 using System.Xml.Serialization;
 using ProtoBuf;
 
@@ -7,8 +5,9 @@ using ProtoBuf;
 namespace SydaVan.Core.Burst.Resources
 {
   /// <summary>
-  /// With AllFields, every field, private ones included, is serialized in declaration order.
-  /// Reordering or inserting fields shifts the implicit tags and breaks existing payloads.
+  /// With AllFields, every field, private ones included, is serialized with tags in alphabetical
+  /// order of the member names. Renaming or adding fields shifts the implicit tags and breaks
+  /// existing payloads.
   /// </summary>
   [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
   [ProtoInclude(5001, typeof(CountrySpecificInfomationItem))]
@@ -25,11 +24,11 @@ namespace SydaVan.Core.Burst.Resources
     /// '@' marks "no status" throughout; NameToken and AddressToken both test for it.
     /// </summary>
     char status = '@';
-    internal WordTypes wordType = WordTypes.Undefined;
+    internal Name.Word.WordTypes wordType = Name.Word.WordTypes.Undefined;
     internal char statusChar = '@';
     internal DictionaryDBItem parentItem = null;
     internal DictionaryDBSet itemSet = null;
-    DictionaryType dictionaryKind = DictionaryType.Unknown;
+    DictionaryType dictionaryKind = DictionaryType.None;
 
     public virtual int ID
     {
@@ -60,14 +59,14 @@ namespace SydaVan.Core.Burst.Resources
     public char NameToken
     {
       // With no status, the word type's char is used; otherwise the status char wins.
-      get { return (statusChar == '@' ? wordType.TypeChar : statusChar); }
+      get { return (statusChar == '@' ? (char)wordType : statusChar); }
     }
 
     public char AddressToken
     {
       // The reverse of NameToken: '@' is kept when there is no status, and the word type's char is
       // used otherwise.
-      get { return (statusChar == '@' ? '@' : wordType.TypeChar); }  // This is all backwards but prevents too much rework of the address stuff   
+      get { return (statusChar == '@' ? '@' : (char)wordType); }  // This is all backwards but prevents too much rework of the address stuff   
     }
 
     internal DictionaryType DictionaryKind

@@ -1,4 +1,3 @@
-using Kent.Boogaart.HelperTrinity;
 
 namespace SydaVan.Core.Burst.Resources
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using SydaVan.Core.Burst.Base;
 using SydaVan.Core.Burst.Address.UK_Culture;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
-using SydaVan.Core.Broker;
-using SydaVan.Core.Broker.Matching;
 
 namespace SydaVan.Core.Burst.Resources
 {

@@ -1,5 +1,3 @@
-using SydaVan.Core.Burst.Name.Word;
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Burst.Resources
 {
@@ -10,7 +8,7 @@ namespace SydaVan.Core.Burst.Resources
       get
       {
         // Status is fixed to the flag combination, and assignments are ignored.
-        return ( WordTypes.ProperName | WordTypes.Hazard );
+        return ( (char)( Name.Word.WordTypes.ProperName | Name.Word.WordTypes.Hazard ) );
       }
       set
       {

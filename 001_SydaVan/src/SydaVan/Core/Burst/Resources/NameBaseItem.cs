@@ -1,5 +1,3 @@
-using SydaVan.Core.Burst.Name.Word;
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Burst.Resources
 {

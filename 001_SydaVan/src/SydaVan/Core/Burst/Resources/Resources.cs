@@ -1,11 +1,8 @@
 using System.IO;
 using System.Windows.Forms;
-using SydaVan.Core.Hierarchy;
 
 
 using SydaVan.Core.Burst.Address.UK_Culture;
-using SydaVan.Core.Burst.Logging;
-using SydaVan.Core.Burst.Unix;
 using ProtoBuf;
 
 
@@ -29,8 +26,10 @@ namespace SydaVan.Core.Burst.Resources
     {
       get
       {
-        // A fresh empty dictionary is returned on every call, with no caching.
-        return ( new HazardsDictionary() );
+        // Built once from the general resources of the loaded payload, then cached.
+        if ( hazard == null )
+          hazard = Load( new HazardsDictionary(), DictionaryType.Hazards, DB.loadedResources?.GeneralResourceLoader?.HazardDictionary );
+        return ( hazard );
       }
     }
 
@@ -38,8 +37,9 @@ namespace SydaVan.Core.Burst.Resources
     {
       get
       {
-        // Also new on each call; changes made to the result are not kept.
-        return ( new ResourceDictionary() );
+        if ( missSpell == null )
+          missSpell = Load( new ResourceDictionary(), DictionaryType.MissSpell, DB.loadedResources?.GeneralResourceLoader?.MissSpellDictionary );
+        return ( missSpell );
       }
     }
 
@@ -47,7 +47,9 @@ namespace SydaVan.Core.Burst.Resources
     {
       get
       {
-        return ( new ResourceDictionary() );
+        if ( noise == null )
+          noise = Load( new ResourceDictionary(), DictionaryType.Noise, DB.loadedResources?.GeneralResourceLoader?.NoiseDictionary );
+        return ( noise );
       }
     }
 
@@ -70,7 +72,8 @@ namespace SydaVan.Core.Burst.Resources
     {
       get
       {
-        return ( new ResourceList() );
+        // The TLD list is the one the Domains module loads.
+        return ( tldList ?? new ResourceList() );
       }
     }
 
@@ -82,7 +85,7 @@ namespace SydaVan.Core.Burst.Resources
           return ( domains );
 
         bool loaded = true;
-        // Also overwrites tldList as a side effect.
+        // Also sets tldList, the rows of the Domains module.
         domains = LoadModule( Parameters.ResourceDirectory + "Domains.xml", domains, out loaded, out tldList );
         return ( domains );
       }
@@ -97,7 +100,7 @@ namespace SydaVan.Core.Burst.Resources
 
         bool b = true;
         // Only the keep characters of the loaded module are kept and cached.
-        numerics = LoadModule( Parameters.ResourceDirectory + "Numerics.xml", null, out b, out tldList ).keepchars;
+        numerics = LoadModule( Parameters.ResourceDirectory + "Numerics.xml", null, out b, out _ ).keepchars;
         return ( numerics );
       }
     }
@@ -111,8 +114,8 @@ namespace SydaVan.Core.Burst.Resources
 
         bool r;
 
-        // Same lazy pattern. Each loader also overwrites tldList.
-        numericsEquivalent = LoadModule( Parameters.ResourceDirectory + "NumericsEquivalent.xml", null, out r, out tldList ).keepchars;
+        // Same lazy pattern.
+        numericsEquivalent = LoadModule( Parameters.ResourceDirectory + "NumericsEquivalent.xml", null, out r, out _ ).keepchars;
         return ( numericsEquivalent );
       }
     }
@@ -125,7 +128,7 @@ namespace SydaVan.Core.Burst.Resources
           return ( numericsFlats );
 
         bool r;
-        numericsFlats = LoadModule( Parameters.ResourceDirectory + "NumericsFlats.xml", null, out r, out tldList ).keepchars;
+        numericsFlats = LoadModule( Parameters.ResourceDirectory + "NumericsFlats.xml", null, out r, out _ ).keepchars;
         return ( numericsFlats );
       }
     }
@@ -139,9 +142,44 @@ namespace SydaVan.Core.Burst.Resources
 
         bool r;
         // Cached after the first load; a null result would reload on every call.
-        alphas = LoadModule( Parameters.ResourceDirectory + "Alphabet.xml", null, out r, out tldList ).keepchars;
+        alphas = LoadModule( Parameters.ResourceDirectory + "Alphabet.xml", null, out r, out _ ).keepchars;
         return ( alphas );
       }
+    }
+  }
+
+  public static partial class Resources
+  {
+    static T Load<T>( T dictionary, DictionaryType type, ResourceLoader.Resource resource ) where T : ResourceDictionary
+    {
+      dictionary.DictionaryType = type;
+      dictionary.Load( resource );
+      return ( dictionary );
+    }
+
+    /// <summary>
+    /// Reads an XML resource module: its root element's Type, Split, Keep and CaseSensitive
+    /// attributes and, as its text, the rows (one a line, tab separated fields, key first). The
+    /// rows are added to existing when one is given. list receives the module's rows.
+    /// </summary>
+    static ResourceDictionary LoadModule( string xmlPath, ResourceDictionary existing, out bool loaded, out ResourceList list )
+    {
+      System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Load( xmlPath );
+      string type = (string)root.Attribute( "Type" );
+      ResourceLoader.Resource resource = new ResourceLoader.Resource
+      {
+        Type = type == null ? DictionaryType.None : (DictionaryType)System.Enum.Parse( typeof( DictionaryType ), type ),
+        Split = new Set( (string)root.Attribute( "Split" ) ?? "" ),
+        Keep = new Set( (string)root.Attribute( "Keep" ) ?? "" ),
+        CaseSensitive = (bool?)root.Attribute( "CaseSensitive" ) ?? false,
+        Dict = ResourceDictionary.Rows( root.Value )
+      };
+      ResourceDictionary result = existing ?? new ResourceDictionary();
+      result.Load( resource );
+      list = new ResourceList();
+      list.AddRange( result.Items );
+      loaded = true;
+      return ( result );
     }
   }
 
@@ -153,6 +191,28 @@ namespace SydaVan.Core.Burst.Resources
   {
     [ProtoMember(1)]
     char[] chars = null;
+
+    public Set()
+    {
+    }
+
+    /// <summary>
+    /// The set of the distinct characters of the resource text.
+    /// </summary>
+    public Set( string resourceText )
+    {
+      chars = System.Linq.Enumerable.ToArray( System.Linq.Enumerable.Distinct( resourceText ?? "" ) );
+    }
+
+    /// <summary>
+    /// The characters of this set that are not in other.
+    /// </summary>
+    public Set Minus( Set other )
+    {
+      Set result = new Set();
+      result.chars = System.Linq.Enumerable.ToArray( System.Linq.Enumerable.Except( chars ?? new char[ 0 ], other == null || other.chars == null ? new char[ 0 ] : other.chars ) );
+      return ( result );
+    }
 
     public char[] CharArray
     {

@@ -1,5 +1,4 @@
 using System;
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Burst.Resources
 {

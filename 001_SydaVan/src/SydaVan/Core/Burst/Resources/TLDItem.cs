@@ -1,4 +1,3 @@
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Burst.Resources
 {
@@ -12,6 +11,7 @@ namespace SydaVan.Core.Burst.Resources
         /// </summary>
         public string Description { get { return(this.Fields[6]); } }
         public string Type { get { return(this.Fields[5]); } }
+        public string Category { get { return(this.Fields[3]); } }
 
     }
 }

@@ -1,4 +1,3 @@
-using SydaVan.Core.Hierarchy;
 using System.Windows.Forms;
 
 namespace SydaVan.Core.Burst.Resources

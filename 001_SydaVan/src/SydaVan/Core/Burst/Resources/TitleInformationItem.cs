@@ -1,6 +1,4 @@
-using SydaVan.Core.Burst.Name.Word;
 using System;
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Burst.Resources
 {
@@ -23,7 +21,7 @@ namespace SydaVan.Core.Burst.Resources
       }
     }
 
-    public string Status
+    public new string Status
     {
       get { return ( Fields[ 0 ] ); }
     }

@@ -1,5 +1,5 @@
 using System;
-using SydaVan.Core.Hierarchy;
+using SydaVan.Core.Common.String;
 
 namespace SydaVan.Core.Burst.Resources
 {

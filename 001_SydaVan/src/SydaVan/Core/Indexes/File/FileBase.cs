@@ -1,4 +1,3 @@
-using SydaVan.Core.Diagnostic;
 using System;
 using System.IO;
 using System.IO.MemoryMappedFiles;
@@ -59,5 +58,14 @@ namespace SydaVan.Core.Indexes.File
 		public abstract FileStream CreateFile(string sourceDB, string destPath, string password);
 
 		public abstract FileItem Get(int key);
+
+		/// <summary>Closes the record stream and the memory map.</summary>
+		public void Dispose()
+		{
+			m_stream?.Dispose();
+			m_stream = null;
+			m_mmFile?.Dispose();
+			m_mmFile = null;
+		}
 	}
 }

@@ -64,6 +64,15 @@ namespace SydaVan.Core.Indexes.File
 
         protected int m_activeRecordLength;
         protected Buffer m_buff;
+
+        /// <summary>Closes the record stream and the memory map.</summary>
+        public void Dispose()
+        {
+            m_stream?.Dispose();
+            m_stream = null;
+            m_mmFile?.Dispose();
+            m_mmFile = null;
+        }
         }
     public abstract class FileItem
         {

@@ -1,5 +1,3 @@
-using SydaVan.Core.Common.String;
-using SydaVan.Core.Database;
 using SydaVan.Core.Indexes.Sets;
 using System;
 using System.Collections.Generic;

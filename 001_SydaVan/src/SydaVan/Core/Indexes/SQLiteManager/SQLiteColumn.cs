@@ -16,5 +16,10 @@ namespace SydaVan.Core.Indexes.SQLiteManager
         public string TypeName { get; }
 
         public string NotNull { get; }
+
+        /// <summary>A column holds only its description, so there is nothing to release.</summary>
+        public void Dispose()
+        {
+        }
         }
     }

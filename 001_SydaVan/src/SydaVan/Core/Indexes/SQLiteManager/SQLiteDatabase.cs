@@ -26,5 +26,11 @@ namespace SydaVan.Core.Indexes.SQLiteManager
         /// </summary>
         public SQLiteTables SQLiteViews { get; }
         public SQLiteIndexes SQLiteIndexes { get; }
+
+        public void Dispose()
+        {
+            master?.Dispose();
+            connection?.Dispose();
+        }
         }
     }

@@ -1,4 +1,3 @@
-using Kent.Boogaart.HelperTrinity.Extensions;
 using System.Data.SQLite;
 using SydaVan.Core.Indexes;
 using SydaVan.Core.Indexes.Compression;

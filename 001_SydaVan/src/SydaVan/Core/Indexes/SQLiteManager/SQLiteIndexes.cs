@@ -1,8 +1,5 @@
 using System;
 using System.Data.SQLite;
-using Kent.Boogaart.HelperTrinity.Extensions;
-using SydaVan.Core.LogServices;
-using Kent.Boogaart.HelperTrinity;
 using System.Collections.Generic;
 
 namespace SydaVan.Core.Indexes.SQLiteManager
@@ -14,5 +11,15 @@ namespace SydaVan.Core.Indexes.SQLiteManager
         /// choose which.
         /// </summary>
         protected SQLiteMaster m_master;
+
+        IEnumerator<SQLiteIndex> IEnumerable<SQLiteIndex>.GetEnumerator()
+        {
+            return Values.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
+            Clear();
+        }
     }
 }

@@ -22,5 +22,13 @@ namespace SydaVan.Core.Indexes.SQLiteManager
         public SQLiteTables SQLiteViews { get; }
         public SQLiteIndexes SQLiteIndexes { get; }
         public SQLiteDatabase DB { get; }
+
+        /// <summary>Releases the tables, views and indexes; the database is left to its owner.</summary>
+        public void Dispose()
+        {
+            tables?.Dispose();
+            views?.Dispose();
+            indexes?.Dispose();
+        }
         }
     }

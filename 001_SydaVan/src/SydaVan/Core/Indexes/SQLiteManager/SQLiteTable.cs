@@ -63,5 +63,12 @@ namespace SydaVan.Core.Indexes.SQLiteManager
         public SQLiteMaster Master { get; }
 
         public SQLiteDataAdapter DataAdapter { get; set; }
+
+        public void Dispose()
+        {
+            dataAdapter?.Dispose();
+            DataAdapter?.Dispose();
+            columns?.Dispose();
+        }
         }
     }

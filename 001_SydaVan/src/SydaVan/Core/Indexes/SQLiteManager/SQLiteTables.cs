@@ -1,8 +1,5 @@
 using System;
 using System.Data.SQLite;
-using Kent.Boogaart.HelperTrinity.Extensions;
-using SydaVan.Core.LogServices;
-using Kent.Boogaart.HelperTrinity;
 using System.Collections.Generic;
 
 namespace SydaVan.Core.Indexes.SQLiteManager
@@ -14,5 +11,17 @@ namespace SydaVan.Core.Indexes.SQLiteManager
         /// </summary>
         const int BlockSize = 5000;
         protected SQLiteMaster m_master;
+
+        IEnumerator<SQLiteTable> IEnumerable<SQLiteTable>.GetEnumerator()
+        {
+            return Values.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
+            foreach (SQLiteTable table in Values)
+                table.Dispose();
+            Clear();
+        }
     }
 }

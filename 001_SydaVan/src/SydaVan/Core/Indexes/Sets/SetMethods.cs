@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SydaVan.Core.LogServices;
-using Kent.Boogaart.HelperTrinity.Extensions;
-using Kent.Boogaart.HelperTrinity.Collections;
 using ProtoBuf;
-using Kent.Boogaart.HelperTrinity;
 
 namespace SydaVan.Core.Indexes.Sets
 {
@@ -47,6 +43,41 @@ namespace SydaVan.Core.Indexes.Sets
         /// The second component of this <see cref="Pair{TFirst, TSecond}"/>.
         /// </summary>
         public TSecond Second;
+
+        static Pair()
+        {
+            firstComparer = Comparer<TFirst>.Default;
+            secondComparer = Comparer<TSecond>.Default;
+            firstEqualityComparer = EqualityComparer<TFirst>.Default;
+            secondEqualityComparer = EqualityComparer<TSecond>.Default;
+        }
+
+        /// <summary>Orders by First, then by Second.</summary>
+        public int CompareTo(Pair<TFirst, TSecond> other)
+        {
+            int result = firstComparer.Compare(this.First, other.First);
+            return result != 0 ? result : secondComparer.Compare(this.Second, other.Second);
+        }
+
+        public int CompareTo(object obj)
+        {
+            if (obj is Pair<TFirst, TSecond>)
+                return this.CompareTo((Pair<TFirst, TSecond>)obj);
+            throw new ArgumentException("Object is not a Pair of the same types.", nameof(obj));
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (!(obj is Pair<TFirst, TSecond>))
+                return false;
+            Pair<TFirst, TSecond> other = (Pair<TFirst, TSecond>)obj;
+            return firstEqualityComparer.Equals(this.First, other.First) && secondEqualityComparer.Equals(this.Second, other.Second);
+        }
+
+        public override int GetHashCode()
+        {
+            return firstEqualityComparer.GetHashCode(this.First) * 31 + secondEqualityComparer.GetHashCode(this.Second);
+        }
     }
     /// <summary>
     /// Ordered is 0, the value of an unset StructuredSetType.

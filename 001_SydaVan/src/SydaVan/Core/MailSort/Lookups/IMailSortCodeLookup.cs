@@ -2,12 +2,8 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Kent.Boogaart.HelperTrinity.Extensions;
-using SydaVan.Core.LogServices;
-using SydaVan.Core.Broker;
 using System.Resources;
 using SydaVan.Core.Indexes.SQLiteManager;
-using Kent.Boogaart.HelperTrinity;
 
 namespace SydaVan.Core.MailSort.Lookups
 {

@@ -87,6 +87,13 @@ namespace SydaVan.Core.MailSort.Lookups
             public string Label { get; private set; }
 
             public string Zone { get; private set; }
+
+            internal MailSortLabel(SortEntry entry)
+            {
+                MailSortCode = _MailSortCode = entry.Key;
+                Label = _Label = entry.Label;
+                Zone = _Zone = entry.Zone;
+            }
         }
 
         public class MailSortResLabel
@@ -111,6 +118,15 @@ namespace SydaVan.Core.MailSort.Lookups
             public char RegionCode { get; private set; }
 
             public string Region { get; private set; }
+
+            internal MailSortResLabel(SortEntry entry, string sortString, string region)
+            {
+                MailSortResCode = _MailSortResCode = entry.Key;
+                Label = _Label = entry.Label;
+                SortString = _SortString = sortString;
+                RegionCode = _RegionCode = entry.RegionCode;
+                Region = _Region = region;
+            }
         }
 
         public class MailSort48Label
@@ -133,6 +149,145 @@ namespace SydaVan.Core.MailSort.Lookups
         {
             Retail,
             Wholesale
+        }
+
+        /// <summary>
+        /// The table set of a release and SSC type: each release (lupIndex) has a Retail set and a
+        /// Wholesale set, in member order; null when the release or set is absent.
+        /// </summary>
+        private LookupTables Tables(int lupIndex, SSCType sscType)
+        {
+            LookupTables[] sets = { firstTables, secondTables, thirdTables, fourthTables, fifthTables, sixthTables };
+            int index = lupIndex * 2 + (int)sscType;
+            return index >= 0 && index < sets.Length ? sets[index] : null;
+        }
+
+        private static TValue Find<TKey, TValue>(Dictionary<TKey, TValue> table, TKey key) where TValue : class
+        {
+            TValue value;
+            return table != null && key != null && table.TryGetValue(key, out value) ? value : null;
+        }
+
+        /// <summary>The label of a postcode sector: the outcode and the first character of the incode.</summary>
+        public MailSortLabel GetMailSortLabel(string outcode, string incode, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            if (string.IsNullOrEmpty(incode))
+                return null;
+            return GetMailSortLabel(outcode, incode[0], lupIndex, sscType);
+        }
+
+        /// <summary>The label of the sector "OUTCODE S" (sorting entries are keyed by sector).</summary>
+        public MailSortLabel GetMailSortLabel(string outcode, char seccode, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            SortEntry entry = Find(Tables(lupIndex, sscType)?.sortEntries, outcode + " " + seccode);
+            return entry == null ? null : new MailSortLabel(entry);
+        }
+
+        /// <summary>The label of a selection code (sorting entries are also keyed by SSC).</summary>
+        public MailSortLabel GetMailSortLabel(string ssc, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            SortEntry entry = Find(Tables(lupIndex, sscType)?.sortEntries, ssc);
+            return entry == null ? null : new MailSortLabel(entry);
+        }
+
+        /// <summary>The residue label of a town (sorting entries are also keyed by town).</summary>
+        public MailSortResLabel GetMailSortResLabel(string town, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            return ResLabel(Tables(lupIndex, sscType), town);
+        }
+
+        /// <summary>The residue label of the residue code that the code pairs give for an SSC.</summary>
+        public MailSortResLabel GetMailSortResLabelFromSSC(string ssc, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            LookupTables tables = Tables(lupIndex, sscType);
+            CodePairEntry pair = Find(tables?.codePairEntries, ssc);
+            return pair == null ? null : ResLabel(tables, pair.Second);
+        }
+
+        /// <summary>A residue label with its region name; it sorts by region code, then residue code.</summary>
+        private static MailSortResLabel ResLabel(LookupTables tables, string key)
+        {
+            SortEntry entry = Find(tables?.sortEntries, key);
+            if (entry == null)
+                return null;
+            CharCodeEntry region = Find(tables.charCodeEntries, entry.RegionCode);
+            return new MailSortResLabel(entry, entry.RegionCode + entry.Key, region?.Text);
+        }
+
+        /// <summary>The order code of a residue within a region (code triples: residue, region, order code).</summary>
+        public string GetRegionOrderCode(string mailSortRes, int regionCode, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            return Find(Tables(lupIndex, sscType)?.codeTripleEntries, mailSortRes + regionCode.ToString())?.Third;
+        }
+
+        public string GetRegionOrderCode(string mailSortRes, char regionCode, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            return Find(Tables(lupIndex, sscType)?.codeTripleEntries, mailSortRes + regionCode)?.Third;
+        }
+
+        /// <summary>The classification letter of a region, or '\0' when the region is unknown.</summary>
+        public char GetRegionClassificationCode(string region, int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            CharTextEntry entry = Find(Tables(lupIndex, sscType)?.charTextEntries, region);
+            return entry == null ? '\0' : entry.Letter;
+        }
+
+        /// <summary>True when the residue SSC is flagged as London.</summary>
+        public bool GetLondonStatus(string sscres, int lupIndex)
+        {
+            FlagEntry entry = Find(Tables(lupIndex, SSCType.Retail)?.flagEntries, sscres);
+            return entry != null && entry.Flag;
+        }
+
+        /// <summary>A copy of the release's name/value data; empty when the release is absent.</summary>
+        public Dictionary<string, string> GetReleaseData(int lupIndex, SSCType sscType = SSCType.Retail)
+        {
+            Dictionary<string, string> mappings = Tables(lupIndex, sscType)?.mappings;
+            return mappings == null ? new Dictionary<string, string>() : new Dictionary<string, string>(mappings);
+        }
+
+        public string GetCountryZone(string countryName, int lupIndex)
+        {
+            return Find(Tables(lupIndex, SSCType.Retail)?.namePairEntries, countryName)?.Value;
+        }
+
+        /// <summary>The country name that a country code stands for.</summary>
+        public string GetCountryName(string countryCode, int lupIndex)
+        {
+            return Find(Tables(lupIndex, SSCType.Retail)?.aliasEntries, countryCode)?.Target;
+        }
+
+        /// <summary>
+        /// The release in force on a date (yyyyMMdd): numberedEntries hold each release's start date
+        /// by lupIndex; the latest start on or before the date wins, -1 when none has started.
+        /// </summary>
+        public int GetLUPIndex(int date)
+        {
+            int best = -1;
+            int bestStart = int.MinValue;
+            foreach (KeyValuePair<int, string> release in numberedEntries)
+            {
+                int start;
+                if (int.TryParse(release.Value, out start) && start <= date && start > bestStart)
+                {
+                    best = release.Key;
+                    bestStart = start;
+                }
+            }
+            return best;
+        }
+
+        /// <summary>The 48-hour SSC that replaces a residue SSC.</summary>
+        public string Get48ResSSC(string sscRes, int lupIndex)
+        {
+            return Find(Tables(lupIndex, SSCType.Retail)?.replacements, sscRes);
+        }
+
+        /// <summary>The label of a 48-hour SSC, or the label passed in when it has none.</summary>
+        public string Get48Lable(string ssc48, string inLable, int lupIndex)
+        {
+            SortEntry entry = Find(Tables(lupIndex, SSCType.Retail)?.sortEntries, ssc48);
+            return entry?.Label ?? inLable;
         }
     }
 }

@@ -4,15 +4,12 @@ using System.Collections.Concurrent;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Data.SQLite;
-using SydaVan.Core.LogServices;
 using SydaVan.Core.PAF.Import;
 using SydaVan.Core.Indexes.Sets;
 using SydaVan.Core.Indexes.SQLiteManager;
-using Kent.Boogaart.HelperTrinity;
 using System.Runtime.InteropServices;
 using SydaVan.Core.MailSort.Lookups;
 using SydaVan.Core.Indexes.Indexes.SQLLite;
-using Kent.Boogaart.HelperTrinity.Extensions;
 namespace SydaVan.Core.PAF.Batch
 {
     /// <summary>

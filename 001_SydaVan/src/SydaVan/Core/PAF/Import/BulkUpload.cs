@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using SydaVan.Core.LogServices;
-using Kent.Boogaart.HelperTrinity;
 namespace SydaVan.Core.PAF.Import
 {
     public class BulkUpload

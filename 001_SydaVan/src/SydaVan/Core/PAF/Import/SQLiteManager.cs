@@ -1,8 +1,5 @@
 using System;
 using System.Data.SQLite;
-using Kent.Boogaart.HelperTrinity.Extensions;
-using SydaVan.Core.LogServices;
-using Kent.Boogaart.HelperTrinity;
 namespace SydaVan.Core.PAF.Import
 {
     public static class SQLiteManager

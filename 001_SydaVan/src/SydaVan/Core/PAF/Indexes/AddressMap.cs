@@ -29,6 +29,20 @@ namespace SydaVan.Core.PAF.Indexes
         public Int32? DepTFareID;          
         [ProtoMember(9)]
         public byte? DepTFareDescID;          
-        
+
+        /// <summary>Orders a map against an address ID by its SID, so sorted maps can be searched by ID.</summary>
+        public int CompareTo(int other)
+        {
+            return this.SID.CompareTo(other);
+        }
+
+        public int CompareTo(object obj)
+        {
+            if (obj is int)
+                return this.CompareTo((int)obj);
+            if (obj is AddressMap)
+                return this.CompareTo(((AddressMap)obj).SID);
+            throw new ArgumentException("Object is neither an AddressMap nor an int.", nameof(obj));
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace SydaVan.Core.PAF.Indexes
     /// </summary>
     public class ReturnAddress : FullAddress
     {
-        private Settings _settings = null;
+        private Settings _settings;
         private string _county = null;
         private BurstBase _burstData = null;
         private FullAddress _startingAddress = null;

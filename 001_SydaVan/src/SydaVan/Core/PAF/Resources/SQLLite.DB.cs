@@ -1,11 +1,7 @@
 using MySql.Data.MySqlClient;
 using SydaVan.Core.Indexes.Sets;
-using SydaVan.Core.PAF.Burst;
-using SydaVan.Core.PAF.Resources.Migration;
-using SydaVan.Core.PAF.Storage.SQLite;
 using System.Collections.Concurrent;
 using System.Data.SQLite;
-using static SydaVan.Core.Burst.Address.UK_Culture.UK.Board;
 
 namespace SydaVan.Core.PAF.Resources
 {

@@ -1,7 +1,5 @@
 using SydaVan.Core.Burst.Address;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
-using SydaVan.Core.Burst.Text;
-using SydaVan.Core.PAF.Burst;
 using SydaVan.Core.PAF.Indexes;
 using System.Collections.Generic;
 
@@ -37,12 +35,11 @@ namespace SydaVan.Core.PAF.Score
         {
             get
             {
-                // Returns 0 when no building score exists, which also avoids dividing by zero.
-                if (buildingScore == 0)
+                // A zero weight returns 0 instead of dividing by zero.
+                if (settings.BuildingScoreNumberWeight == 0)
                     return 0;
 
-                // The score is divided by itself, so any non-zero score gives 100.
-                return (int)(((double)buildingScore / buildingScore) * 100);
+                return (int)(((double)buildingScore / settings.BuildingScoreNumberWeight) * 100);
             }
         }
         public int TopScore { get => topScore; }

@@ -70,5 +70,28 @@ namespace SydaVan.Core.PAF.Score
         /// default.
         /// </summary>
         public UKCountry.UKWordTypes NumericPattern => numericPattern;
+
+		/// <summary>Adds a field to the linked list, creating the list on first use.</summary>
+		public void Link(IField iF)
+		{
+			if (Linked == null)
+				Linked = new List<IField>();
+			Linked.Add(iF);
+		}
+
+		public void Link(IEnumerable<IField> en)
+		{
+			foreach (IField iF in en)
+				Link(iF);
+		}
+
+		/// <summary>Sets Matched on this field and on every field linked to it.</summary>
+		public void SetAllMatched(bool b = true)
+		{
+			Matched = b;
+			if (Linked != null)
+				foreach (IField iF in Linked)
+					iF.Matched = b;
+		}
     }
 }

@@ -3,7 +3,6 @@ using SydaVan.IO.Columns;
 using SydaVan.LL.Logger;
 using SydaVan.LL.Utils;
 using SydaVan.LL.Swift.Options;
-using SydaVan.Engine.Sort.Api.PafFiles;
 
 namespace SydaVan.Engine.Sort.Api
 {

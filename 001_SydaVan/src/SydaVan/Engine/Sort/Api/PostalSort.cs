@@ -11,22 +11,14 @@ using File = System.IO.File;
 using Cysalin.LimeLicense;
 using SydaVan.Core.PAF;
 using SydaVan.Core.PAF.Batch;
-using SydaVan.Engine.Sort.Api.PafFiles;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Csv.Reader;
-using SydaVan.IO.Csv.Writer;
-using SydaVan.IO.Dbf.Reader;
-using SydaVan.IO.Dbf.Writer;
+using SydaVan.IO.Columns.LegacyFields;
 using SydaVan.LL.Logger;
 using SydaVan.LL.SortMessages;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.GeneralSettings;
-using SydaVan.LL.Swift.Options.Input;
 using SydaVan.LL.Swift.Options.Mailing;
-using SydaVan.LL.Swift.Options.Print;
 using SydaVan.LL.Utils;
-using SydaVan.LL.Utils.Licensing;
-using SydaVan.LL.Utils.Templates;
 using DataColumn = System.Data.DataColumn;
 
 namespace SydaVan.Engine.Sort.Api
@@ -141,18 +133,18 @@ namespace SydaVan.Engine.Sort.Api
 
         #region DataDllImports
         /// <summary>
-        /// The native call fills the response StringBuilder, so it must have enough capacity before
-        /// the call.
+        /// The native call fills the response StringBuilder (passed by value, as a buffer), so it
+        /// must have enough capacity before the call.
         /// </summary>
         [DllImport("PostalSort.dll", EntryPoint = "PostalSorter")]
-        private static extern int PostalSorter(StatusDelegate statusCallback, string parameters, int parameterLength, ref StringBuilder response, ref int responseLength);
+        private static extern int PostalSorter(StatusDelegate statusCallback, string parameters, int parameterLength, StringBuilder response, ref int responseLength);
 
         /// <summary>
         /// This validator has the same parameter string shape as PostalSorter but takes no status
         /// callback.
         /// </summary>
         [DllImport("PostalSort.dll", EntryPoint = "PostalSorterValidator")]
-        private static extern int PostalSorterValidator(string parameters, int parameterLength, ref StringBuilder response);
+        private static extern int PostalSorterValidator(string parameters, int parameterLength, StringBuilder response);
         #endregion
 
         #region Events
@@ -204,6 +196,122 @@ namespace SydaVan.Engine.Sort.Api
         /// <param name="SortIndex">The sortfile index, for identification purposes, directly from the postal sort dll</param>
         /// <param name="Cancel">For future cancel functionality, currently ignored and always returned false</param>
         public delegate void StatusDelegate(string PhaseDescription, int Phase, int Progress, int SortIndex, ref bool Cancel);
+
+        #endregion
+
+        #region Commands
+
+        /// <summary>
+        /// Validates the Mailmark batch (unique) reference of the options
+        /// </summary>
+        public SwiftCmdResult ValidateUniqueRef(ref UserOptions mailOptions, bool allowTruncation)
+        {
+            return PostalSortRun.ValidateUniqueRef(mailOptions, allowTruncation, OnWarning);
+        }
+
+        /// <summary>
+        /// Checks the ASOG settings of the options
+        /// </summary>
+        public SwiftCmdResult CheckAsog(UserOptions mailOptions, ref string errmsg)
+        {
+            return PostalSortRun.CheckAsog(mailOptions, ref errmsg);
+        }
+
+        /// <summary>
+        /// Runs the sort of each input named in the options through the PostalSort engine. The
+        /// licence is checked first: an invalid one ends the run with its licence code.
+        /// </summary>
+        /// <returns>0 (SwiftCmdResult.OK) or the SwiftCmdResult / engine code that ended the run</returns>
+        public int cmdExecute(SystemSettings systemSettings, TransferList transferList, UserOptions mailOptions, bool automation, ILicence cysalinLimeLmLicense, LicenceInfo licenceInfo, LicenceBandMethod licenseBandMethod)
+        {
+            licence = cysalinLimeLmLicense;
+            string message;
+            SwiftCmdResult result = PostalSortRun.CheckLicence(licence, out message);
+            OnAudit(message);
+            if (result != SwiftCmdResult.OK)
+            {
+                return (int)result;
+            }
+            if (mailOptions == null)
+            {
+                return (int)SwiftCmdResult.NullUserOptions;
+            }
+            List<string> inputs = PostalSortRun.InputFiles(mailOptions);
+            if (inputs.Count == 0)
+            {
+                OnAudit("No input files");
+                return (int)SwiftCmdResult.NoInputFiles;
+            }
+            this.systemSettings = systemSettings ?? this.systemSettings;
+            userOptions = mailOptions;
+            startTime = DateTime.Now;
+            isRunning = true;
+            try
+            {
+                string band = licenseBandMethod != null ? licenseBandMethod(licence.Permissions) : licence.GetLicenceBand();
+                foreach (string input in inputs)
+                {
+                    inputFileName = input;
+                    if (!File.Exists(input))
+                    {
+                        OnAudit("Input file not found: " + input);
+                        return (int)SwiftCmdResult.InputFileDoesNotExist;
+                    }
+                    tempFolder = Path.GetDirectoryName(Path.GetFullPath(input));
+                    outputFileName = Path.Combine(tempFolder, Path.GetFileNameWithoutExtension(input) + "_sorted.csv");
+                    logFileName = Path.ChangeExtension(outputFileName, ".log");
+                    mailsortTable = Path.Combine(tempFolder, MailsortTablePrefix + currentSortIndex);
+                    inputRecordCount = PostalSortRun.CountRecords(input, fileEncoding);
+                    string parameters = string.Join(";", "INPUT=" + input, "OUTPUT=" + outputFileName, "LOG=" + logFileName,
+                        "TABLE=" + mailsortTable, "RECORDS=" + inputRecordCount, "BAND=" + band, "AUTOMATION=" + (automation ? 1 : 0),
+                        "TRANSFERS=" + (transferList?.Items?.Count ?? 0), "SORTINDEX=" + currentSortIndex);
+                    var response = new StringBuilder(1024);
+                    if (PostalSorterValidator(parameters, parameters.Length, response) != 0)
+                    {
+                        OnAudit(response.ToString());
+                        return (int)SwiftCmdResult.ValidationError;
+                    }
+                    response.Clear();
+                    int responseLength = response.Capacity;
+                    int code = PostalSorter(OnSorterStatus, parameters, parameters.Length, response, ref responseLength);
+                    OnAudit(response.ToString());
+                    if (code != 0)
+                    {
+                        errorCount++;
+                        return code;
+                    }
+                    sortCount++;
+                    currentSortIndex++;
+                }
+                return (int)SwiftCmdResult.OK;
+            }
+            finally
+            {
+                isRunning = false;
+            }
+        }
+
+        /// <summary>
+        /// Passes the engine's status on through StatusChanged
+        /// </summary>
+        private void OnSorterStatus(string PhaseDescription, int Phase, int Progress, int SortIndex, ref bool Cancel)
+        {
+            StatusChanged?.Invoke(this, new CYSALINStatusChangedEventArgs
+            {
+                PhaseDescription = PhaseDescription, Phase = Phase, Progress = Progress, SortIndex = SortIndex, TotalRecords = inputRecordCount
+            });
+            Cancel = false;
+        }
+
+        private void OnAudit(string message)
+        {
+            AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = message });
+        }
+
+        private void OnWarning(string message)
+        {
+            WarningMessageReceived?.Invoke(this, new CYSALINWarningEventArgs { Str = message });
+        }
 
         #endregion
     }

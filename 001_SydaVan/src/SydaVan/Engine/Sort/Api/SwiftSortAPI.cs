@@ -3,22 +3,14 @@ using System.IO;
 using SydaVan.Core.PAF;
 using SydaVan.Core.PAF.Batch;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Csv.Reader;
-using SydaVan.IO.Csv.Writer;
-using SydaVan.IO.Dbf.Reader;
-using SydaVan.IO.Dbf.Writer;
 using SydaVan.LL.Logger;
 using SydaVan.LL.Utils;
 using Cysalin.LimeLicense;
-using SydaVan.LL.Utils.Licensing;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.SortMessages;
-using SydaVan.LL.Utils.Templates;
 using DataRow = System.Data.DataRow;
 using DataTable = System.Data.DataTable;
-using Directory = SydaVan.LL.Utils.Directory;
 using File = System.IO.File;
-using SydaVan.Engine.Sort.Api.PafFiles;
 
 namespace SydaVan.Engine.Sort.Api
 {
@@ -68,7 +60,7 @@ namespace SydaVan.Engine.Sort.Api
         /// <summary>
         /// Property to return whether the licence for the USE version of sortfiles is present and unlocked
         /// </summary>
-        public static bool IniUSEBeta => true;
+        public static bool IniUSEBeta => false;
         /// <summary>
         /// Property to return the full location of the system Initialisation file
         /// </summary>

@@ -1,5 +1,3 @@
-using Kent.Boogaart.HelperTrinity;
-using Kent.Boogaart.HelperTrinity.Extensions;
 
 namespace SydaVan.Engine.Sort.Api 
 {

@@ -30,6 +30,13 @@ namespace SydaVan.LL.Swift.Options
         /// Citipost carries no CollectionDateRequired attribute, unlike the other DSA carriers.
         /// </summary>
         [Abbreviation("CP")]
-        Citipost = 4
+        Citipost = 4,
+        /// <summary>
+        /// Royal Mail 4-state barcode and CBC mailings (Mailmark mailings use RoyalMail).
+        /// </summary>
+        [Abbreviation("RM")]
+        RoyalMail4Stwo = 5,
+        [Abbreviation("RM")]
+        RoyalMailCBC = 6
     }
 }

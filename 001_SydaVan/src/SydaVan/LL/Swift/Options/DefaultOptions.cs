@@ -20,6 +20,23 @@ namespace SydaVan.LL.Swift.Options
     [XmlInclude(typeof(TwoDBarcode))]
     public class DefaultOptions
     {
+        private static DefaultOptions _instance;
+        /// <summary>
+        /// The shared defaults of this installation; made empty on first use unless assigned.
+        /// </summary>
+        [XmlIgnore]
+        public static DefaultOptions Instance
+        {
+            get => _instance ?? (_instance = new DefaultOptions());
+            set => _instance = value;
+        }
+
+        /// <summary>
+        /// The tray totals of the 5-tray and 2-tray checks.
+        /// </summary>
+        public TrayCheck Checks5 { get; set; } = new TrayCheck();
+        public TrayCheck Checks2 { get; set; } = new TrayCheck();
+
         // Properties
         private List<InputDataFile> _inputs;
         public List<InputDataFile> Inputs
@@ -44,8 +61,7 @@ namespace SydaVan.LL.Swift.Options
         {   
             get
             {
-                // Throws NullReferenceException when RoyalMail is null, and the cast throws if the
-                // carrier returned is not a RoyalMail.
+                // Throws NullReferenceException when RoyalMail is null.
                 return (RoyalMail) _royalMail.getCarrierForDSA(CurrentDSA);
             }
         }
@@ -55,8 +71,8 @@ namespace SydaVan.LL.Swift.Options
         {
             get
             {
-                // Same lookup as RoyalMailForCurrentDSA, but cast to Mailmark instead.
-                return (Mailmark)_royalMail.getCarrierForDSA(CurrentDSA);
+                // Same choice as RoyalMailForCurrentDSA, for the Mailmark settings.
+                return _royalMail.getMailmarkForDSA(CurrentDSA);
             }
         }
 

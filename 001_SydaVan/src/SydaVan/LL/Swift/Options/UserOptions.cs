@@ -1,4 +1,5 @@
 using SydaVan.LL.Swift.Options.DSAs;
+using SydaVan.LL.Swift.Options.GeneralSettings;
 using SydaVan.LL.Swift.Options.Inputs;
 using SydaVan.LL.Swift.Options.Mailing;
 using SydaVan.LL.Swift.Options.OutputOptions;
@@ -20,6 +21,21 @@ namespace SydaVan.LL.Swift.Options
     [XmlInclude(typeof(OnePost))]
     public class UserOptions
     {
+        /// <summary>
+        /// The installation's settings, shared by every job (the sort reads them here).
+        /// </summary>
+        [XmlIgnore]
+        public static SystemSettings SystemSettings { get; set; } = new SystemSettings();
+
+        /// <summary>
+        /// The installation's settings as a list (one entry) and the shared defaults, for the
+        /// controls that edit a job; not written with the job.
+        /// </summary>
+        [XmlIgnore]
+        public List<SystemSettings> Systems => new List<SystemSettings> { SystemSettings };
+        [XmlIgnore]
+        public DefaultOptions Defaults => DefaultOptions.Instance;
+
         // Properties
 
         private string mFilepath;

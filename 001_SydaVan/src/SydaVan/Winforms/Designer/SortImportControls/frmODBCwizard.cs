@@ -9,7 +9,6 @@ using DevComponents.DotNetBar.Controls;
 using MySql.Data.MySqlClient;
 
 using SydaVan.LL.FileAnalyserObjects;
-using SydaVan.LL.Swift.DHFactory;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.Database;
 

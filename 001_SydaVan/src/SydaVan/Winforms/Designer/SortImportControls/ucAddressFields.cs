@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using SydaVan.LL.Swift.Options.AddressFields;
+using SydaVan.LL.Swift.Options.Inputs;
 
 namespace SydaVan.Winforms.Designer.SortImportControls
 {
@@ -25,7 +26,7 @@ namespace SydaVan.Winforms.Designer.SortImportControls
         bool mOutOfContext;
         List<string> currentFields;
 
-        List<AddressField> punctuationFields;
+        List<OfficialAddressField> punctuationFields;
 
         #endregion
 

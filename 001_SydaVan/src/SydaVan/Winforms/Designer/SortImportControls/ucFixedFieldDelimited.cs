@@ -2,11 +2,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
 
 using SydaVan.LL.FileAnalyserObjects;
 using SydaVan.LL.TSBdataReader;
-using SydaVan.Winforms.TSBdataReader;
 
 namespace SydaVan.Winforms.Designer.SortImportControls
 {

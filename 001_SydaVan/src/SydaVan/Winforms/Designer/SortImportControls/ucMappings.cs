@@ -6,10 +6,8 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 using SydaVan.LL.FileAnalyserObjects;
-using SydaVan.LL.General.Systems;
 using SydaVan.LL.Swift.Options.Inputs;
 using SydaVan.LL.TSBdataReader;
-using SydaVan.Winforms.TSBdataReader;
 
 namespace SydaVan.Winforms.Designer.SortImportControls
 {

@@ -4,7 +4,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// Dialog that passes every property straight through to its ucCitipost control and keeps no
     /// state of its own.
     /// </summary>
-    public class fmCitipost : System.Windows.Forms.Form
+    public partial class fmCitipost : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.ButtonX btnOK;
@@ -22,10 +22,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         public string MailingHouse { get => citipostOpts.MailingHouse; set => citipostOpts.MailingHouse = value; }
         public string PrinterPort { get => citipostOpts.PrinterPort; set => citipostOpts.PrinterPort = value; }
         public string PrinterSoftware { get => citipostOpts.PrinterSoftware; set => citipostOpts.PrinterSoftware = value; }
-        /// <summary>
-        /// The collection date is not passed through, so it can only be reached on the control
-        /// itself.
-        /// </summary>
         public int Xoffset { get => citipostOpts.Xoffset; set => citipostOpts.Xoffset = value; }
+        public string CollectionDate { get => citipostOpts.CollectionDate; set => citipostOpts.CollectionDate = value; }
     }
 }

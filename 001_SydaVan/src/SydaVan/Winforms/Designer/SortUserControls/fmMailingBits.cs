@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SydaVan.LL.General.Systems;
 using SydaVan.LL.Swift.Options.Mailing;
 
 namespace SydaVan.Winforms.Designer.SortUserControls

@@ -43,8 +43,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         #region Properties
         public string MailmarkOwner
         {
-            get { return ucMailmarkOptions1.MailmarkOwner; }
-            set { ucMailmarkOptions1.MailmarkOwner = value; }
+            get { return ucMailmarkOptions1.Owner; }
+            set { ucMailmarkOptions1.Owner = value; }
         }
 
         public TwoDBarcode TwoDbarcode
@@ -79,7 +79,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         /// </summary>
         public List<Mailmark> SupplyChainIDList
         {
-            set { ucMailmarkOptions1.SupplyChainIDList = value; }
+            set { ucMailmarkOptions1.SCIDlist = value; }
         }
 
         public string Campaign
@@ -131,8 +131,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls
 
         public string BatchReferenceFreeText
         {
-            get { return ucMailmarkOptions1.BatchReferenceFreeText; }
-            set { ucMailmarkOptions1.BatchReferenceFreeText = value; }
+            get { return ucMailmarkOptions1.FreeText; }
+            set { ucMailmarkOptions1.FreeText = value; }
         }
         /// <summary>
         /// sets a list of <see cref="InputDataFile"/>s to be used when deriving the

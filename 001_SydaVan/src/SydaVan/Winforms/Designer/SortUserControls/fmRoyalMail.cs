@@ -55,8 +55,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls
 
         public string PosterPostcode
         {
-            get { return ucRoyalMailOptions1.PosterPostcode; }
-            set { ucRoyalMailOptions1.PosterPostcode=value;}
+            get { return ucRoyalMailOptions1.PosterPostCode; }
+            set { ucRoyalMailOptions1.PosterPostCode=value;}
         }
 
         public DateTime PostingDate
@@ -65,14 +65,10 @@ namespace SydaVan.Winforms.Designer.SortUserControls
             set { ucRoyalMailOptions1.PostingDate=value;}
         }
 
-        /// <summary>
-        /// The embedded control spells the member CDDate while this form uses CDdate; both refer to
-        /// the same value.
-        /// </summary>
         public DateTime CDdate
         {
-            get { return ucRoyalMailOptions1.CDDate; }
-            set { ucRoyalMailOptions1.CDDate=value;}
+            get { return ucRoyalMailOptions1.CDdate; }
+            set { ucRoyalMailOptions1.CDdate=value;}
         }
 
         public bool DeferredDelivery

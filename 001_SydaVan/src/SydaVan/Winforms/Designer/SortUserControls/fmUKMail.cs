@@ -35,10 +35,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls
 
         public string Account
         {
-            // Forwards to the embedded control's lower-case account member, not to a property
-            // named Account.
-            get { return ucUKMailOptions1.account; }
-            set { ucUKMailOptions1.account=value;}
+            get { return ucUKMailOptions1.Account; }
+            set { ucUKMailOptions1.Account=value;}
         }
 
         public UKMailRejectTariff RejectTariff

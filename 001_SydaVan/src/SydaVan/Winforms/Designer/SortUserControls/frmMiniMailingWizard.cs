@@ -10,7 +10,6 @@ using SydaVan.LL.Swift.Options.GeneralSettings;
 using SydaVan.LL.Swift.Options.Mailing;
 using SydaVan.LL.Swift.Options.Services;
 using SydaVan.UniversalSortEngine;
-using SydaVan.XmlClasses;
 
 namespace SydaVan.Winforms.Designer.SortUserControls
 {

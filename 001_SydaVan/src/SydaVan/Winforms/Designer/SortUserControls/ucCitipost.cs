@@ -5,7 +5,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// <summary>
     /// Account, identifier, mailing house, printer and collection date settings for this carrier.
     /// </summary>
-    public class ucCitipost : System.Windows.Forms.UserControl
+    public partial class ucCitipost : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
@@ -78,8 +78,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         {
             // Given as yyyyMMdd, for example 20240105.
             get { return dtpCollectionDate.Value.ToString("yyyyMMdd"); }
-            // Parsed with the current culture, so a yyyyMMdd string may not read back.
-            set { dtpCollectionDate.Value = Convert.ToDateTime(value); }
+            set { dtpCollectionDate.Value = DateTime.ParseExact(value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture); }
         }
     }
 }

@@ -8,7 +8,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// This is a base class for Royal Mail General Details and Royal Mail Options
     /// containing the JOB reference width 10 char limitation as specific by the Postal Organisation
     /// </summary>
-    public class ucDSADetails: UserControl
+    public partial class ucDSADetails: UserControl
     {
         private IContainer components;
         private GroupPanel groupPanel1;

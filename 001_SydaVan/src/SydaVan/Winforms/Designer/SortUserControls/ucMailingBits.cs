@@ -10,7 +10,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// write straight to the controls, so the caller must set them after the designer has built the
     /// controls.
     /// </summary>
-    public class ucMailingBits : UserControl
+    public partial class ucMailingBits : UserControl
     {
         const string standard86 = "Standard 86 way-sort";
 

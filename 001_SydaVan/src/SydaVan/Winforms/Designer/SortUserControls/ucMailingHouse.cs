@@ -7,7 +7,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// Mailing house reference, output directory and labels file name, plus the mail-on-or-after
     /// option.
     /// </summary>
-    public class ucMailingHouse : UserControl
+    public partial class ucMailingHouse : UserControl
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;

@@ -1,7 +1,7 @@
+using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.Mailing;
 using System.Collections.Generic;
 using SydaVan.LL.Swift.Options.Inputs;
-using DevComponents;
 using SydaVan.Winforms.Designer.SortUserControls.Properties;
 using SydaVan.LL.Swift.Options.GeneralSettings;
 
@@ -23,6 +23,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         private string textCache2;
         private string textCache3;
         private List<InputDataFile> inputs;
+        private bool isContainerIdMode;
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
         private DevComponents.DotNetBar.Controls.ComboBoxEx ownerBox;
@@ -124,7 +125,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         /// The next three setters pass values on to the supply-chain ID control and keep no copy
         /// here; they cannot be read back.
         /// </summary>
-        public List<Mailmark> SCIDlist { set { SCIDs.Settings = value; } }
+        public List<Mailmark> SCIDlist { set { SCIDs.SupplyChainIDList = value; } }
         public SystemSettings SysSettings { set { SCIDs.SysSettings = value; } }
         public List<InputDataFile> Inputs { set { SCIDs.CurrentInputs = value; } }
         public string Originator
@@ -165,6 +166,11 @@ namespace SydaVan.Winforms.Designer.SortUserControls
             get { return txtFreeText.Text; }
             set { txtFreeText.Text = value; }
         }
+
+        /// <summary>
+        /// The carrier whose supply chain IDs the embedded ID control offers.
+        /// </summary>
+        public Carrier Carrier { set { SCIDs.Carrier = value; } }
 
         #endregion Properties
     }

@@ -5,7 +5,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// <summary>
     /// Zonal pricing and collection date for this carrier.
     /// </summary>
-    public class ucSecuredMailOptions : System.Windows.Forms.UserControl
+    public partial class ucSecuredMailOptions : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
@@ -20,10 +20,9 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         }
         public string CollectionDate
         {
-            // Read as yyyyMMdd and set through a parse in the current culture, so the two forms
-            // are not guaranteed to match.
+            // Read and set as yyyyMMdd.
             get { return dtpCollectionDate.Value.ToString("yyyyMMdd"); }
-            set { dtpCollectionDate.Value = Convert.ToDateTime(value); }
+            set { dtpCollectionDate.Value = DateTime.ParseExact(value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture); }
         }
 
     }

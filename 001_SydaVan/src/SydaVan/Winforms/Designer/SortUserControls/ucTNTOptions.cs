@@ -7,7 +7,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// Carrier options for this screen: service, account, mailing house, depot, purchase order,
     /// collection date and zonal pricing.
     /// </summary>
-    public class ucTNTOptions : UserControl
+    public partial class ucTNTOptions : UserControl
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
@@ -56,9 +56,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
             // The getter always gives eight digits, year then month then day, for example 20240105
             // for 5 January 2024.
             get { return dtpServiceDate.Value.ToString("yyyyMMdd"); }
-            // Convert.ToDateTime parses with the current culture, so the string handed in must be
-            // in a form that culture reads; the yyyyMMdd form from the getter may not parse back.
-            set { dtpServiceDate.Value = Convert.ToDateTime(value); }
+            set { dtpServiceDate.Value = DateTime.ParseExact(value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture); }
         }
         /// <summary>
         /// This maps to the include-postal checkbox.

@@ -2,15 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SydaVan.LL.Swift.Options.Mailing;
-using DevComponents.DotNetBar.Metro;
-using DevComponents.DotNetBar.Metro.ColorTables;
 
 namespace SydaVan.Winforms.Designer.SortUserControls
 {
     /// <summary>
     /// Chooses on-parade or side-on tray placement and a tray depth.
     /// </summary>
-    public class ucTrayDepth : UserControl
+    public partial class ucTrayDepth : UserControl
     {
         public delegate void ParadeChangedEvent();
         public event ParadeChangedEvent ParadeChanged;

@@ -1,12 +1,12 @@
 using SydaVan.LL.Swift.Options.DSAs;
-using SydaVan.UniversalSortEngine.USEDSAParams;
+using static SydaVan.UniversalSortEngine.USEDSAParams;
 
 namespace SydaVan.Winforms.Designer.SortUserControls
 {
     /// <summary>
     /// Account, collection date, zonal pricing and reject-tariff choices for this carrier.
     /// </summary>
-    public class ucUKMailOptions : System.Windows.Forms.UserControl
+    public partial class ucUKMailOptions : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
@@ -63,10 +63,9 @@ namespace SydaVan.Winforms.Designer.SortUserControls
 
         public string CollectionDate
         {
-            // Returned as yyyyMMdd; the setter parses with the current culture, so that form may
-            // not read back.
+            // Read and set as yyyyMMdd.
             get { return dtpCollectionDate.Value.ToString("yyyyMMdd"); }
-            set { dtpCollectionDate.Value = System.Convert.ToDateTime(value); }
+            set { dtpCollectionDate.Value = System.DateTime.ParseExact(value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture); }
         }
 
         public bool Zonal

@@ -7,7 +7,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
     /// <summary>
     /// Single or mixed item weight, with the weight value for each.
     /// </summary>
-    public class ucWeights : UserControl
+    public partial class ucWeights : UserControl
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;

@@ -1,5 +1,4 @@
 using System;
-using SydaVan.Winforms.Designer.UserControls.BuiltControls;
 
 namespace SydaVan.Winforms.Designer.UserControls
 {

@@ -8,9 +8,7 @@
  * are only a finite number of ways in which any given (valid) address line can be written. 
  */
 
-using SydaVan.Core.Burst.Name.Word;
 using SydaVan.Core.Burst.Address.UK_Culture.UK;
-using SydaVan.Core.Hierarchy;
 
 namespace SydaVan.Core.Address.Burst.Formatter
 {
@@ -31,6 +29,44 @@ namespace SydaVan.Core.Address.Burst.Formatter
 
         private string county, countyNoise, doubleDependantLocality, ddLocalityNoise;
         private string dependantLocality, dLocalityNoise, department, buildingNumber;
+
+        /// <summary>
+        /// Takes the replacement values; hideCompany suppresses the company.
+        /// </summary>
+        public StringReformattable(string company = null, string jobTitle = null, string department = null,
+            string block = null, string building = null, string buildingNumber = null,
+            string doubleDependantLocality = null, string ddLocalityNoise = null, string dependantLocality = null, string dLocalityNoise = null,
+            string area = null, string areaNoise = null, string county = null, string countyNoise = null,
+            string country = null, string countryNoise = null, bool hideCompany = false)
+        {
+            this.company = company; this.jobTitle = jobTitle; this.department = department;
+            this.block = block; this.building = building; this.buildingNumber = buildingNumber;
+            this.doubleDependantLocality = doubleDependantLocality; this.ddLocalityNoise = ddLocalityNoise;
+            this.dependantLocality = dependantLocality; this.dLocalityNoise = dLocalityNoise;
+            this.area = area; this.areaNoise = areaNoise; this.county = county; this.countyNoise = countyNoise;
+            this.country = country; this.countryNoise = countryNoise; this.hideCompany = hideCompany;
+        }
+
+        /// <summary>
+        /// The premise rule of the building name, flat (always null here) and building number.
+        /// </summary>
+        public int GetPremiseElemetRule()
+        {
+            return ( GetPremiseElemetRule( Building, Flat, BuildingNumber ) );
+        }
+
+        /// <summary>
+        /// 1 for a building number, plus 2 for a building name, plus 4 for a sub-building name.
+        /// </summary>
+        public int GetPremiseElemetRule( string BN, string SBN, string BNum )
+        {
+            return ( ( string.IsNullOrEmpty( BNum ) ? 0 : 1 ) | ( string.IsNullOrEmpty( BN ) ? 0 : 2 ) | ( string.IsNullOrEmpty( SBN ) ? 0 : 4 ) );
+        }
+
+        public int GetPremiseElemetRule( AddressChunk BN, AddressChunk SBN, AddressChunk BNum )
+        {
+            return ( GetPremiseElemetRule( BN?.Value, SBN?.Value, BNum?.Value ) );
+        }
 
         public string Area
         {

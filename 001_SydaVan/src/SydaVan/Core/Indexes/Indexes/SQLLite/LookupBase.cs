@@ -1,5 +1,3 @@
-using SydaVan.Core.Common.File;
-using SydaVan.Core.Common.String;
 using System;
 using System.Data.SQLite;
 
@@ -30,5 +28,17 @@ namespace SydaVan.Core.Indexes.Indexes.SQLLite
 		}
 
 		public abstract void CreateIndex(string sourcefilename, string outfilename, string pwd = null);
+
+		/// <summary>Releases the lookup command and closes the connection.</summary>
+		public void Dispose()
+		{
+			lock (thisLock)
+			{
+				m_LUP?.Dispose();
+				m_LUP = null;
+				m_conn?.Dispose();
+				m_conn = null;
+			}
+		}
 	}
 }

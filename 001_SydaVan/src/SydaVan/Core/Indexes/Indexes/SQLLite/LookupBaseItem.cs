@@ -9,5 +9,11 @@ namespace SydaVan.Core.Indexes.Indexes.SQLLite
         /// Forward-only reader; it holds its result set until closed or disposed.
         /// </summary>
         private SQLiteDataReader reader;
+
+        public void Dispose()
+        {
+            reader?.Dispose();
+            reader = null;
+        }
     }
 }

@@ -31,6 +31,15 @@ namespace SydaVan.Core.PostZone.Indexes.SQLLite
         public string NHSCode { get; }
         public string NHSRegion { get; }
 
+        /// <summary>The grid status code "0" to "7" as a GridStatuses value; any other code counts as not supplied.</summary>
+        private PostZoneItem.GridStatuses ConvertGridStatus()
+        {
+            int code;
+            if (int.TryParse(this.GridStatusCode, out code) && code >= 0 && code <= 7)
+                return (PostZoneItem.GridStatuses)code;
+            return PostZoneItem.GridStatuses.StatusNotSuppliedByOS;
+        }
+
         /// <summary>
         /// Every member has an explicit value, so reordering members does not change the numbers.
         /// </summary>

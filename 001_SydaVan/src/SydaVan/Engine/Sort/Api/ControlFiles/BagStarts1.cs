@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
-using log4net;
-using SydaVan.Core.PAF.Results;
 using SydaVan.LL.Swift.Options.GeneralSettings;
-using SydaVan.LL.Enums;
 using SydaVan.LL.Helpers;
 using SydaVan.LL.Logger;
 using SydaVan.LL.SortMessages;
@@ -31,7 +28,7 @@ public class BagStarts1
     // ReSharper disable once InconsistentNaming
     private static OperationLogger operationLogger;
     private List<BagStart1> bagStarts;
-    private BagStartControlStatus1 status;
+    private BagStartControlStatus status;
 
     /// <summary>
     ///     The message sent whenever some useful information is to be displayed on the message pane. Or alternatively logged.
@@ -52,5 +49,5 @@ public class BagStarts1
     // ReSharper disable once UnusedMember.Global
     public List<BagStart1> UcidBagStarts { get; private set; }
 
-    public BagStartControlStatus1 Status { get; set; }
+    public BagStartControlStatus Status { get; set; }
 }

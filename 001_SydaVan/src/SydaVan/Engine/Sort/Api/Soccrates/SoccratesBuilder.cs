@@ -1,10 +1,5 @@
 using System.Linq;
-using SydaVan.Engine.Sort.Api.PafFiles;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Csv.Reader;
-using SydaVan.IO.Csv.Writer;
-using SydaVan.IO.Dbf.Reader;
-using SydaVan.IO.Dbf.Writer;
 using SydaVan.LL;
 using SydaVan.LL.Logger;
 using SydaVan.LL.SortMessages;

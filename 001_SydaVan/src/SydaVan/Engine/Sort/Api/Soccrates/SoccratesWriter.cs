@@ -1,7 +1,7 @@
 namespace SydaVan.Engine.Sort.Api.Soccrates
 {
     using SydaVan.LL.Swift.Options;
-    using SydaVan.UniversalSortEngine.USEDSAParams;
+    using static SydaVan.UniversalSortEngine.USEDSAParams;
     using System.IO;
     using System.Text;
 

@@ -3,15 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 using SydaVan.Engine.Sort.Api.USEReport;
 using SydaVan.LL.Swift;
-using SydaVan.LL.Swift.Options.Client;
 using SydaVan.LL.Swift.Options.GeneralSettings;
-using SydaVan.LL.Swift.Options.Licencing;
-using SydaVan.LL.Swift.Options.Zline;
-using SydaVan.LL.Swift.Options.Planning;
-using SydaVan.LL.Swift.Options.Agency;
-using SydaVan.LL.Swift.Options.Presort;
 using SydaVan.LL.Swift.Options.Database;
-using SydaVan.LL.SWIFTFileInfo;
 using Path = System.IO.Path;
 
 // ReSharper disable once CheckNamespace
@@ -26,7 +19,7 @@ public class BannerPage1
     private string projectReference;
     private string date;
     private string time;
-    private Versions1 version;
+    private Versions version;
     private string userName;
     private string company;
     private string telephone;
@@ -49,7 +42,7 @@ public class BannerPage1
 
     public string Time { get; set; }
 
-    public Versions1 Version { get; set; }
+    public Versions Version { get; set; }
 
 
     //* USER DETAILS  HEADER */

@@ -8,19 +8,16 @@ using SydaVan.Core.PAF;
 using SydaVan.Core.PAF.Batch;
 using SydaVan.Engine.Sort.Api.Soccrates;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Csv.Reader;
-using SydaVan.IO.Csv.Writer;
-using SydaVan.IO.Dbf.Reader;
-using SydaVan.IO.Dbf.Writer;
+using SydaVan.IO.Columns.LegacyFields;
+using SydaVan.UniversalSortEngine;
+using SydaVan.UniversalSortEngine.MailSort;
 using SydaVan.LL.Logger;
 using SydaVan.LL.SortMessages;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.GeneralSettings;
-using SydaVan.LL.Swift.Options.Input;
 using SydaVan.LL.Swift.Options.Mailing;
 using SydaVan.LL.Utils;
 using Cysalin.LimeLicense;
-using SydaVan.Engine.Sort.Api.PafFiles;
 using DataColumn = System.Data.DataColumn;
 
 namespace SydaVan.Engine.Sort.Api.UseReport
@@ -53,10 +50,9 @@ namespace SydaVan.Engine.Sort.Api.UseReport
         private int sortCount = 0;
         private Encoding fileEncoding = Encoding.GetEncoding("iso-8859-1");
         /// <summary>
-        /// Readonly and null with no constructor shown, so any read of this field has to allow for
-        /// null.
+        /// Readonly, created with the instance.
         /// </summary>
-        private readonly List<UnicodeAnalysisResults> unicodeResults = null;
+        private readonly List<UnicodeAnalysisResults> unicodeResults = new List<UnicodeAnalysisResults>();
         private BatchProcessor batchProcessor = null;
 
         // ReSharper disable once InconsistentNaming
@@ -77,10 +73,9 @@ namespace SydaVan.Engine.Sort.Api.UseReport
         private long inputRecordCount = 0;
         private long outputRecordCount = 0;
         /// <summary>
-        /// Readonly and initialised to null, so this list stays null unless a constructor assigns
-        /// it.
+        /// Readonly, created with the instance: the item positions where a bag starts.
         /// </summary>
-        private readonly List<int> bagBreaks = null;
+        private readonly List<int> bagBreaks = new List<int>();
         private string inputFileName;
         private string outputFileName;
         private string logFileName;
@@ -92,9 +87,9 @@ namespace SydaVan.Engine.Sort.Api.UseReport
         private string csvFileName;
         private static readonly string StandardSortfilesName = "Standard Sortfiles";
         /// <summary>
-        /// sortIndices is readonly null in the same way, while bagIndices starts as an empty list.
+        /// sortIndices and bagIndices start as empty lists.
         /// </summary>
-        private readonly List<int> sortIndices = null;
+        private readonly List<int> sortIndices = new List<int>();
         private readonly List<int> bagIndices = new List<int>();
         private readonly int passCount;
         /// <summary>
@@ -188,6 +183,116 @@ namespace SydaVan.Engine.Sort.Api.UseReport
         /// <param name="SortIndex">The sortfile index, for identification purposes, directly from the postal sort dll</param>
         /// <param name="Cancel">For future cancel functionality, currently ignored and always returned false</param>
         public delegate void StatusDelegate(string PhaseDescription, int Phase, int Progress, int SortIndex, ref bool Cancel);
+
+        #endregion
+
+        #region Commands
+
+        /// <summary>
+        /// Validates the Mailmark batch (unique) reference of the options
+        /// </summary>
+        public SwiftCmdResult ValidateUniqueRef(ref UserOptions mailOptions, bool allowTruncation)
+        {
+            return PostalSortRun.ValidateUniqueRef(mailOptions, allowTruncation, OnWarning);
+        }
+
+        /// <summary>
+        /// Checks the ASOG settings of the options
+        /// </summary>
+        public SwiftCmdResult CheckAsog(UserOptions mailOptions, ref string errmsg)
+        {
+            return PostalSortRun.CheckAsog(mailOptions, ref errmsg);
+        }
+
+        /// <summary>
+        /// Runs each input named in the options through the USE sort and writes its line listing,
+        /// bag file and report beside the input. The licence is checked first: an invalid one ends
+        /// the run with its licence code.
+        /// </summary>
+        /// <returns>0 (SwiftCmdResult.OK) or the SwiftCmdResult that ended the run</returns>
+        public int cmdExecute(SystemSettings systemSettings, TransferList transferList, UserOptions mailOptions, bool automation, ILicence cysalinLimeLmLicense, LicenceInfo licenceInfo, LicenceBandMethod licenseBandMethod)
+        {
+            licence = cysalinLimeLmLicense;
+            string message;
+            SwiftCmdResult result = PostalSortRun.CheckLicence(licence, out message);
+            OnAudit(message);
+            if (result != SwiftCmdResult.OK)
+            {
+                return (int)result;
+            }
+            if (mailOptions == null)
+            {
+                return (int)SwiftCmdResult.NullUserOptions;
+            }
+            List<string> inputs = PostalSortRun.InputFiles(mailOptions);
+            if (inputs.Count == 0)
+            {
+                OnAudit("No input files");
+                return (int)SwiftCmdResult.NoInputFiles;
+            }
+            this.systemSettings = systemSettings ?? this.systemSettings;
+            int itemsPerBag = mailOptions.RoyalMail?.getCarrierForDSA(mailOptions.Dsa)?.MaxItems ?? 0;
+            foreach (string input in inputs)
+            {
+                inputFileName = input;
+                if (!System.IO.File.Exists(input))
+                {
+                    OnAudit("Input file not found: " + input);
+                    return (int)SwiftCmdResult.InputFileDoesNotExist;
+                }
+                tempFolder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(input));
+                var items = PostalSortRun.ReadItems<USEMailSortItem>(input, fileEncoding);
+                inputRecordCount = items.Count;
+                using (var sort = new USESort<USEMailSortItem>())
+                {
+                    sort.Sorting += (s, e) => OnStatus(e, SortProcessingStage.SortRecords);
+                    sort.Allocating += (s, e) => OnStatus("Allocating bags", SortProcessingStage.PostSortTableAdjustment);
+                    sort.ReportCreating += (s, e) => OnStatus(e, SortProcessingStage.GenerateReports);
+                    sort.Setup(new USEParams { ItemsPerBag = itemsPerBag });
+                    OnStatus("Populating the sort", SortProcessingStage.PopulateTable);
+                    foreach (var item in items)
+                    {
+                        sort.Add(item);
+                    }
+                    sort.Prepare();
+                    if (sort.SortStatus != SortStatuses.OK)
+                    {
+                        OnAudit("Sort status: " + sort.SortStatus);
+                        return (int)SwiftCmdResult.AbandonSortation;
+                    }
+                    OnStatus("Writing the output", SortProcessingStage.GenerateOutput);
+                    csvFileName = sort.GenerateCSVLineListing(System.IO.Path.Combine(tempFolder, System.IO.Path.GetFileNameWithoutExtension(input) + "_" + USESort<USEMailSortItem>.LineListingFileName), false);
+                    outputFileName = sort.GenerateBagFile(System.IO.Path.Combine(tempFolder, System.IO.Path.GetFileNameWithoutExtension(input) + "_" + USESort<USEMailSortItem>.BagFileName), false);
+                    bagBreaks.AddRange(sort.ReadAll().Select((item, index) => item.BagBreak == "Y" ? index : -1).Where(i => i >= 0));
+                    reportFileName = System.IO.Path.Combine(tempFolder, System.IO.Path.GetFileNameWithoutExtension(input) + "_report.txt");
+                    using (var report = sort.Report())
+                    using (var file = System.IO.File.Create(reportFileName))
+                    {
+                        report.CopyTo(file);
+                    }
+                    outputRecordCount = sort.RecordsAdded();
+                    OnAudit(input + ": " + outputRecordCount + " items sorted into " + bagBreaks.Count + " bags");
+                    sortCount++;
+                }
+            }
+            OnStatus("Completed", SortProcessingStage.CompletedOK);
+            return (int)SwiftCmdResult.OK;
+        }
+
+        private void OnStatus(string description, SortProcessingStage stage)
+        {
+            StatusChanged?.Invoke(this, new CYSALINStatusChangedEventArgs { PhaseDescription = description, Phase = (int)stage, SortIndex = sortCount, TotalRecords = inputRecordCount });
+        }
+
+        private void OnAudit(string message)
+        {
+            AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = message });
+        }
+
+        private void OnWarning(string message)
+        {
+            WarningMessageReceived?.Invoke(this, new CYSALINWarningEventArgs { Str = message });
+        }
 
         #endregion
 

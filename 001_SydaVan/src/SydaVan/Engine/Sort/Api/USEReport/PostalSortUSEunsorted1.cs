@@ -6,27 +6,19 @@ using System.IO.IsolatedStorage;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using log4net;
-using SydaVan.Core.GeneralFunctions;
-using SydaVan.Core.GeneralFunctions.Enums;
 using SydaVan.Core.PAF.Batch;
 using SydaVan.Engine.Sort.Api.Soccrates;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Delimited;
-using SydaVan.IO.FixedWidth;
-using SydaVan.IO.ZParser;
+using SydaVan.IO.Columns.LegacyFields;
+using SydaVan.UniversalSortEngine;
+using SydaVan.UniversalSortEngine.MailSort;
 using SydaVan.LL;
 using SydaVan.LL.Helpers;
 using SydaVan.LL.Logger;
-using SydaVan.LL.Properties;
 using SydaVan.LL.SortMessages;
 using SydaVan.LL.Swift;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.GeneralSettings;
-using SydaVan.LL.Swift.Options.Planning;
-using SydaVan.LL.Swift.SqLite;
-using SydaVan.LL.SWIFTFileInfo;
-using SydaVan.Swift.Coding.InputStreamAddressLine;
 using Path = System.IO.Path;
 
 // ReSharper disable once CheckNamespace
@@ -42,11 +34,11 @@ public class PostalSortUSEunsorted1 : IPostalSort1
     private const string Utf8EncodingName = "Unicode (UTF-8)";
     private int encodingCodePage;
     private Encoding encoding;
-    private List<UnicodeAnalysisResults1> unicodeAnalysisResults;
+    private List<UnicodeAnalysisResults> unicodeAnalysisResults;
     private BatchProcessor batchProcessor;
     private List<int> fieldIndexes;
     private BatchCounts batchCounts;
-    private SoccratesBuilder1 soccratesBuilder;
+    private SoccratesBuilder soccratesBuilder;
     private Cysalin.LimeLicense.ILicence licence;
     private SydaVan.LL.SortMessages.StatusChangedEventHandler statusChangedHandler;
     private SydaVan.LL.SortMessages.AuditMessageReceivedHandler auditMessageHandler;
@@ -101,7 +93,7 @@ public class PostalSortUSEunsorted1 : IPostalSort1
     private UserOptions userOptions;
     private SystemSettings systemSettings;
     private bool runFlag;
-    private AdMailSeedHandler1 adMailSeedHandler;
+    private AdMailSeedHandler adMailSeedHandler;
 
     /// <summary>
     ///     Used to pass status messages back to the user interface for display
@@ -146,6 +138,83 @@ public class PostalSortUSEunsorted1 : IPostalSort1
         public int SecondCount { get; set; }
 
         public int ThirdCount { get; set; }
+    }
+
+    /// <summary>
+    /// Validates the Mailmark batch (unique) reference of the options
+    /// </summary>
+    public SwiftCmdResult ValidateUniqueRef(ref UserOptions mailOptions, bool allowTruncation)
+    {
+        return PostalSortRun.ValidateUniqueRef(mailOptions, allowTruncation,
+            m => WarningMessageReceived?.Invoke(this, new CYSALINWarningEventArgs { Str = m }));
+    }
+
+    /// <summary>
+    /// Checks the ASOG settings of the options
+    /// </summary>
+    public SwiftCmdResult CheckAsog(UserOptions mailOptions, ref string errmsg)
+    {
+        return PostalSortRun.CheckAsog(mailOptions, ref errmsg);
+    }
+
+    /// <summary>
+    /// Runs each input named in the options through the unsorted USE (items bagged in input
+    /// order) and writes its bag breakdown and planning analysis beside the input. The licence is
+    /// checked first: an invalid one ends the run with its licence code.
+    /// </summary>
+    /// <returns>0 (SwiftCmdResult.OK) or the SwiftCmdResult that ended the run</returns>
+    public int cmdExecute(SystemSettings systemSettings, TransferList transferList, UserOptions mailOptions, bool automation,
+        Cysalin.LimeLicense.ILicence cysalinLimeLmLicense, Cysalin.LimeLicense.LicenceInfo licenceInfo, Cysalin.LimeLicense.LicenceBandMethod licenseBandMethod)
+    {
+        licence = cysalinLimeLmLicense;
+        string message;
+        SwiftCmdResult result = PostalSortRun.CheckLicence(licence, out message);
+        AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = message });
+        if (result != SwiftCmdResult.OK)
+        {
+            return (int)result;
+        }
+        if (mailOptions == null)
+        {
+            return (int)SwiftCmdResult.NullUserOptions;
+        }
+        List<string> inputs = PostalSortRun.InputFiles(mailOptions);
+        if (inputs.Count == 0)
+        {
+            return (int)SwiftCmdResult.NoInputFiles;
+        }
+        userOptions = mailOptions;
+        this.systemSettings = systemSettings;
+        startTime = DateTime.Now;
+        encoding = Encoding.GetEncoding("iso-8859-1");
+        int itemsPerBag = mailOptions.RoyalMail?.getCarrierForDSA(mailOptions.Dsa)?.MaxItems ?? 0;
+        foreach (string input in inputs)
+        {
+            if (!File.Exists(input))
+            {
+                AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = "Input file not found: " + input });
+                return (int)SwiftCmdResult.InputFileDoesNotExist;
+            }
+            string folder = Path.GetDirectoryName(Path.GetFullPath(input));
+            using (var unsorted = new USEUnsortedMailmark<USEMailSortItemMailmarkDSA>())
+            {
+                unsorted.Preparing += (s, e) => StatusChanged?.Invoke(this, new CYSALINStatusChangedEventArgs { PhaseDescription = e, Phase = (int)SortProcessingStage.PopulateTable });
+                unsorted.Setup(new USEParams { ItemsPerBag = itemsPerBag });
+                foreach (var item in PostalSortRun.ReadItems<USEMailSortItemMailmarkDSA>(input, encoding))
+                {
+                    unsorted.Add(item);
+                }
+                unsorted.Prepare();
+                unsorted.GenerateBagBreakdownFile(Path.Combine(folder, Path.GetFileNameWithoutExtension(input) + "_BagBreakdown.csv"), false);
+                using (var reader = new StreamReader(unsorted.PlanningAnalysisReport()))
+                {
+                    AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = reader.ReadToEnd() });
+                }
+                processedCount += unsorted.RecordsAdded();
+            }
+        }
+        StatusChanged?.Invoke(this, new CYSALINStatusChangedEventArgs { PhaseDescription = "Completed", Phase = (int)SortProcessingStage.CompletedOK });
+        return (int)SwiftCmdResult.OK;
     }
 
     public delegate void AuditDelegate(string message);

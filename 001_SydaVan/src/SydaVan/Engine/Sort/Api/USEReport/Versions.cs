@@ -1,16 +1,10 @@
 using System.Data;
 using System.IO;
 using SydaVan.Core.PAF.Batch;
-using SydaVan.Engine.Sort.Api.PafFiles;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Csv.Reader;
-using SydaVan.IO.Csv.Writer;
-using SydaVan.IO.Dbf.Reader;
-using SydaVan.IO.Dbf.Writer;
 using SydaVan.LL.Logger;
 using SydaVan.LL.SortMessages;
 using SydaVan.LL.Swift.Options;
-using SydaVan.LL.Swift.Options.Input;
 using SydaVan.LL.Swift.Options.Mailing;
 using SydaVan.LL.Utils;
 using Cysalin.LimeLicense;

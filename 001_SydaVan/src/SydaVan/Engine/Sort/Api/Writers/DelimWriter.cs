@@ -1,7 +1,6 @@
 using System.Text;
 using SydaVan.Core.PAF;
 using SydaVan.IO.Columns;
-using SydaVan.IO.Csv.Writer;
 using SydaVan.LL.Utils;
 
 namespace SydaVan.Engine.Sort.Api.Writers

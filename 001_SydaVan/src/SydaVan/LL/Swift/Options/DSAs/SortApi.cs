@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using SydaVan.LL.Swift.Options.GeneralSettings;
 using SydaVan.LL.Swift.Options.Mailing;
 
 namespace SydaVan.LL.Swift.Options.DSAs
@@ -89,6 +90,28 @@ namespace SydaVan.LL.Swift.Options.DSAs
         [Browsable(true)]
         [Category("Mailmark")]
         public Mailmark Mailmark { get => _mailmark; set => _mailmark = value; }
+        /// <summary>
+        /// The 4-state and CBC barcode settings, each with the DSA chosen for that kind of mailing.
+        /// </summary>
+        public Mailmark RM4StwoBarcode { get; set; }
+        public Mailmark CBC { get; set; }
+
+        /// <summary>
+        /// The Royal Mail settings that apply for the given DSA: the DSA's own when it has them,
+        /// else these parameters' common settings.
+        /// </summary>
+        public RoyalMail getCarrierForDSA(DSA dsa)
+        {
+            return (RoyalMail)dsa?.RoyalMail ?? _royalMail;
+        }
+
+        /// <summary>
+        /// The Mailmark settings that apply for the given DSA, chosen as in getCarrierForDSA.
+        /// </summary>
+        public Mailmark getMailmarkForDSA(DSA dsa)
+        {
+            return dsa?.Mailmark ?? _mailmark;
+        }
     }
 }
 
@@ -101,7 +124,7 @@ namespace SydaVan.LL.Swift.Options.DSAs
     [Serializable]
     [TypeConverter(typeof(DHL))]
     [Category("Sort")]
-    [Description("Expand to change the Royal Mail settings for the application.")]
+    [Description("Expand to change the DHL settings for the application.")]
     [Browsable(true)]
     public class DHL : DSA
     {
@@ -202,7 +225,7 @@ namespace SydaVan.LL.Swift.Options.DSAs
     [Serializable]
     [TypeConverter(typeof(DHL))]
     [Category("Sort")]
-    [Description("Expand to change the Royal Mail settings for the application.")]
+    [Description("Expand to change the Whistl settings for the application.")]
     [Browsable(true)]
     public class TNT : DSA
     {

@@ -5,7 +5,7 @@ namespace SydaVan.LL.Swift.Options.GeneralSettings
 {
     [Serializable()]
     [Browsable(true)]
-    [Description("Expand to change the user settings for the application.")]
+    [Description("Expand to change the DPS generation settings for the application.")]
     [TypeConverter(typeof(DPSGeneration))]
     public class DPSGeneration : ExpandableObjectConverter
     {

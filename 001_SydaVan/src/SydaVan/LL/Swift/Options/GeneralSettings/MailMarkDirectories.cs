@@ -49,12 +49,8 @@ namespace SydaVan.LL.Swift.Options.GeneralSettings
 
         private String _homeDirectory;
 
-        /// <summary>
-        /// Uses the same Description as ControlDirectory, so the grid shows the same help text for
-        /// both.
-        /// </summary>
         [Category("Mailmark")]
-        [Description("Location of the mailmark the lock file(s)")]
+        [Description("Location of the mailmark home directory")]
         public String HomeDirectory
         {
             get

@@ -18,7 +18,7 @@ namespace SydaVan.LL.Swift.Options.GeneralSettings
     /// </summary>
     [Serializable()]
     [Browsable(true)]
-    [TypeConverter(typeof(SydaVan.LL.Swift.Options.GeneralSettings.SystemSettings))]
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class SystemSettings : BaseSystemSettings
     {
         private SystemFieldAlias _SystemFieldAliases;

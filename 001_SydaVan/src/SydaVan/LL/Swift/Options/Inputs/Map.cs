@@ -8,7 +8,7 @@ namespace SydaVan.LL.Swift.Options.Inputs
     /// One source field mapped to an address field, with example data and an official name.
     /// </summary>
     [Serializable]
-    [TypeConverter(typeof(Map))]
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     [Browsable(true)]
     public class Map
     {

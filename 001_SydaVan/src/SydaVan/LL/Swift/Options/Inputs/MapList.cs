@@ -22,6 +22,16 @@ namespace SydaVan.LL.Swift.Options.Inputs
             set => _maps = value;
         }
 
+        /// <summary>
+        /// Maps the named field (a fixed field such as the title) onto the source field of the given
+        /// table; the table is kept as the map's official name.
+        /// </summary>
+        public void AddMapping(string fieldName, string label, string tableName)
+        {
+            if (_maps == null) _maps = new List<Map>();
+            _maps.Add(new Map { AddressField = fieldName, SourceField = label, OfficialName = tableName });
+        }
+
         public Map this[int index]
         {
             get => _maps[index];

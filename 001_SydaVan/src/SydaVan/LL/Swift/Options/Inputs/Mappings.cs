@@ -1,5 +1,3 @@
-using SydaVan.KBCsv.Labs;
-using SydaVan.LL.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

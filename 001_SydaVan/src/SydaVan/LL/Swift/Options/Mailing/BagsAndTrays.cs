@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using SydaVan.IO;
-using SydaVan.IO.Options.Services;
 using SydaVan.LL.Swift.Options.Services;
 
 namespace SydaVan.LL.Swift.Options.Mailing

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
-using Excel;
-using FormatClassLibrary;
 using SydaVan.IO;
-using SydaVan.LL.Swift.Options.Mailing.Enums.Format2d;
+using static SydaVan.LL.Swift.Options.Mailing.Enums.Format2d;
 using SydaVan.LL.Utilities;
 
 namespace SydaVan.LL.Swift.Options.Mailing

@@ -11,7 +11,10 @@ namespace SydaVan.LL.Swift.Options.Mailing
         Trays = 0,
         Bags = 1,
         ALPS = 2,
-        Bundles=3
+        Bundles=3,
+        No = 4,
+        Insert = 5,
+        Packet = 6
 
     }
 }

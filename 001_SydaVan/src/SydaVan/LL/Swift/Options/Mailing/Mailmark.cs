@@ -3,11 +3,7 @@ using System.Drawing.Design;
 using System.Xml.Serialization;
 using SydaVan.IO;
 using SydaVan.LL.Utilities;
-using CoreData.Logging.Data;
-using SydaVan.LL.Swift.Options.Mailing.Enums.Mailmark;
 using System.ComponentModel;
-using SydaVan.Engine.Mailmark;
-using SydaVan.Engine.Mailmark.DataView;
 
 namespace SydaVan.LL.Swift.Options.Mailing
 {
@@ -129,6 +125,11 @@ namespace SydaVan.LL.Swift.Options.Mailing
          get { return _controlDirectory; }
          set { _controlDirectory = value; }
       }
+
+      /// <summary>
+      /// The DSA chosen for this Mailmark mailing; null when Royal Mail itself carries it.
+      /// </summary>
+      public DSAs.DSA DSAChosen { get; set; }
 
       [Browsable(true)]
       public TwoDBarcode TwoD_Extra

@@ -3,11 +3,7 @@ using System.Drawing.Design;
 using System.IO;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Switch;
-using CoreData.Logging.Data;
 using SydaVan.IO;
-using SydaVan.LL.Swift.Options.Mailing.Enums.Mailmark;
-using SydaVan.Engine.Mailmark;
 
 namespace SydaVan.LL.Swift.Options.Mailing
 {

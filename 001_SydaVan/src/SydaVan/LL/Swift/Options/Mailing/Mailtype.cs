@@ -27,6 +27,11 @@ namespace SydaVan.LL.Swift.Options.Mailing
         Catalogue=4,
 
         [Abbreviation("Sub")]
-        Subscription=5
+        Subscription=5,
+
+        FirstClassStandard=6,
+        FirstClassLarge=7,
+        SecondClassStandard=8,
+        SecondClassLarge=9
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Xml.Serialization;
-using Switch;
-using SydaVan.LL.Swift.Options.Mailing.Enums.Mailmark;
 using SydaVan.IO;
 using SydaVan.LL.Swift.Options.Services;
 

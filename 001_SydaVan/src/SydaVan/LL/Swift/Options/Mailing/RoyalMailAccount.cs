@@ -3,9 +3,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Drawing.Design;
 
-using Switch;
 using SydaVan.IO;
-using SydaVan.IO.Data;
 using SydaVan.IO.Options;
 using SydaVan.LL.Swift.Options.Services;
 using SydaVan.LL.Utilities;

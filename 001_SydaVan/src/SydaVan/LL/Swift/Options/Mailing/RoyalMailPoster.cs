@@ -7,7 +7,7 @@ namespace SydaVan.LL.Swift.Options.Mailing
 {
     [Serializable]
     [TypeConverter(typeof(RoyalMailPoster))]
-    [Description("Expand to change the Royal Mail account settings.")]
+    [Description("Expand to change the Royal Mail poster settings.")]
     [Browsable(true)]
     public class RoyalMailPoster : ExpandableObjectConverter
     {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using SydaVan.IO.Options.Services;
 using SydaVan.IO.Options;
 using SydaVan.LL.Swift.Options.Mailing;
 

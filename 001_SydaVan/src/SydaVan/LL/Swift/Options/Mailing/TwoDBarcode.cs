@@ -5,8 +5,7 @@ using System.ComponentModel;
 using SydaVan.IO;
 using SydaVan.IO.Options;
 using SydaVan.LL.Utilities;
-using SydaVan.LL.Swift.Options.Mailing.Enums.Format2d;
-using CoreData.Logging.Data;
+using static SydaVan.LL.Swift.Options.Mailing.Enums.Format2d;
 
 namespace SydaVan.LL.Swift.Options.Mailing
 {
@@ -23,7 +22,7 @@ namespace SydaVan.LL.Swift.Options.Mailing
         private Format _format;
         private IllegalChar _illegalChar;
         private List<OutputField> _outputFields;
-        private SimpleDataTableMapCollection _mapping;
+        private SimpleDataTableMapCollection _mapping = new SimpleDataTableMapCollection();
         private int _extraLengthWithSpecialChars;
         #endregion
 
@@ -80,12 +79,12 @@ namespace SydaVan.LL.Swift.Options.Mailing
             get
             {
                 int extraFieldLength =
-                    SwiftData.Instance.Batch.GetSettings().TwoD_Extra.PopulatedExtraFields().Length;
+                    SwiftData.Instance.Batch.GetSettings().Mailmark.TwoD_Extra.PopulatedExtraFields().Length;
 
                 var illegalCharCount = 0;
                 if (IllegalChar == IllegalChar.Hide)
                 {
-                    var extraFields = SwiftData.Instance.Batch.GetSettings().TwoD_Extra.PopulatedExtraFields();
+                    var extraFields = SwiftData.Instance.Batch.GetSettings().Mailmark.TwoD_Extra.PopulatedExtraFields();
 
                     foreach (char c in extraFields)
                     {
@@ -118,5 +117,23 @@ namespace SydaVan.LL.Swift.Options.Mailing
 
         #endregion
 
+        /// <summary>
+        /// The text of the extra field: each output field that has a text (Description), cut to
+        /// its length when one is given.
+        /// </summary>
+        public string PopulatedExtraFields()
+        {
+            var text = new System.Text.StringBuilder();
+            if (_outputFields != null)
+            {
+                foreach (OutputField field in _outputFields)
+                {
+                    if (string.IsNullOrEmpty(field.Description)) continue;
+                    text.Append(field.Len > 0 && field.Description.Length > field.Len
+                        ? field.Description.Substring(0, field.Len) : field.Description);
+                }
+            }
+            return text.ToString();
+        }
     }
 }

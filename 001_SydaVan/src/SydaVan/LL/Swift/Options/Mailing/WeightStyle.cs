@@ -10,5 +10,7 @@ namespace SydaVan.LL.Swift.Options.Mailing
     {
         Fixed = 0,
         Mixed = 1,
+        Single = Fixed,
+        None = 2,
     }
 }

@@ -1,4 +1,3 @@
-using SydaVan.LL.Swift.Options.Code;
 using System.Collections.Generic;
 using System.ComponentModel;
 

@@ -14,7 +14,7 @@ namespace SydaVan.LL.Swift.Options.UI
     [TypeConverter(typeof(UISettings))]
     public class UISettings : ExpandableObjectConverter
     {
-        private TNTCombos _tntCombos;
+        private TNTCombos _tntCombos = new TNTCombos();
         /// <summary>
         /// Hidden from the grid; WhistlCombos shows the same object under another name.
         /// </summary>
@@ -30,7 +30,7 @@ namespace SydaVan.LL.Swift.Options.UI
         private CitipostCombos _citipostCombos;
         public CitipostCombos CitipostCombos { get => _citipostCombos; set => _citipostCombos = value; }
 
-        private UKMailCombos _ukMailCombos;
+        private UKMailCombos _ukMailCombos = new UKMailCombos();
         public UKMailCombos UKMailCombos { get => _ukMailCombos; set => _ukMailCombos = value; }
 
         private RoyalMailCombos _royalMailCombos;

@@ -1,21 +1,14 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SydaVan.UI.Wrappers.FileStorage;
-using SydaVan.UI.Wrappers.Logging;
-using SydaVan.UI.Wrappers.Logging.Interface;
 using SydaVan.IO.Columns.LegacyFields;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.GeneralSettings;
 using SydaVan.LL.Swift.Options.Inputs;
 using SydaVan.LL.Swift.Options.Mailing.Enums;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using SydaVan.IO.Columns;
-using Kent.Boogaart.HelperTrinity;
 using SydaVan.LL.Swift.Options.Mailing;
-using SydaVan.UI.Wrappers.LegacyFields;
 using SydaVan.UI.Wrappers.Settings;
 
 namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms

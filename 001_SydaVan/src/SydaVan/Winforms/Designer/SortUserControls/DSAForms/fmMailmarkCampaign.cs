@@ -1,16 +1,12 @@
-using SydaVan.UI.Wrappers.Logging;
-using SydaVan.UI.Wrappers.Logging.Interface;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SydaVan.Engine.Core.Api;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.GeneralSettings;
 using SydaVan.LL.Swift.Options.Inputs;
 using SydaVan.LL.Swift.Options.Mailing;
-using SydaVan.UI.Wrappers.LegacyFields;
 
 namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
 {

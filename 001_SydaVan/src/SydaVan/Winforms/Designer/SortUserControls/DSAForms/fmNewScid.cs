@@ -1,20 +1,18 @@
-using SydaVan.UI.Wrappers.Logging;
-using SydaVan.UI.Wrappers.Logging.Interface;
+using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SydaVan.Engine.Core.Api;
 using SydaVan.LL.Swift.Options;
+using SydaVan.LL.Inifiles;
 using SydaVan.LL.Swift.Options.Mailing;
 using System.Collections.Generic;
 using System.ComponentModel;
-using SydaVan.UI.Wrappers.LegacyFields;
 
 namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
 {
     /// <summary>
 	/// New Supply Chain ID form
 	/// </summary>
-	public class fmNewScid : Office2007Form
+	public partial class fmNewScid : Office2007Form
     {
         /// <summary>
         /// Set while the form is loading, so events raised by filling the controls can be ignored.
@@ -42,9 +40,82 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
         private DevComponents.DotNetBar.Controls.TextBoxX textBoxX4;
         private DevComponents.DotNetBar.Controls.TextBoxX textBoxX5;
 
+        private readonly string iniFilePath;
+
         /// <summary>
-        /// Get-only; holds the supply chain ID built by this form.
+        /// The supply chain ID written by this form.
         /// </summary>
-        public Mailmark Mailmark { get; }
+        public Mailmark Mailmark { get; private set; }
+
+        /// <summary>
+        /// Enters a new supply chain ID for the carrier, or changes mailmark when one is given.
+        /// </summary>
+        public fmNewScid(string mailmarkIniPath, Carrier carrier, Mailmark mailmark)
+        {
+            iniFilePath = mailmarkIniPath;
+            enumMailProvider = carrier;
+            InitializeComponent();
+            if (mailmark != null)
+            {
+                textBoxX1.Text = mailmark.SupplyChainID;
+                textBoxX2.Text = mailmark.ZonalSupplyChainID;
+                textBoxX3.Text = mailmark.Owner;
+                textBoxX4.Text = mailmark.Payer;
+                textBoxX5.Text = mailmark.Agent;
+            }
+        }
+
+        /// <summary>
+        /// The carrier's name in the Mailmark INI section names.
+        /// </summary>
+        internal static string IniCarrier(Carrier carrier)
+        {
+            switch (carrier)
+            {
+                case Carrier.RoyalMail: return "Royal Mail";
+                case Carrier.UKMail: return MailmarkIni.UKMAIL;
+                case Carrier.Citipost: return MailmarkIni.CITIPOST;
+                case Carrier.SecuredMail: return "Secured Mail";
+                default: return carrier.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Checks the definition against the INI and writes it: added when its owner, payer and
+        /// agent are new, else written over the old definition. A fault keeps the form open.
+        /// </summary>
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Mailmark mailmark = new Mailmark
+            {
+                SupplyChainID = textBoxX1.Text.Trim(),
+                ZonalSupplyChainID = textBoxX2.Text.Trim(),
+                Owner = textBoxX3.Text.Trim(),
+                Payer = textBoxX4.Text.Trim(),
+                Agent = textBoxX5.Text.Trim()
+            };
+            string carrier = IniCarrier(enumMailProvider);
+            bool zonal = mailmark.ZonalSupplyChainID.Length > 0;
+            string message = "";
+            if (mailmark.Owner.Length == 0 || mailmark.Payer.Length == 0 || mailmark.Agent.Length == 0)
+            {
+                message = "Please fill in the Owner, Payer and Agent.";
+            }
+            else
+            {
+                bool newOpa = MailmarkIni.IsNewOPA(iniFilePath, carrier, mailmark, zonal);
+                if (MailmarkIni.IsValidScid(iniFilePath, carrier, mailmark, zonal, ref message) == MailmarkIni.ResultCode.OK)
+                {
+                    if (newOpa)
+                        MailmarkIni.AddMailmarkToIni(iniFilePath, carrier, mailmark);
+                    else
+                        MailmarkIni.OverwriteScidDefinition(iniFilePath, carrier, mailmark, zonal);
+                    Mailmark = mailmark;
+                    return;
+                }
+            }
+            labelX6.Text = message;
+            DialogResult = DialogResult.None;
+        }
     }
 }

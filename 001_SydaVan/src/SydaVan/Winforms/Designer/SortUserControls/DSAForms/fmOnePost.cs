@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using SydaVan.Engine.Core.Api;
 using SydaVan.LL.Swift.Options;
 using SydaVan.LL.Swift.Options.DSAs;
 using System.ComponentModel;
 using DevComponents.Editors.DateTimeAdv;
-using SydaVan.UI.Wrappers.FileStorage;
 
 namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
 {

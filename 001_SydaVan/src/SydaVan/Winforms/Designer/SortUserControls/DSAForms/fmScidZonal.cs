@@ -1,22 +1,18 @@
-using SydaVan.UI.Wrappers.Logging;
-using SydaVan.UI.Wrappers.Logging.Interface;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SydaVan.Engine.Core.Api;
 using SydaVan.LL.Swift.Options;
-using SydaVan.LL.Swift.Options.Enums;
+using SydaVan.LL.Inifiles;
 using SydaVan.LL.Swift.Options.Mailing;
 using System.Collections.Generic;
-using SydaVan.UI.Wrappers.LegacyFields;
 
 namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
 {
     /// <summary>
 	/// Supply Chain ID form
 	/// </summary>
-	public class fmScidZonal : Office2007Form
+	public partial class fmScidZonal : Office2007Form
     {
         /// <summary>
         /// Path to the data files folder used for searching supply chain IDs.
@@ -63,5 +59,65 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
         /// Raised when the supply chain ID list has changed.
         /// </summary>
         public event EventHandler SCIDListUpdated;
+
+        public fmScidZonal(string mailmarkIniPath, Carrier carrier)
+        {
+            strSupportDbPath = mailmarkIniPath;
+            enumMailProvider = carrier;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the loaded list, or the carrier's IDs in the Mailmark INI file when none was given.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ShowList(SupplyChainIDlist ?? ReadList());
+        }
+
+        private List<Mailmark> ReadList()
+        {
+            return MailmarkIni.GetMailmarkSCIDs(strSupportDbPath, fmNewScid.IniCarrier(enumMailProvider));
+        }
+
+        private void ShowList(List<Mailmark> list)
+        {
+            formLoading = true;
+            ObjSCIDlist = list;
+            dgSCIDlist.Rows.Clear();
+            foreach (Mailmark item in list)
+            {
+                int row = dgSCIDlist.Rows.Add(false, item.SupplyChainID, item.ZonalSupplyChainID, item.Owner, item.Payer, item.Agent, "", "Edit");
+                dgSCIDlist.Rows[row].Tag = item;
+            }
+            formLoading = false;
+        }
+
+        /// <summary>
+        /// Enters a new ID (mailmark null) or changes one; the list is then read again from the INI.
+        /// </summary>
+        private void EditScid(Mailmark mailmark)
+        {
+            using (fmNewScid form = new fmNewScid(strSupportDbPath, enumMailProvider, mailmark))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+            }
+            ShowList(ReadList());
+            SCIDListUpdated?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void dgSCIDlist_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!formLoading && e.RowIndex >= 0 && e.ColumnIndex == Edit.Index)
+            {
+                EditScid((Mailmark)dgSCIDlist.Rows[e.RowIndex].Tag);
+            }
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Mailmark = dgSCIDlist.CurrentRow?.Tag as Mailmark;
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
     /// <summary>
     /// Secured mail options form
     /// </summary>
-    public class fmSecuredMail : Form
+    public partial class fmSecuredMail : Form
     {
         private IContainer components;
         private DevComponents.DotNetBar.ButtonX btnOk;
@@ -19,11 +19,11 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
         /// <summary>
         /// Zonal secured mail
         /// </summary>
-        public bool Zonal { get; set; }
+        public bool Zonal { get => ucSecuredMailOptions1.Zonal; set => ucSecuredMailOptions1.Zonal = value; }
 
         /// <summary>
         /// The collection date
         /// </summary>
-        public string CollectionDate { get; set; }
+        public string CollectionDate { get => ucSecuredMailOptions1.CollectionDate; set => ucSecuredMailOptions1.CollectionDate = value; }
     }
 }

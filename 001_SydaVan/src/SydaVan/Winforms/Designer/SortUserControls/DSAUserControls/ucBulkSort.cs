@@ -8,7 +8,9 @@ using SydaVan.Winforms.Designer.SortUserControls.DSAForms;
 using SydaVan.Winforms.Designer.SortUserControls.GeneralForms;
 
 
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -323,6 +325,13 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
         public ucBulkSort()
         {
             InitializeComponent();
+            this.dsaGeneralForm = new fmDSAGeneral();
+            this.tntForm = new fmTNT();
+            this.securedMailForm = new fmSecuredMail();
+            this.ukMailForm = new fmUKMail();
+            this.citipostForm = new fmCitipost();
+            this.royalMailForm = new fmRoyalMail();
+            this.mailingBitsForm = new fmMailingBits();
         }
 
         public delegate void CarrierChangedEvent(Carrier newCarrier, Mailtype mailtype, PieceFormat format, Service service);
@@ -463,7 +472,267 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
             }
         }
 
+        #region "Tree"
+
+        private TNT Whistl => this.userOptions.Dsa as TNT ?? this.defaultOptions?.Whistl ?? new TNT();
+        private UKMail UkMail => this.userOptions.Dsa as UKMail ?? this.defaultOptions?.UkMail ?? new UKMail();
+        private SecuredMail SecuredMail => this.userOptions.Dsa as SecuredMail ?? this.defaultOptions?.SecuredMail ?? new SecuredMail();
+        private Citipost Citipost => this.userOptions.Dsa as Citipost ?? this.defaultOptions?.Citipost ?? new Citipost();
+        private RoyalMail CommonRoyalMail => this.userOptions.RoyalMail?.getCarrierForDSA(this.userOptions.Dsa);
+
+        /// <summary>
+        /// Builds the settings tree from the options: a heading for each form, with the values
+        /// that form edits under it.
+        /// </summary>
+        private void ChangeFeatureSet()
+        {
+            this.pamApproved = this.userOptions.PamApproved;
+            this.advTree1.Nodes.Clear();
+            DSA dsa = this.userOptions.Dsa;
+            AddHeading("DSA General", this.dsaGeneralForm, "Job reference", dsa?.MailingReference, "Machinable", dsa?.Machinable);
+            RoyalMailParameters rm = this.userOptions.RoyalMail;
+            if (rm == null)
+                AddHeading(NoRoyalMailSettings, null);
+            else
+                AddHeading("Royal Mail", this.royalMailForm, "Account", rm.Account?.AccountNumber, "Cell reference", rm.CellReference, "Posting date", rm.PostingDate.ToShortDateString());
+            RoyalMail common = CommonRoyalMail;
+            if (common != null)
+                AddHeading("Mailing", this.mailingBitsForm, "Daily volume", common.DailyMailVolume, "Postal area", common.PostalArea, "JIC reference", common.JicRef);
+            TNT tnt = Whistl;
+            AddHeading("Whistl", this.tntForm, "Account", tnt.Account, "Mailing house", tnt.MailingHouse, "Collection date", tnt.CollectionDate.ToShortDateString(), "Zonal", tnt.Zonal);
+            UKMail ukMail = UkMail;
+            AddHeading("UK Mail", this.ukMailForm, "Account", ukMail.Account, "Reject tariff", ukMail.RejectTariff, "Collection date", ukMail.CollectionDate.ToShortDateString(), "Zonal", ukMail.Zonal);
+            SecuredMail securedMail = SecuredMail;
+            AddHeading("Secured Mail", this.securedMailForm, "Collection date", securedMail.CollectionDate.ToShortDateString(), "Zonal", securedMail.Zonal);
+            Citipost citipost = Citipost;
+            AddHeading("Citipost", this.citipostForm, "National account", citipost.WhistlNationalAccount, "Zonal account", citipost.WhistlZonalAccount, "Mailing house", citipost.MailingHouse);
+        }
+
+        /// <summary>
+        /// Adds a heading that opens form when clicked; rows holds pairs of caption and value.
+        /// </summary>
+        private void AddHeading(string text, Form form, params object[] rows)
+        {
+            DevComponents.AdvTree.Node heading = new DevComponents.AdvTree.Node(text) { Tag = form };
+            for (int i = 0; i < rows.Length; i += 2)
+            {
+                string value = Convert.ToString(rows[i + 1]);
+                DevComponents.AdvTree.Node row = new DevComponents.AdvTree.Node(rows[i] + ": " + value);
+                row.Cells.Add(new DevComponents.AdvTree.Cell(value));
+                heading.Nodes.Add(row);
+            }
+            this.advTree1.Nodes.Add(heading);
+            heading.Expand();
+        }
+
+        /// <summary>
+        /// A click on a heading opens its form with the current values; OK writes the edited
+        /// values back, and for a carrier's form makes that carrier the job's one.
+        /// </summary>
+        private void advTree1_NodeClick(object sender, DevComponents.AdvTree.NodeEventArgs e)
+        {
+            Form form = e.Node.Tag as Form;
+            if (form == null || this.userOptions == null) return;
+            LoadForm(form);
+            if (form.ShowDialog(this) != DialogResult.OK) return;
+            Carrier? carrier = SaveForm(form);
+            ChangeFeatureSet();
+            if (carrier.HasValue)
+            {
+                RoyalMail common = CommonRoyalMail;
+                CarrierChanged?.Invoke(carrier.Value, common?.Discounts?.MailingType ?? default(Mailtype), common?.PieceFormat ?? default(PieceFormat), common?.Service ?? default(Service));
+            }
+        }
+
+        private static string ToDate(DateTime date) => date.ToString("yyyyMMdd");
+        private static DateTime FromDate(string date) => DateTime.ParseExact(date, "yyyyMMdd", CultureInfo.InvariantCulture);
+
+        private void LoadForm(Form form)
+        {
+            if (form == this.dsaGeneralForm)
+            {
+                DSA dsa = this.userOptions.Dsa ?? new DSA();
+                this.dsaGeneralForm.JobReference = dsa.MailingReference;
+                this.dsaGeneralForm.Machinable = dsa.Machinable;
+            }
+            else if (form == this.royalMailForm)
+            {
+                RoyalMailParameters rm = this.userOptions.RoyalMail;
+                this.royalMailForm.AccountNumber = rm.Account?.AccountNumber ?? "";
+                this.royalMailForm.AccountName = rm.Account?.AccountName;
+                this.royalMailForm.CellRef = rm.CellReference;
+                this.royalMailForm.PosterName = rm.Poster?.PosterName;
+                this.royalMailForm.PosterAddress = rm.Poster?.PosterAddress;
+                this.royalMailForm.PosterPostcode = rm.Poster?.PosterPostcode;
+                this.royalMailForm.PostingDate = rm.PostingDate;
+                this.royalMailForm.CDdate = rm.CDdate;
+                this.royalMailForm.DeferredDelivery = rm.DeferredDelivery;
+                this.royalMailForm.Special = rm.Special.ToString();
+            }
+            else if (form == this.mailingBitsForm)
+            {
+                RoyalMail common = CommonRoyalMail;
+                this.mailingBitsForm.TryAlternativeSorts = common.TryAlternativeSorts;
+                this.mailingBitsForm.PostalArea = common.PostalArea;
+                this.mailingBitsForm.DailyMailingVolume = common.DailyMailVolume;
+                this.mailingBitsForm.MinimumSelectionSize = common.MinimumSelectionSize;
+                this.mailingBitsForm.DropBlankAddresses = common.DropBlankAddresses;
+                this.mailingBitsForm.MailCellDescription = common.MailCellDescription;
+                this.mailingBitsForm.JicReference = common.JicRef;
+                this.mailingBitsForm.JicOptOut = common.JicOptoutAdmail;
+                this.mailingBitsForm.NewTitle = common.NewTitle;
+            }
+            else if (form == this.tntForm)
+            {
+                TNT tnt = Whistl;
+                this.tntForm.Service = tnt.WhistlService.ToString();
+                this.tntForm.Account = tnt.Account;
+                this.tntForm.MailingHouse = tnt.MailingHouse;
+                this.tntForm.CollectionDepot = tnt.CollectionDepot;
+                this.tntForm.PurchaseOrder = tnt.PO;
+                this.tntForm.Zonal = tnt.Zonal;
+                this.tntForm.FileNamingConvention = tnt.UseWhistlFileNamingConvention;
+                this.tntForm.CollectionDate = ToDate(tnt.CollectionDate);
+            }
+            else if (form == this.ukMailForm)
+            {
+                UKMail ukMail = UkMail;
+                this.ukMailForm.Account = ukMail.Account;
+                this.ukMailForm.RejectTariff = ukMail.RejectTariff;
+                this.ukMailForm.CollectionDate = ToDate(ukMail.CollectionDate);
+                this.ukMailForm.SplitType = ukMail.SplitType;
+            }
+            else if (form == this.securedMailForm)
+            {
+                SecuredMail securedMail = SecuredMail;
+                this.securedMailForm.Zonal = securedMail.Zonal;
+                this.securedMailForm.CollectionDate = ToDate(securedMail.CollectionDate);
+            }
+            else if (form == this.citipostForm)
+            {
+                Citipost citipost = Citipost;
+                this.citipostForm.WhistlNationalAccount = citipost.WhistlNationalAccount;
+                this.citipostForm.WhistlZonalAccount = citipost.WhistlZonalAccount;
+                this.citipostForm.NationalUcid = citipost.UcidNational;
+                this.citipostForm.ZonalUcid = citipost.UcidZonal;
+                this.citipostForm.MailingHouse = citipost.MailingHouse;
+                this.citipostForm.PrinterPort = citipost.PrinterPort;
+                this.citipostForm.PrinterSoftware = citipost.PrinterSoftware;
+                this.citipostForm.Xoffset = citipost.Xoffset;
+                this.citipostForm.CollectionDate = ToDate(citipost.CollectionDate);
+            }
+        }
+
+        /// <summary>
+        /// Writes the form's values back into the options; returns the carrier whose form it is.
+        /// </summary>
+        private Carrier? SaveForm(Form form)
+        {
+            if (form == this.dsaGeneralForm)
+            {
+                DSA dsa = this.userOptions.Dsa ?? (this.userOptions.Dsa = new DSA());
+                dsa.MailingReference = this.dsaGeneralForm.JobReference;
+                dsa.Machinable = this.dsaGeneralForm.Machinable;
+                return null;
+            }
+            if (form == this.mailingBitsForm)
+            {
+                RoyalMail common = CommonRoyalMail;
+                common.TryAlternativeSorts = this.mailingBitsForm.TryAlternativeSorts;
+                common.PostalArea = this.mailingBitsForm.PostalArea;
+                common.DailyMailVolume = this.mailingBitsForm.DailyMailingVolume;
+                common.MinimumSelectionSize = this.mailingBitsForm.MinimumSelectionSize;
+                common.DropBlankAddresses = this.mailingBitsForm.DropBlankAddresses;
+                common.MailCellDescription = this.mailingBitsForm.MailCellDescription;
+                common.JicRef = this.mailingBitsForm.JicReference;
+                common.JicOptoutAdmail = this.mailingBitsForm.JicOptOut;
+                common.NewTitle = this.mailingBitsForm.NewTitle;
+                common.SelectionRange = this.mailingBitsForm.SelectionRange;
+                return null;
+            }
+            if (form == this.royalMailForm)
+            {
+                RoyalMailParameters rm = this.userOptions.RoyalMail;
+                rm.Account = new RoyalMailAccount { AccountNumber = this.royalMailForm.AccountNumber, AccountName = this.royalMailForm.AccountName };
+                rm.CellReference = this.royalMailForm.CellRef;
+                rm.Poster = new RoyalMailPoster { PosterName = this.royalMailForm.PosterName, PosterAddress = this.royalMailForm.PosterAddress, PosterPostcode = this.royalMailForm.PosterPostcode };
+                rm.PostingDate = this.royalMailForm.PostingDate;
+                rm.CDdate = this.royalMailForm.CDdate;
+                rm.DeferredDelivery = this.royalMailForm.DeferredDelivery;
+                Special special;
+                if (Enum.TryParse(this.royalMailForm.Special, out special)) rm.Special = special;
+                this.userOptions.MailProvider = Carrier.RoyalMail;
+                return Carrier.RoyalMail;
+            }
+            DSA chosen;
+            Carrier carrier;
+            if (form == this.tntForm)
+            {
+                TNT tnt = Whistl;
+                TntService service;
+                if (Enum.TryParse(this.tntForm.Service, out service)) tnt.WhistlService = service;
+                tnt.Account = this.tntForm.Account;
+                tnt.MailingHouse = this.tntForm.MailingHouse;
+                tnt.CollectionDepot = this.tntForm.CollectionDepot;
+                tnt.PO = this.tntForm.PurchaseOrder;
+                tnt.Zonal = this.tntForm.Zonal;
+                tnt.UseWhistlFileNamingConvention = this.tntForm.FileNamingConvention;
+                tnt.CollectionDate = FromDate(this.tntForm.CollectionDate);
+                chosen = tnt;
+                carrier = Carrier.Whistl;
+            }
+            else if (form == this.ukMailForm)
+            {
+                UKMail ukMail = UkMail;
+                ukMail.Account = this.ukMailForm.Account;
+                ukMail.RejectTariff = this.ukMailForm.RejectTariff;
+                ukMail.CollectionDate = FromDate(this.ukMailForm.CollectionDate);
+                ukMail.SplitType = this.ukMailForm.SplitType;
+                chosen = ukMail;
+                carrier = Carrier.UKMail;
+            }
+            else if (form == this.securedMailForm)
+            {
+                SecuredMail securedMail = SecuredMail;
+                securedMail.Zonal = this.securedMailForm.Zonal;
+                securedMail.CollectionDate = FromDate(this.securedMailForm.CollectionDate);
+                chosen = securedMail;
+                carrier = Carrier.SecuredMail;
+            }
+            else
+            {
+                Citipost citipost = Citipost;
+                citipost.WhistlNationalAccount = this.citipostForm.WhistlNationalAccount;
+                citipost.WhistlZonalAccount = this.citipostForm.WhistlZonalAccount;
+                citipost.UcidNational = this.citipostForm.NationalUcid;
+                citipost.UcidZonal = this.citipostForm.ZonalUcid;
+                citipost.MailingHouse = this.citipostForm.MailingHouse;
+                citipost.PrinterPort = this.citipostForm.PrinterPort;
+                citipost.PrinterSoftware = this.citipostForm.PrinterSoftware;
+                citipost.Xoffset = this.citipostForm.Xoffset;
+                citipost.CollectionDate = FromDate(this.citipostForm.CollectionDate);
+                chosen = citipost;
+                carrier = Carrier.Citipost;
+            }
+            this.userOptions.Dsa = chosen;
+            this.userOptions.MailProvider = carrier;
+            return carrier;
+        }
+
+        #endregion
+
         #region "Enclosure"
+
+        /// <summary>
+        /// The heaviest piece that fits: the container's weight limit shared by the items it holds.
+        /// </summary>
+        private int CalculateMaxPieceWeight()
+        {
+            int items = this.ucTrayItems1.MaxContentItemsRequested;
+            int weight = this.ucContentWeight1.SelectedMaxContainerWeight;
+            return items > 0 ? weight / items : weight;
+        }
+
 
         /// <summary>
         /// Both change handlers derive the cap the same way, so a change to either the tray items

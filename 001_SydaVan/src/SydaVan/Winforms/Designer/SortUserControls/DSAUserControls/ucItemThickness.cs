@@ -107,6 +107,14 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 this.DefaultThickness();
             }
         }
+        /// <summary>
+        /// Puts the item's thickness in the box, held to the limit of the chosen format.
+        /// </summary>
+        private void DefaultThickness()
+        {
+            this.dblThickness.Value = System.Math.Min(this.itemThickness, this.dblThickness.MaxValue);
+        }
+
         public double MaxThicknessLetter
         {
             set

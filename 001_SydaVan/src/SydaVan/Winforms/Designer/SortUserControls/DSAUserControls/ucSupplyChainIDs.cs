@@ -4,8 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using SydaVan.LL.Swift.Options;
+using SydaVan.LL.Swift.Options.GeneralSettings;
+using SydaVan.LL.Swift.Options.Inputs;
 using SydaVan.LL.Swift.Options.Mailing;
 using SydaVan.UniversalSortEngine;
+using SydaVan.Winforms.Designer.SortUserControls.DSAForms;
 
 namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
 {
@@ -48,8 +51,23 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
             set
             {
                 selectedCarrier = value;
+                this.txtZonalUCID.Visible = IsZonal;
             }
         }
+
+        /// <summary>
+        /// UK Mail and Citipost keep zonal supply chain IDs beside the national ones.
+        /// </summary>
+        private bool IsZonal => selectedCarrier == Carrier.UKMail || selectedCarrier == Carrier.Citipost;
+
+        public SystemSettings SysSettings { get; set; }
+
+        public List<InputDataFile> CurrentInputs { get; set; }
+
+        /// <summary>
+        /// What the last check of the typed IDs found wrong, one line each; empty when they are valid.
+        /// </summary>
+        public string ValidationMessage => (validationMessage1 + "\n" + validationMessage2).Trim();
 
         /// <summary>
         /// Indicates on user control whether the Zonal ID is shown
@@ -273,10 +291,9 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                         }
 
                     };
-                    // Each assignment replaces the previous delegate, so after these two lines
-                    // only eh2 is attached to btn2DbarcodeClicked.
+                    // The first assignment replaces earlier validators; both checks then run.
                     this.btn2DbarcodeClicked = new EventHandler(eh1);
-                    this.btn2DbarcodeClicked = new EventHandler(eh2);
+                    this.btn2DbarcodeClicked += new EventHandler(eh2);
                 }
             }
         }
@@ -305,6 +322,52 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
         {
             get;
             set;
+        }
+
+        /// <summary>
+        /// Shows the first preloaded supply chain ID as the chosen one.
+        /// </summary>
+        private void SetToPreLoadedSCs0()
+        {
+            if (this._scidlist != null && this._scidlist.Count > 0)
+            {
+                ShowMailmark(this._scidlist[0]);
+            }
+        }
+
+        private void ShowMailmark(Mailmark value)
+        {
+            this.mailmark = value;
+            this.txtNationalUCID.Text = value.SupplyChainID;
+            this.txtZonalUCID.Text = value.ZonalSupplyChainID;
+        }
+
+        /// <summary>
+        /// Opens the list of the carrier's supply chain IDs (with their zonal IDs for zonal
+        /// carriers) and shows the one picked.
+        /// </summary>
+        private void btnZonalSCID_Click(object sender, EventArgs e)
+        {
+            Mailmark picked = null;
+            if (IsZonal)
+            {
+                using (fmScidZonal form = new fmScidZonal(MailmarkIniPath, selectedCarrier) { SupplyChainIDlist = _scidlist })
+                {
+                    form.SCIDListUpdated += (s, a) => SCIDListUpdated?.Invoke(this, a);
+                    if (form.ShowDialog(this) == DialogResult.OK) picked = form.Mailmark;
+                }
+            }
+            else
+            {
+                using (fmScid form = new fmScid(MailmarkIniPath, selectedCarrier) { SupplyChainIDlist = _scidlist })
+                {
+                    form.SCIDListUpdated += (s, a) => SCIDListUpdated?.Invoke(this, a);
+                    if (form.ShowDialog(this) == DialogResult.OK) picked = form.Mailmark;
+                }
+            }
+            if (picked == null) return;
+            ShowMailmark(picked);
+            ScidSelected?.Invoke(this, EventArgs.Empty);
         }
 
         public List<Mailmark> SupplyChainIDList

@@ -468,7 +468,7 @@ namespace SydaVan.Core.Burst.Address.UK_Culture.UK
 
 		private string m_provinceNoise;
 
-		private string m_country;
+		private string m_countryName;
 
 		private string m_countryNoise;
 
@@ -882,7 +882,7 @@ namespace SydaVan.Core.Burst.Address.UK_Culture.UK
 		{
 			get
 			{
-				return this.m_country;
+				return this.m_countryName;
 			}
 		}
 
@@ -937,6 +937,40 @@ namespace SydaVan.Core.Burst.Address.UK_Culture.UK
 		/// <summary>
 		/// Groups elements under a primary element.
 		/// </summary>
+		/// <summary>
+		/// The level 1 rule data of the UK resources.
+		/// </summary>
+		public static UKLevel1 UKLevel1
+		{
+			get
+			{
+				return new UKLevel1();
+			}
+		}
+
+		/// <summary>
+		/// The premise rule of this address's building name, flat (its sub-building) and building
+		/// number.
+		/// </summary>
+		public int GetPremiseElemetRule()
+		{
+			return this.GetPremiseElemetRule(this.Building, this.Flat, this.BuildingNumber);
+		}
+
+		/// <summary>
+		/// The premise rule: 1 for a building number, plus 2 for a building name, plus 4 for a
+		/// sub-building name; 0 when none is present.
+		/// </summary>
+		public int GetPremiseElemetRule(string BN, string SBN, string BNum)
+		{
+			return (string.IsNullOrEmpty(BNum) ? 0 : 1) | (string.IsNullOrEmpty(BN) ? 0 : 2) | (string.IsNullOrEmpty(SBN) ? 0 : 4);
+		}
+
+		public int GetPremiseElemetRule(AddressChunk BN, AddressChunk SBN, AddressChunk BNum)
+		{
+			return this.GetPremiseElemetRule(BN?.Value, SBN?.Value, BNum?.Value);
+		}
+
 		internal class ElementGroup
 		{
 			public Element Primary;

@@ -17,7 +17,9 @@ namespace SydaVan.LL.Swift.Options.Mailing.Enums
             [Description("Format 9")]
             Format9 = 1,
             [Description("Format 29")]
-            Format29 = 2
+            Format29 = 2,
+            [Description("Unchanged")]
+            Unchanged = 3
         }
 
         [Serializable()]
@@ -25,7 +27,9 @@ namespace SydaVan.LL.Swift.Options.Mailing.Enums
         {
             Space = 0,
             Delete = 1,
-            Allow = 2
+            Allow = 2,
+            Illegal = 3,
+            Hide = 4
         }
     }
 }

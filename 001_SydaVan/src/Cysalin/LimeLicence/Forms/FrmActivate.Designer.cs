@@ -1,0 +1,167 @@
+namespace Cysalin.LimeLicence.Forms
+{
+    partial class frmActivate
+    {
+        /// <summary>Releases the components of the form.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.grpLicenceDetails = new System.Windows.Forms.GroupBox();
+            this.lblDetails = new System.Windows.Forms.Label();
+            this.lbl = new System.Windows.Forms.Label();
+            this.lblRef = new System.Windows.Forms.Label();
+            this.grpLastActivation = new System.Windows.Forms.GroupBox();
+            this.lblLastUpdate = new System.Windows.Forms.Label();
+            this.txtEmailAddress = new System.Windows.Forms.TextBox();
+            this.cmdOffline = new System.Windows.Forms.Button();
+            this.grpRequestFile = new System.Windows.Forms.GroupBox();
+            this.cmdSaveRequestFile = new System.Windows.Forms.Button();
+            this.grpResponseFile = new System.Windows.Forms.GroupBox();
+            this.cmdLocateResponseFile = new System.Windows.Forms.Button();
+            this.grpTelephone = new System.Windows.Forms.GroupBox();
+            this.cmdFreePhone = new System.Windows.Forms.Button();
+            this.grpATwebPage = new System.Windows.Forms.GroupBox();
+            this.cmdWebPages = new System.Windows.Forms.Button();
+            this.grpServiceDateError = new System.Windows.Forms.GroupBox();
+            this.lblServiceDateExpired = new System.Windows.Forms.Label();
+            this.lblServiceDateErrormsg = new System.Windows.Forms.Label();
+            this.linkLabelLicenceFAQ = new System.Windows.Forms.LinkLabel();
+            this.grpLicenceDetails.SuspendLayout();
+            this.grpLastActivation.SuspendLayout();
+            this.grpRequestFile.SuspendLayout();
+            this.grpResponseFile.SuspendLayout();
+            this.grpTelephone.SuspendLayout();
+            this.grpATwebPage.SuspendLayout();
+            this.grpServiceDateError.SuspendLayout();
+            this.SuspendLayout();
+            this.grpLicenceDetails.Location = new System.Drawing.Point(12, 12);
+            this.grpLicenceDetails.Size = new System.Drawing.Size(436, 90);
+            this.grpLicenceDetails.Name = "grpLicenceDetails";
+            this.grpLicenceDetails.Text = "Licence Details";
+            this.Controls.Add(this.grpLicenceDetails);
+            this.lblDetails.Location = new System.Drawing.Point(10, 20);
+            this.lblDetails.Size = new System.Drawing.Size(416, 62);
+            this.lblDetails.Name = "lblDetails";
+            this.lblDetails.Text = "";
+            this.grpLicenceDetails.Controls.Add(this.lblDetails);
+            this.lbl.Location = new System.Drawing.Point(12, 108);
+            this.lbl.Size = new System.Drawing.Size(436, 20);
+            this.lbl.Name = "lbl";
+            this.lbl.Text = "";
+            this.Controls.Add(this.lbl);
+            this.lblRef.Location = new System.Drawing.Point(12, 130);
+            this.lblRef.Size = new System.Drawing.Size(436, 20);
+            this.lblRef.Name = "lblRef";
+            this.lblRef.Text = "";
+            this.Controls.Add(this.lblRef);
+            this.grpLastActivation.Location = new System.Drawing.Point(12, 155);
+            this.grpLastActivation.Size = new System.Drawing.Size(436, 50);
+            this.grpLastActivation.Name = "grpLastActivation";
+            this.grpLastActivation.Text = "Last Activation";
+            this.Controls.Add(this.grpLastActivation);
+            this.lblLastUpdate.Location = new System.Drawing.Point(10, 20);
+            this.lblLastUpdate.Size = new System.Drawing.Size(416, 20);
+            this.lblLastUpdate.Name = "lblLastUpdate";
+            this.lblLastUpdate.Text = "";
+            this.grpLastActivation.Controls.Add(this.lblLastUpdate);
+            this.txtEmailAddress.Location = new System.Drawing.Point(12, 216);
+            this.txtEmailAddress.Size = new System.Drawing.Size(300, 20);
+            this.txtEmailAddress.Name = "txtEmailAddress";
+            this.Controls.Add(this.txtEmailAddress);
+            this.cmdOffline.Location = new System.Drawing.Point(320, 213);
+            this.cmdOffline.Size = new System.Drawing.Size(128, 25);
+            this.cmdOffline.Name = "cmdOffline";
+            this.cmdOffline.Text = "Activate";
+            this.cmdOffline.Click += new System.EventHandler(this.cmdOffline_Click);
+            this.Controls.Add(this.cmdOffline);
+            this.grpRequestFile.Location = new System.Drawing.Point(12, 250);
+            this.grpRequestFile.Size = new System.Drawing.Size(214, 60);
+            this.grpRequestFile.Name = "grpRequestFile";
+            this.grpRequestFile.Text = "Offline Activation";
+            this.Controls.Add(this.grpRequestFile);
+            this.cmdSaveRequestFile.Location = new System.Drawing.Point(10, 22);
+            this.cmdSaveRequestFile.Size = new System.Drawing.Size(194, 25);
+            this.cmdSaveRequestFile.Name = "cmdSaveRequestFile";
+            this.cmdSaveRequestFile.Text = "Save Request File";
+            this.cmdSaveRequestFile.Click += new System.EventHandler(this.cmdSaveRequestFile_Click);
+            this.grpRequestFile.Controls.Add(this.cmdSaveRequestFile);
+            this.grpResponseFile.Location = new System.Drawing.Point(234, 250);
+            this.grpResponseFile.Size = new System.Drawing.Size(214, 60);
+            this.grpResponseFile.Name = "grpResponseFile";
+            this.grpResponseFile.Text = "Response File";
+            this.Controls.Add(this.grpResponseFile);
+            this.cmdLocateResponseFile.Location = new System.Drawing.Point(10, 22);
+            this.cmdLocateResponseFile.Size = new System.Drawing.Size(194, 25);
+            this.cmdLocateResponseFile.Name = "cmdLocateResponseFile";
+            this.cmdLocateResponseFile.Text = "Locate Response File";
+            this.cmdLocateResponseFile.Click += new System.EventHandler(this.cmdLocateResponseFile_Click);
+            this.grpResponseFile.Controls.Add(this.cmdLocateResponseFile);
+            this.grpTelephone.Location = new System.Drawing.Point(12, 320);
+            this.grpTelephone.Size = new System.Drawing.Size(214, 60);
+            this.grpTelephone.Name = "grpTelephone";
+            this.grpTelephone.Text = "Telephone";
+            this.Controls.Add(this.grpTelephone);
+            this.cmdFreePhone.Location = new System.Drawing.Point(10, 22);
+            this.cmdFreePhone.Size = new System.Drawing.Size(194, 25);
+            this.cmdFreePhone.Name = "cmdFreePhone";
+            this.cmdFreePhone.Text = "Free Phone";
+            this.grpTelephone.Controls.Add(this.cmdFreePhone);
+            this.grpATwebPage.Location = new System.Drawing.Point(234, 320);
+            this.grpATwebPage.Size = new System.Drawing.Size(214, 60);
+            this.grpATwebPage.Name = "grpATwebPage";
+            this.grpATwebPage.Text = "Web Page";
+            this.Controls.Add(this.grpATwebPage);
+            this.cmdWebPages.Location = new System.Drawing.Point(10, 22);
+            this.cmdWebPages.Size = new System.Drawing.Size(194, 25);
+            this.cmdWebPages.Name = "cmdWebPages";
+            this.cmdWebPages.Text = "Web Pages";
+            this.grpATwebPage.Controls.Add(this.cmdWebPages);
+            this.grpServiceDateError.Location = new System.Drawing.Point(12, 390);
+            this.grpServiceDateError.Size = new System.Drawing.Size(436, 70);
+            this.grpServiceDateError.Name = "grpServiceDateError";
+            this.grpServiceDateError.Text = "Service Date Error";
+            this.grpServiceDateError.Visible = false;
+            this.Controls.Add(this.grpServiceDateError);
+            this.lblServiceDateExpired.Location = new System.Drawing.Point(10, 20);
+            this.lblServiceDateExpired.Size = new System.Drawing.Size(416, 20);
+            this.lblServiceDateExpired.Name = "lblServiceDateExpired";
+            this.lblServiceDateExpired.Text = "";
+            this.grpServiceDateError.Controls.Add(this.lblServiceDateExpired);
+            this.lblServiceDateErrormsg.Location = new System.Drawing.Point(10, 42);
+            this.lblServiceDateErrormsg.Size = new System.Drawing.Size(416, 20);
+            this.lblServiceDateErrormsg.Name = "lblServiceDateErrormsg";
+            this.lblServiceDateErrormsg.Text = "";
+            this.grpServiceDateError.Controls.Add(this.lblServiceDateErrormsg);
+            this.linkLabelLicenceFAQ.Location = new System.Drawing.Point(12, 470);
+            this.linkLabelLicenceFAQ.Size = new System.Drawing.Size(200, 20);
+            this.linkLabelLicenceFAQ.Name = "linkLabelLicenceFAQ";
+            this.linkLabelLicenceFAQ.Text = "Licence FAQ";
+            this.Controls.Add(this.linkLabelLicenceFAQ);
+            this.ClientSize = new System.Drawing.Size(460, 500);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Name = "frmActivate";
+            this.Text = "Activate Licence";
+            this.Load += new System.EventHandler(this.frmActivate_Load);
+            this.grpServiceDateError.ResumeLayout(false);
+            this.grpATwebPage.ResumeLayout(false);
+            this.grpTelephone.ResumeLayout(false);
+            this.grpResponseFile.ResumeLayout(false);
+            this.grpRequestFile.ResumeLayout(false);
+            this.grpLastActivation.ResumeLayout(false);
+            this.grpLicenceDetails.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

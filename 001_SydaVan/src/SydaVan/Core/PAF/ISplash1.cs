@@ -1,0 +1,9 @@
+namespace SydaVan.Core.PAF
+{
+    /// <summary>
+    /// The splash screen as shared through SmallStatic.Splash.
+    /// </summary>
+    public interface ISplash1
+    {
+    }
+}
