@@ -65,7 +65,7 @@ namespace DevComponents.Editors
     {
         public DoubleInput() { DecimalPlaces = 2; Maximum = int.MaxValue; }
         public new double Value { get { return (double)base.Value; } set { base.Value = (decimal)value; } }
-        public new double MaxValue { get { return (double)Maximum; } set { Maximum = (decimal)value; } }
+        public double MaxValue { get { return (double)Maximum; } set { Maximum = (decimal)value; } }
     }
     public class ComboItem
     {

@@ -6,7 +6,11 @@ using System.ComponentModel;
 namespace wyDay.Controls
 {
     /// <summary>Stand-in for the updater control: there is never an update to fetch.</summary>
-    public class AutomaticUpdater : Component { }
+    public class AutomaticUpdater : Component
+    {
+        /// <summary>Asks for an update; the stand-in has none to offer.</summary>
+        public bool CheckForUpdate() { return false; }
+    }
 }
 
 namespace Kent.Boogaart.HelperTrinity

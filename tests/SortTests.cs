@@ -274,7 +274,7 @@ namespace SydaVan.Tests
             var tree = new PriceTree { PropertyDecimal = 1.5m };
             tree["Letter"] = new PriceTree { PropertyString = "L" };
             tree[5] = new PriceTree { PropertyDecimal = 0.25m };
-            tree["Large"] = null;
+            tree["Large"] = new PriceTree();
 
             Assert.Equal(4, tree.Count);
             Assert.Null(tree["5"]);

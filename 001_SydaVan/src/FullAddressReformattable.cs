@@ -21,26 +21,12 @@ internal class FullAddressReformattable : IUKAddressRefomattable
     }
 
     /// <summary>
-    /// Which premise elements are present: 1 none, 2 number only, 3 name only, 4 name and number,
-    /// 5 sub-building and number, 6 sub-building and name, 7 all three. A sub-building alone
-    /// counts as a name (3).
+    /// The premise rule, as UKCountry and StringReformattable give it: 1 for a building number,
+    /// plus 2 for a building name, plus 4 for a sub-building name; 0 when none is present.
     /// </summary>
     public int GetPremiseElemetRule(string BN, string SBN, string BNum)
     {
-        bool name = !string.IsNullOrEmpty(BN);
-        bool sub = !string.IsNullOrEmpty(SBN);
-        bool number = !string.IsNullOrEmpty(BNum);
-        if (sub && name && number)
-            return 7;
-        if (sub && name)
-            return 6;
-        if (sub && number)
-            return 5;
-        if (name && number)
-            return 4;
-        if (name || sub)
-            return 3;
-        return number ? 2 : 1;
+        return (string.IsNullOrEmpty(BNum) ? 0 : 1) | (string.IsNullOrEmpty(BN) ? 0 : 2) | (string.IsNullOrEmpty(SBN) ? 0 : 4);
     }
 
     public int GetPremiseElemetRule(AddressChunk BN, AddressChunk SBN, AddressChunk BNum)

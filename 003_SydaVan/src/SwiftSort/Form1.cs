@@ -22,9 +22,12 @@ using SydaVan.LL.Swift.Options.Inputs;
 using SydaVan.Winforms.Designer.SortUserControls.DSAUserControls;
 using SydaVan.Winforms.Designer.UserControls;
 using Cysalin.LimeLicense;
+using Cysalin.LimeLicence.Forms;
 using SydaVan.UniversalSortEngine;
 using SydaVan.LL.FileAnalyserObjects;
 using SydaVan.LL.Inifiles;
+using SydaVan.LL.kbCsv;
+using SydaVan.LL.TSBdataReader;
 using Application = System.Windows.Forms.Application;
 using Timer = System.Windows.Forms.Timer;
 #pragma warning disable 1591
@@ -398,12 +401,23 @@ public partial class Form1 : Office2007Form
 		/// </summary>
 		internal const string AlreadyRunningMessage = ProgramName + " is already running.";
 
+		/// <summary>
+		/// Shows a file dialog, a dialog form or a message; tests hand in their own answers.
+		/// </summary>
+		internal Func<CommonDialog, DialogResult> showDialog = d => d.ShowDialog();
+		internal Func<Form, DialogResult> showForm = f => f.ShowDialog();
+		internal Action<string> showMessage = m => MessageBox.Show(m, ProgramName);
+
 		public Form1()
 		{
 			InitializeComponent();
 			programTitle = ProgramName;
 			Text = programTitle;
 			ShowSplash();
+			NewJob();
+			systemSettings = new SystemSettings();
+			transferList = new TransferList();
+			CheckLicence();
 		}
 
 		/// <summary>
@@ -438,6 +452,461 @@ public partial class Form1 : Office2007Form
 				splashForm.Close();
 			splashForm = null;
 		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			if (splashForm != null)
+				splashForm.BringToFront();
+		}
+
+		#region Job files
+
+		/// <summary>
+		/// Starts an empty job.
+		/// </summary>
+		private void NewJob()
+		{
+			userOptions = new UserOptions { Inputs = new List<InputDataFile>() };
+			jobName = string.Empty;
+			jobNameTextBox.Text = jobName;
+			ShowInputs();
+			ShowSortation();
+		}
+
+		private void OpenJob()
+		{
+			openFileDialog.Filter = "Jobs (*.xml)|*.xml";
+			openFileDialog.Multiselect = false;
+			if (showDialog(openFileDialog) != DialogResult.OK)
+				return;
+			userOptions = ReadXml<UserOptions>(openFileDialog.FileName);
+			if (userOptions.Inputs == null)
+				userOptions.Inputs = new List<InputDataFile>();
+			userOptions.Filepath = openFileDialog.FileName;
+			jobName = System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName);
+			jobNameTextBox.Text = jobName;
+			ShowInputs();
+			ShowSortation();
+		}
+
+		private void SaveJob()
+		{
+			jobName = jobNameTextBox.Text.Trim();
+			if (jobName.Length == 0)
+			{
+				showMessage("Enter a job name before saving the job.");
+				return;
+			}
+			saveFileDialog.Filter = "Jobs (*.xml)|*.xml";
+			saveFileDialog.FileName = jobName + ".xml";
+			if (showDialog(saveFileDialog) != DialogResult.OK)
+				return;
+			userOptions.Filepath = saveFileDialog.FileName;
+			WriteXml(saveFileDialog.FileName, userOptions);
+			statusLabelItem.Text = "Saved " + saveFileDialog.FileName;
+		}
+
+		private void LoadSettings()
+		{
+			openSettingsDialog.Filter = "Settings (*.xml)|*.xml";
+			if (showDialog(openSettingsDialog) != DialogResult.OK)
+				return;
+			systemSettings = ReadXml<SystemSettings>(openSettingsDialog.FileName);
+			statusLabelItem.Text = "Loaded " + openSettingsDialog.FileName;
+		}
+
+		private void SaveSettings()
+		{
+			saveFileDialog.Filter = "Settings (*.xml)|*.xml";
+			saveFileDialog.FileName = "SystemSettings.xml";
+			if (showDialog(saveFileDialog) != DialogResult.OK)
+				return;
+			WriteXml(saveFileDialog.FileName, systemSettings);
+			statusLabelItem.Text = "Saved " + saveFileDialog.FileName;
+		}
+
+		private static T ReadXml<T>(string path)
+		{
+			using (var stream = System.IO.File.OpenRead(path))
+				return (T)new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(stream);
+		}
+
+		private static void WriteXml<T>(string path, T value)
+		{
+			using (var stream = System.IO.File.Create(path))
+				new System.Xml.Serialization.XmlSerializer(typeof(T)).Serialize(stream, value);
+		}
+
+		/// <summary>
+		/// Edits the shared defaults; OK keeps the edits, Cancel drops them.
+		/// </summary>
+		private void EditDefaults()
+		{
+			using (var editor = new Defaults.DefaultsEditor { FormCaption = "Defaults", SelectedObject = defaultOptions })
+			{
+				if (showForm(editor) != DialogResult.OK)
+					return;
+				defaultOptions = (DefaultOptions)editor.SelectedObject;
+				DefaultOptions.Instance = defaultOptions;
+				ShowSortation();
+			}
+		}
+
+		#endregion
+
+		#region Input files
+
+		private void AddFiles()
+		{
+			openFileDialog.Filter = "All files (*.*)|*.*";
+			openFileDialog.Multiselect = true;
+			if (showDialog(openFileDialog) != DialogResult.OK)
+				return;
+			foreach (string path in openFileDialog.FileNames)
+			{
+				var info = new System.IO.FileInfo(path);
+				userOptions.Inputs.Add(new InputDataFile
+				{
+					FileDetails = new InputFile { FileName = info.Name, Path = info.FullName, Size = info.Exists ? info.Length : 0 }
+				});
+				analysingStates.Add(new AnalysingObjectState());
+			}
+			ShowInputs();
+		}
+
+		private int SelectedInput => filesListView.SelectedIndices.Count > 0 ? filesListView.SelectedIndices[0] : -1;
+
+		private void RemoveFile()
+		{
+			int index = SelectedInput;
+			if (index < 0)
+				return;
+			userOptions.Inputs.RemoveAt(index);
+			analysingStates.RemoveAt(index);
+			ShowInputs();
+		}
+
+		/// <summary>
+		/// Moves the selected input file by one place (-1 up, +1 down) and keeps it selected.
+		/// </summary>
+		private void MoveFile(int by)
+		{
+			int index = SelectedInput;
+			int target = index + by;
+			if (index < 0 || target < 0 || target >= userOptions.Inputs.Count)
+				return;
+			var file = userOptions.Inputs[index];
+			userOptions.Inputs[index] = userOptions.Inputs[target];
+			userOptions.Inputs[target] = file;
+			var state = analysingStates[index];
+			analysingStates[index] = analysingStates[target];
+			analysingStates[target] = state;
+			ShowInputs();
+			filesListView.Items[target].Selected = true;
+		}
+
+		/// <summary>
+		/// Shows the job's input files in the list and the grid, with each file's analysis.
+		/// </summary>
+		private void ShowInputs()
+		{
+			while (analysingStates.Count < userOptions.Inputs.Count)
+				analysingStates.Add(new AnalysingObjectState());
+			filesListView.Items.Clear();
+			inputGrid.Rows.Clear();
+			for (int i = 0; i < userOptions.Inputs.Count; i++)
+			{
+				InputFile file = userOptions.Inputs[i].FileDetails;
+				FileDefinitionInput definition = userOptions.Inputs[i].Definition;
+				string status = ((inputFileStatus)analysingStates[i].State).ToString();
+				string records = definition == null ? string.Empty : definition.quantity;
+				filesListView.Items.Add(new ListViewItem(new[] { file.FileName, records, status, file.Size.ToString(), file.Path }));
+				inputGrid.Rows.Add(file.FileName, definition == null ? string.Empty : definition.format, records, status, "Analyse");
+			}
+		}
+
+		/// <summary>
+		/// Analyses the selected input file (or the first) on analysisWorker.
+		/// </summary>
+		private void AnalyseFile(int index)
+		{
+			if (index < 0 || index >= userOptions.Inputs.Count || analysisWorker.IsBusy)
+				return;
+			analysingStates[index].State = (byte)inputFileStatus.AnalysisInProgress;
+			ShowInputs();
+			analysisWorker.RunWorkerAsync(index);
+		}
+
+		private void AnalysisWork(object sender, DoWorkEventArgs e)
+		{
+			int index = (int)e.Argument;
+			string path = userOptions.Inputs[index].FileDetails.Path;
+			var result = new SydaVan.LL.SimpleFileAnalysis.SomeStruct();
+			if (!System.IO.File.Exists(path))
+			{
+				result.AnalysisResult = SydaVan.LL.SimpleFileAnalysis.FileAnalysisResult.IOError;
+				result.ErrorMessage = "The input file does not exist: " + path;
+			}
+			else
+			{
+				var wrapper = new SydaVan.LL.SimpleFileAnalysis.SimpleFileAnalyserWrapper(path);
+				wrapper.FinishedProc += s => result = s;
+				wrapper.Analyse();
+			}
+			e.Result = new object[] { index, result };
+		}
+
+		private void AnalysisDone(object sender, RunWorkerCompletedEventArgs e)
+		{
+			var answer = (object[])e.Result;
+			int index = (int)answer[0];
+			var result = (SydaVan.LL.SimpleFileAnalysis.SomeStruct)answer[1];
+			bool ok = result.AnalysisResult == SydaVan.LL.SimpleFileAnalysis.FileAnalysisResult.AnalysedOK;
+			analysingStates[index].State = (byte)(ok ? inputFileStatus.AnalysedOk : inputFileStatus.AnalysedFailed);
+			if (ok)
+			{
+				userOptions.Inputs[index].Definition = ToDefinition(userOptions.Inputs[index].FileDetails.Path, result);
+				ShowExample(index);
+			}
+			else
+				Log(result.ErrorMessage);
+			ShowInputs();
+			analysisComplete = true;
+		}
+
+		#endregion
+
+		#region Example data
+
+		/// <summary>
+		/// The file definition that the analysis found: format, separator, qualifier, header and
+		/// record count, with the field lengths of a fixed-width file.
+		/// </summary>
+		private static FileDefinitionInput ToDefinition(string path, SydaVan.LL.SimpleFileAnalysis.SomeStruct result)
+		{
+			var definition = new FileDefinitionInput
+			{
+				Name = System.IO.Path.GetFileName(path),
+				filepath = path,
+				format = result.Format.ToString(),
+				quantity = result.Records.ToString(),
+				seperator = result.CsvFieldSeperator.ToString(),
+				qualified = result.CsvQualified,
+				qualifier = result.CsvQualifier.ToString(),
+				header_rec = result.Fields != null
+			};
+			if (result.Fields == null && result.MaxLengths != null)
+			{
+				definition.fields = new FileDefinitionFieldCollection();
+				for (int i = 0; i < result.MaxLengths.Count; i++)
+					definition.fields.Add(new FileDefinitionField { name = "Field" + (i + 1), len = result.MaxLengths[i] });
+			}
+			return definition;
+		}
+
+		/// <summary>
+		/// Shows the records of an analysed input file on the Example tab.
+		/// </summary>
+		private void ShowExample(int index)
+		{
+			if (exampleNavigator.DataReader != null)
+				exampleNavigator.DataReader.Close();
+			exampleDataLoaded = false;
+			exampleNavigator.DataReader = new CysalinDataReader(userOptions.Inputs[index].Definition);
+			selectedExampleIndex = index;
+		}
+
+		private void ExampleNavigated(object sender, CYSALINNavigatedEventArgs e)
+		{
+			DataRecord row = e.Row;
+			if (!exampleDataLoaded)
+			{
+				inputHeaders = row.HeaderRecord == null ? new string[0] : new List<string>(row.HeaderRecord.Values).ToArray();
+				fieldsGrid.Rows.Clear();
+				exampleGrid.Columns.Clear();
+				foreach (string name in inputHeaders)
+				{
+					fieldsGrid.Rows.Add(name);
+					exampleGrid.Columns.Add(name, name);
+				}
+				exampleDataLoaded = true;
+			}
+			exampleGrid.Rows.Clear();
+			if (exampleGrid.Columns.Count > 0)
+				exampleGrid.Rows.Add(new List<string>(row.Values).GetRange(0, Math.Min(row.Values.Count, exampleGrid.Columns.Count)).ToArray());
+		}
+
+		#endregion
+
+		#region Sortation
+
+		/// <summary>
+		/// Shows the job's and the defaults' DSA settings in the bulk-sort tree.
+		/// </summary>
+		private void ShowSortation()
+		{
+			bulkSortControl.DefaultOptions = defaultOptions;
+			bulkSortControl.UserOptions = userOptions;
+		}
+
+		/// <summary>
+		/// The tree writes the chosen carrier into the job; the status bar says so.
+		/// </summary>
+		private void CarrierChanged(Carrier newCarrier, SydaVan.LL.Swift.Options.Mailing.Mailtype mailtype, SydaVan.LL.Swift.Options.Mailing.PieceFormat format, SydaVan.LL.Swift.Options.Services.Service service)
+		{
+			userOptions.MailProvider = newCarrier;
+			statusLabelItem.Text = "Carrier: " + newCarrier;
+		}
+
+		#endregion
+
+		#region Run
+
+		/// <summary>
+		/// Starts the sort of the job on sortWorker.
+		/// </summary>
+		private void RunSort()
+		{
+			if (sortWorker.IsBusy)
+				return;
+			isProcessing = true;
+			isCancelled = false;
+			sortComplete = false;
+			reportsComplete = false;
+			runButton.Enabled = false;
+			cancelButton.Enabled = true;
+			logTextBox.Clear();
+			ShowStage(ProcessStage.Pending);
+			sortWorker.RunWorkerAsync();
+		}
+
+		private void CancelSort()
+		{
+			isCancelled = true;
+			sortWorker.CancelAsync();
+		}
+
+		private void SortWork(object sender, DoWorkEventArgs e)
+		{
+			var sort = new SydaVan.Engine.Sort.Api.PostalSort();
+			sort.StatusChanged += (s, status) =>
+			{
+				status.Cancelled = isCancelled;
+				sortWorker.ReportProgress(status.Progress, status);
+			};
+			sort.AuditMessageReceived += (s, message) => sortWorker.ReportProgress(0, message.Str);
+			sort.WarningMessageReceived += (s, warning) => sortWorker.ReportProgress(0, warning.Str);
+			e.Result = sort.cmdExecute(systemSettings, transferList, userOptions, false, licence, licenceInfo, null);
+		}
+
+		private void SortProgress(object sender, ProgressChangedEventArgs e)
+		{
+			var status = e.UserState as SydaVan.LL.SortMessages.CYSALINStatusChangedEventArgs;
+			if (status == null)
+			{
+				Log((string)e.UserState);
+				return;
+			}
+			ShowStage(status.Phase >= 1 && status.Phase <= (int)ProcessStage.Unknown ? (ProcessStage)status.Phase : ProcessStage.Unknown);
+			statusLabelItem.Text = status.PhaseDescription;
+		}
+
+		private void SortDone(object sender, RunWorkerCompletedEventArgs e)
+		{
+			isProcessing = false;
+			runButton.Enabled = true;
+			cancelButton.Enabled = false;
+			if (e.Error != null)
+			{
+				ShowStage(ProcessStage.Failed);
+				Log(e.Error.Message);
+				return;
+			}
+			var result = (SydaVan.LL.SortMessages.SwiftCmdResult)(int)e.Result;
+			sortComplete = result == SydaVan.LL.SortMessages.SwiftCmdResult.OK;
+			reportsComplete = sortComplete;
+			ShowStage(sortComplete ? ProcessStage.Completed : isCancelled ? ProcessStage.Cancelled : ProcessStage.Failed);
+			Log("Result: " + result);
+		}
+
+		private void Log(string message)
+		{
+			messages.Add(message);
+			logTextBox.AppendText(message + Environment.NewLine);
+		}
+
+		/// <summary>
+		/// Marks the stage that the run has reached on the progress labels.
+		/// </summary>
+		private void ShowStage(ProcessStage stage)
+		{
+			readingLabel.Enabled = stage >= ProcessStage.Reading;
+			sortingLabel.Enabled = stage >= ProcessStage.Sorting;
+			reportingLabel.Enabled = stage >= ProcessStage.Reporting;
+			completeLabel.Enabled = stage == ProcessStage.Completed;
+			completeLabel.Text = stage >= ProcessStage.Completed ? stage.ToString() : "Complete";
+		}
+
+		#endregion
+
+		#region Licence, help and updates
+
+		/// <summary>
+		/// Checks the installed licence and shows its status and expiry.
+		/// </summary>
+		private void CheckLicence()
+		{
+			licenceInfo = new LicenceInfo
+			{
+				EXENAME = ProgramName,
+				LicenceDat = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Licence.dat")
+			};
+			licence = new FixedLicence(licenceInfo, null);
+			ShowLicence();
+		}
+
+		private void ShowLicence()
+		{
+			licenceStatusLabel.Text = licence.LicenceStatus.ToString();
+			expiryLabel.Text = licence.Valid && licence.Permissions != null
+				? "Expires " + licence.Permissions.Expires.ToShortDateString()
+				: "No expiry date";
+		}
+
+		private void ShowLicenceDetails()
+		{
+			using (var dialog = new LicenceDialog(licence, licenceInfo, null, systemSettings))
+				showForm(dialog);
+		}
+
+		private void ActivateLicence()
+		{
+			using (var form = new frmActivate { LicenceInfo = licenceInfo })
+			{
+				showForm(form);
+				if (form.LimeLmLicence != null)
+					licence = form.LimeLmLicence;
+			}
+			ShowLicence();
+		}
+
+		private void ShowHelp()
+		{
+			using (howToProgressForm = new frmHowToProgress())
+			{
+				showForm(howToProgressForm);
+				systemSettings.SuppressHowToProgress = howToProgressForm.DoNotDisplayAgain;
+			}
+			howToProgressForm = null;
+		}
+
+		private void CheckForUpdate()
+		{
+			showMessage(automaticUpdater.CheckForUpdate() ? "An update is available." : "No update is available.");
+		}
+
+		#endregion
 
         /// <summary>
         /// The states follow the order of analysis: a file moves from NotAnalysed to either

@@ -273,7 +273,9 @@ namespace SydaVan.UniversalSortEngine.Prices
     /// A node can hold text-keyed children, number-keyed children, a decimal value and a text value
     /// all at once; none of these rules out the others.
     /// </summary>
-    [ProtoBuf.ProtoContractAttribute()]
+    /// <remarks>IgnoreListHandling: the tree is enumerable, but is serialised as a message of its
+    /// four members, not as a list.</remarks>
+    [ProtoBuf.ProtoContractAttribute(IgnoreListHandling = true)]
     public class PriceTree : IEnumerable<KeyValuePair<object, PriceTree>>
     {
         private Dictionary<string, PriceTree> sLeaves;
