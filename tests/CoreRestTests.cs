@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,6 +13,7 @@ using SydaVan.Core.MailSort.Lookups;
 using SydaVan.Core.PAF;
 using SydaVan.Core.PAF.Indexes;
 using SydaVan.Core.PAF.Score;
+using SydaVan.Core.PostZone.Indexes.SQLLite;
 using SydaVan.Core.Threading;
 using Xunit;
 
@@ -240,6 +243,33 @@ namespace SydaVan.Tests
       Assert.True(field.Matched && linked.All(f => f.Matched));
       field.SetAllMatched(false);
       Assert.False(field.Matched || linked.Any(f => f.Matched));
+    }
+
+    [Fact]
+    public void PostZoneCreateIndexWritesEachFullLineOfTheSource()
+    {
+      string dir = Path.Combine(Path.GetTempPath(), "PostZone" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(dir);
+      try
+      {
+        File.WriteAllText(Path.Combine(dir, "pz.csv"), "AB1 2CD,199001,123,456,S1,D1,W1,S,3,S92,W,NHS1,R1\nSHORT,LINE\n");
+        using (var postZone = new PostZone())
+        {
+          postZone.CreateIndex(Path.Combine(dir, "pz.csv"), Path.Combine(dir, "pz.db"));
+          Assert.Equal(1, postZone.ImportInfo.Count);
+        }
+        using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, "pz.db")))
+        using (var cmd = new SQLiteCommand("SELECT GridStatusCode || NHSRegion FROM PostZone WHERE Postcode = 'AB1 2CD'", conn))
+        {
+          conn.Open();
+          Assert.Equal("3R1", cmd.ExecuteScalar());
+        }
+      }
+      finally
+      {
+        SQLiteConnection.ClearAllPools();
+        Directory.Delete(dir, true);
+      }
     }
 
     [Fact]

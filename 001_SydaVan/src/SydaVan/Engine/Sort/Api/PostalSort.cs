@@ -194,7 +194,7 @@ namespace SydaVan.Engine.Sort.Api
         /// <param name="Phase">The phase number directly from the postal sort dll</param>
         /// <param name="Progress">The percentage complete of the phase directly from the postal sort dll</param>
         /// <param name="SortIndex">The sortfile index, for identification purposes, directly from the postal sort dll</param>
-        /// <param name="Cancel">For future cancel functionality, currently ignored and always returned false</param>
+        /// <param name="Cancel">Set true by the caller to ask the postal sort dll to stop</param>
         public delegate void StatusDelegate(string PhaseDescription, int Phase, int Progress, int SortIndex, ref bool Cancel);
 
         #endregion
@@ -292,15 +292,17 @@ namespace SydaVan.Engine.Sort.Api
         }
 
         /// <summary>
-        /// Passes the engine's status on through StatusChanged
+        /// Passes the engine's status on through StatusChanged; a handler that sets Cancelled
+        /// asks the engine to stop
         /// </summary>
         private void OnSorterStatus(string PhaseDescription, int Phase, int Progress, int SortIndex, ref bool Cancel)
         {
-            StatusChanged?.Invoke(this, new CYSALINStatusChangedEventArgs
+            var status = new CYSALINStatusChangedEventArgs
             {
                 PhaseDescription = PhaseDescription, Phase = Phase, Progress = Progress, SortIndex = SortIndex, TotalRecords = inputRecordCount
-            });
-            Cancel = false;
+            };
+            StatusChanged?.Invoke(this, status);
+            Cancel = status.Cancelled;
         }
 
         private void OnAudit(string message)
