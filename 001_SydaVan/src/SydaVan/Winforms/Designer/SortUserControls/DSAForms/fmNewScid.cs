@@ -82,7 +82,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
 
         /// <summary>
         /// Checks the definition against the INI and writes it: added when its owner, payer and
-        /// agent are new, else written over the old definition. A fault keeps the form open.
+        /// agent are new, else written over the old definition. A refused ID keeps the form open.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -97,22 +97,15 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
             string carrier = IniCarrier(enumMailProvider);
             bool zonal = mailmark.ZonalSupplyChainID.Length > 0;
             string message = "";
-            if (mailmark.Owner.Length == 0 || mailmark.Payer.Length == 0 || mailmark.Agent.Length == 0)
+            bool newOpa = MailmarkIni.IsNewOPA(iniFilePath, carrier, mailmark, zonal);
+            if (MailmarkIni.IsValidScid(iniFilePath, carrier, mailmark, zonal, ref message) == MailmarkIni.ResultCode.OK)
             {
-                message = "Please fill in the Owner, Payer and Agent.";
-            }
-            else
-            {
-                bool newOpa = MailmarkIni.IsNewOPA(iniFilePath, carrier, mailmark, zonal);
-                if (MailmarkIni.IsValidScid(iniFilePath, carrier, mailmark, zonal, ref message) == MailmarkIni.ResultCode.OK)
-                {
-                    if (newOpa)
-                        MailmarkIni.AddMailmarkToIni(iniFilePath, carrier, mailmark);
-                    else
-                        MailmarkIni.OverwriteScidDefinition(iniFilePath, carrier, mailmark, zonal);
-                    Mailmark = mailmark;
-                    return;
-                }
+                if (newOpa)
+                    MailmarkIni.AddMailmarkToIni(iniFilePath, carrier, mailmark);
+                else
+                    MailmarkIni.OverwriteScidDefinition(iniFilePath, carrier, mailmark, zonal);
+                Mailmark = mailmark;
+                return;
             }
             labelX6.Text = message;
             DialogResult = DialogResult.None;
