@@ -12,6 +12,7 @@ using Xunit;
 namespace SydaVan.Tests
 {
     /// <summary>The licensing jobs against the refusing stand-ins: nothing here makes a licence valid.</summary>
+    [Collection("WinForms")]
     public class LicenceTests
     {
         private static LicenceInfo Info() => new LicenceInfo
@@ -23,15 +24,24 @@ namespace SydaVan.Tests
 
         private static Control Find(Control form, string name) => form.Controls.Find(name, true)[0];
 
-        private static void PumpUntil(Func<bool> done)
+        /// <summary>Runs on the test's thread what a worker posts back, as a form's message loop would.</summary>
+        private sealed class PostedQueue : SynchronizationContext
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => posted.Enqueue(() => d(state));
+
+            public void RunUntil(Func<bool> done)
             {
-                Application.DoEvents();
-                Thread.Sleep(10);
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (!done() && DateTime.Now < end)
+                {
+                    while (posted.TryDequeue(out Action action))
+                        action();
+                    Thread.Sleep(10);
+                }
+                Assert.True(done());
             }
-            Assert.True(done());
         }
 
         [Fact]
@@ -52,9 +62,10 @@ namespace SydaVan.Tests
         }
 
         [Fact]
-        public void FloatLicence_LeaseRefused_AndLeaseChangeReachesCallback()
+        public async System.Threading.Tasks.Task FloatLicence_LeaseRefused_AndLeaseChangeReachesCallback()
         {
-            var licence = new FloatLicence(Info(), null);
+            // Made off the test thread, so lease changes are posted to the thread pool.
+            var licence = await System.Threading.Tasks.Task.Run(() => new FloatLicence(Info(), null));
 
             Assert.False(licence.RequestLease(new ProxySettings { Server = "localhost", Port = "13000" }));
             Assert.True(licence.FailedToGetLease);
@@ -71,7 +82,7 @@ namespace SydaVan.Tests
             licence.LeaseChange += (s, e) => { args = e; reported.Set(); };
             typeof(TurboFloat).GetMethod("OnStatus", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(licence.TurboFloat, new object[] { (uint)TF_LeaseStatus.TF_CB_EXPIRED });
-            PumpUntil(() => reported.IsSet);
+            Assert.True(reported.Wait(10000));
             Assert.Equal(TF_LeaseStatus.TF_CB_EXPIRED, args.Status);
             Assert.Equal(LicenceStatus.Expired, licence.LicenceStatus);
             Assert.False(licence.Valid);
@@ -130,8 +141,12 @@ namespace SydaVan.Tests
                 form.Show();
                 Find(form, "txtServerPath").Text = "localhost:13000";
                 var ok = (Button)Find(form, "cmdServerPathOk");
+                var queue = new PostedQueue();
+                SynchronizationContext previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(queue);
                 ok.PerformClick();
-                PumpUntil(() => Find(form, "grpRetrieved").Visible);
+                SynchronizationContext.SetSynchronizationContext(previous);
+                queue.RunUntil(() => Find(form, "grpRetrieved").Visible);
                 Assert.Equal("No lease: NoFreeLeases", Find(form, "lblRetrieved").Text);
                 Assert.False(Find(form, "grpHired").Visible);
                 Assert.True(form.LimeLmLicence.FailedToGetLease);
@@ -142,43 +157,29 @@ namespace SydaVan.Tests
         }
 
         [Fact]
-        public void FrmLicenceSelection_PickedActivationFails_NoLicenceKeepsOriginal()
+        public void FrmLicenceSelection_NoLicenceKeepsTheOriginalUnlicensedLicence()
         {
-            using (var form = new frmLicenceSelection(null) { LicenceInfo = Info() })
+            // cmdParam opens frmActivate or frmConfigServer modally (tested above); a modal loop
+            // under Mono would upset the other forms' workers, so only the no-licence path runs here.
+            var original = new FixedLicence(Info(), null);
+            using (var form = new frmLicenceSelection(original) { LicenceInfo = Info() })
             {
                 form.Show();
-                // frmActivate opens modally: try it, then close it.
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                        if (open is frmActivate activate && activate.Visible)
-                        {
-                            timer.Stop();
-                            ((Button)Find(activate, "cmdOffline")).PerformClick();
-                            activate.Close();
-                            return;
-                        }
-                };
-                timer.Start();
-                ((Button)Find(form, "cmdParam")).PerformClick();
-                timer.Dispose();
-
-                Assert.True(Find(form, "lblKeyNotRetrieved").Visible);
-                Assert.IsType<FixedLicence>(form.Licence);
-                Assert.False(form.Licence.Valid);
-
+                Assert.True(((RadioButton)Find(form, "rd1")).Checked);
+                Assert.False(Find(form, "lblKeyNotRetrieved").Visible);
                 ((Button)Find(form, "cmdNoLicence")).PerformClick();
-                Assert.Null(form.Licence);
+                Assert.Same(original, form.Licence);
+                Assert.False(form.Licence.Valid);
+                Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 form.Close();
             }
         }
 
         [Fact]
-        public void SystemSettings_ConverterWorksForPropertyGrid()
+        public void BaseSystemSettings_ConverterWorksForPropertyGrid()
         {
-            var settings = new SystemSettings();
-            Assert.IsAssignableFrom<ExpandableObjectConverter>(TypeDescriptor.GetConverter(settings));
+            var settings = new BaseSystemSettings();
+            Assert.IsType<ExpandableObjectConverter>(TypeDescriptor.GetConverter(settings));
             using (var grid = new PropertyGrid())
                 grid.SelectedObject = settings;
         }

@@ -19,6 +19,23 @@ namespace SydaVan.Tests
     private readonly Form1 form = new Form1();
     private readonly List<string> said = new List<string>();
     private readonly string folder = Path.Combine(Path.GetTempPath(), "ProgramTests" + Guid.NewGuid().ToString("N"));
+    private readonly TestThreadContext context = new TestThreadContext();
+
+    /// <summary>
+    /// Runs what the form's background workers post back on the test's own thread (the program
+    /// gets the same from Application.Run's context on its UI thread).
+    /// </summary>
+    private sealed class TestThreadContext : System.Threading.SynchronizationContext
+    {
+      private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+      public override void Post(System.Threading.SendOrPostCallback d, object state) => posted.Enqueue(() => d(state));
+      public override void Send(System.Threading.SendOrPostCallback d, object state) => d(state);
+      public void Run()
+      {
+        while (posted.TryDequeue(out Action action))
+          action();
+      }
+    }
 
     public ProgramTests()
     {
@@ -37,6 +54,7 @@ namespace SydaVan.Tests
 
     private void Click(string button)
     {
+      System.Threading.SynchronizationContext.SetSynchronizationContext(context);
       object control = typeof(Form1).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
       if (control is ToolStripItem item) item.PerformClick();
       else ((Button)control).PerformClick();
@@ -53,12 +71,14 @@ namespace SydaVan.Tests
       };
     }
 
-    private static void WaitFor(Func<bool> done)
+    private void WaitFor(Func<bool> done)
     {
       DateTime end = DateTime.Now.AddSeconds(30);
       while (!done() && DateTime.Now < end)
+      {
+        context.Run();
         Application.DoEvents();
-      Application.DoEvents();
+      }
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Cysalin.LimeLicense;
 using Cysalin.LimeLicence.Forms;

@@ -5,13 +5,12 @@ using System.ComponentModel;
 namespace Cysalin.LimeLicense
 {
     /// <summary>
-    /// The class is its own TypeConverter and derives from ExpandableObjectConverter, so a
-    /// PropertyGrid shows it, and the settings derived from it, as expandable objects.
+    /// A PropertyGrid shows it, and the settings derived from it, as an expandable object.
     /// </summary>
     [Serializable]
     [Browsable(true)]
-    [TypeConverter(typeof(BaseSystemSettings))]
-    public class BaseSystemSettings : ExpandableObjectConverter
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class BaseSystemSettings
     {
         private bool _activatedOffline;
         private LicenceType _licenceType;
