@@ -430,7 +430,32 @@ public partial class Form1 : Office2007Form
 				return true;
 			bool createdNew;
 			singleInstanceMutex = new Mutex(true, ApplicationName + ".SingleInstance", out createdNew);
-			return createdNew;
+			return createdNew && LockInstanceFile();
+		}
+
+		/// <summary>
+		/// Mono's named mutexes are seen by their own process only, so there a lock on a file in
+		/// the temporary folder stands for the mutex between copies of the program.
+		/// </summary>
+		private static System.IO.FileStream instanceLock;
+
+		private static bool LockInstanceFile()
+		{
+			if (Type.GetType("Mono.Runtime") == null)
+				return true;
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), ApplicationName + ".SingleInstance.lock");
+			var file = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+			try
+			{
+				file.Lock(0, 1);
+			}
+			catch (System.IO.IOException)
+			{
+				file.Dispose();
+				return false;
+			}
+			instanceLock = file;
+			return true;
 		}
 
 		/// <summary>
