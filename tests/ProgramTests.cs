@@ -208,6 +208,10 @@ namespace SydaVan.Tests
       Assert.Same(Field<UserOptions>("userOptions"), tree.UserOptions);
       Click("newToolStripButton");
       Assert.Same(Field<UserOptions>("userOptions"), tree.UserOptions);
+      var headings = (DevComponents.AdvTree.AdvTree)tree.Controls["advTree1"];
+      Assert.DoesNotContain(headings.Nodes, n => n.Text == "Mailmark");
+      Field<CheckBox>("mailmarkCheckBox").Checked = true;
+      Assert.Contains(headings.Nodes, n => n.Text == "Mailmark");
     }
 
     [Fact]

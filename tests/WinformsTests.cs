@@ -147,6 +147,44 @@ namespace SydaVan.Tests
       }
     }
 
+    /// <summary>Clicks a heading of the bulk-sort tree over options and answers the dialog it opens.</summary>
+    private static UserOptions ClickHeading<T>(string heading, Action<T> answer) where T : Form
+    {
+      var options = new UserOptions { RoyalMail = new RoyalMailParameters { RoyalMail = new RoyalMailForDsa() } };
+      using (var host = new Form())
+      {
+        var bulkSort = new ucBulkSort { AllowMailmark = true };
+        host.Controls.Add(bulkSort);
+        host.Show();
+        bulkSort.UserOptions = options;
+        var tree = Find<AdvTree>(bulkSort, "advTree1");
+        WhenShown<T>(f => { answer(f); f.AcceptButton.PerformClick(); });
+        tree.PerformNodeClick(tree.Nodes.First(n => n.Text == heading));
+      }
+      return options;
+    }
+
+    [Fact]
+    public void WeightsHeadingOpensFmWeights_OkWritesTheWeightBack()
+    {
+      var options = ClickHeading<fmWeights>("Weights", f => Find<DevComponents.Editors.IntegerInput>(f, "intWeight").Value = 95);
+      Assert.Equal(95, options.RoyalMail.RoyalMail.Weight.WeightForFixed);
+    }
+
+    [Fact]
+    public void MailingHouseHeadingOpensFmMailingHouse_OkWritesTheReferenceBack()
+    {
+      var options = ClickHeading<fmMailingHouse>("Mailing house", f => Find<TextBoxX>(f, "mailingReferenceBox").Text = "MH-1");
+      Assert.Equal("MH-1", options.RoyalMail.RoyalMail.MailingReference);
+    }
+
+    [Fact]
+    public void MailmarkHeadingOpensFmMailmarkOptions_OkWritesTheJobsMailmark()
+    {
+      var options = ClickHeading<fmMailmarkOptions>("Mailmark", f => Find<ComboBoxEx>(f, "ownerBox").Text = "Owner1");
+      Assert.Equal("Owner1", options.RoyalMail.Mailmark.Owner);
+    }
+
     [Fact]
     public void SupplyChainIdsAreValidatedBySplitType()
     {

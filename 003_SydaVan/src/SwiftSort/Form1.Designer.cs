@@ -93,6 +93,7 @@ namespace SydaVan.SwiftSort
 			completeLabel = new LabelX();
 			logTextBox = new TextBoxX();
 			bulkSortGroupPanel = new GroupPanel();
+			mailmarkCheckBox = new CheckBoxX();
 			exampleGroupBox = new GroupBox();
 			fieldsGroupBox = new GroupBox();
 			exampleNavigator = new CYSALINNavigator2();
@@ -204,6 +205,10 @@ namespace SydaVan.SwiftSort
 			bulkSortControl.Dock = DockStyle.Fill;
 			bulkSortControl.CarrierChanged += CarrierChanged;
 			bulkSortGroupPanel.Controls.Add(bulkSortControl);
+			mailmarkCheckBox.Text = "Mailmark";
+			mailmarkCheckBox.Dock = DockStyle.Top;
+			mailmarkCheckBox.CheckedChanged += (s, e) => ShowSortation();
+			bulkSortGroupPanel.Controls.Add(mailmarkCheckBox);
 			sortationTabPanel.Controls.Add(bulkSortGroupPanel);
 
 			// Example tab: the records of the analysed file and its field names

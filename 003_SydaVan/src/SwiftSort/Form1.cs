@@ -767,10 +767,14 @@ public partial class Form1 : Office2007Form
 		#region Sortation
 
 		/// <summary>
-		/// Shows the job's and the defaults' DSA settings in the bulk-sort tree.
+		/// Shows the job's and the defaults' DSA settings in the bulk-sort tree, with the Mailmark
+		/// options when mailmarkCheckBox is ticked; their supply chain IDs are kept in Mailmark.ini
+		/// beside the program.
 		/// </summary>
 		private void ShowSortation()
 		{
+			bulkSortControl.AllowMailmark = mailmarkCheckBox.Checked;
+			bulkSortControl.MailmarkIniPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mailmark.ini");
 			bulkSortControl.DefaultOptions = defaultOptions;
 			bulkSortControl.UserOptions = userOptions;
 		}

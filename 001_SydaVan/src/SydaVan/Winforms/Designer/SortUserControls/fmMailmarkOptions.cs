@@ -149,6 +149,14 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         }
 
         /// <summary>
+        /// The Mailmark INI file the supply chain ID lists are read from and written to.
+        /// </summary>
+        public string MailmarkIniPath
+        {
+            set { ucMailmarkOptions1.MailmarkIniPath = value; }
+        }
+
+        /// <summary>
         /// Write-only context telling the embedded control which carrier the options apply to.
         /// </summary>
         public Carrier Carrier

@@ -122,12 +122,13 @@ namespace SydaVan.Winforms.Designer.SortUserControls
             set { spare10.Text = value; }
         }
         /// <summary>
-        /// The next three setters pass values on to the supply-chain ID control and keep no copy
+        /// The next four setters pass values on to the supply-chain ID control and keep no copy
         /// here; they cannot be read back.
         /// </summary>
         public List<Mailmark> SCIDlist { set { SCIDs.SupplyChainIDList = value; } }
         public SystemSettings SysSettings { set { SCIDs.SysSettings = value; } }
         public List<InputDataFile> Inputs { set { SCIDs.CurrentInputs = value; } }
+        public string MailmarkIniPath { set { SCIDs.MailmarkIniPath = value; } }
         public string Originator
         {
             get { return txtOriginator.Text; }

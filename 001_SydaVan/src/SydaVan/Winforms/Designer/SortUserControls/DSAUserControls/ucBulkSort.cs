@@ -51,6 +51,9 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
         private readonly fmCitipost citipostForm;
         private fmRoyalMail royalMailForm;
         private fmMailingBits mailingBitsForm;
+        private fmWeights weightsForm;
+        private fmMailingHouse mailingHouseForm;
+        private fmMailmarkOptions mailmarkForm;
         private const string TreeHint = "The DSA settings can be change via this tree control or click a heading eg 'DSA General' to open a form.";
         private const string NoRoyalMailSettings = "No DSA settings for Royal Mail";
         private fmTimedHint timedHint;
@@ -332,6 +335,9 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
             this.citipostForm = new fmCitipost();
             this.royalMailForm = new fmRoyalMail();
             this.mailingBitsForm = new fmMailingBits();
+            this.weightsForm = new fmWeights();
+            this.mailingHouseForm = new fmMailingHouse();
+            this.mailmarkForm = new fmMailmarkOptions();
         }
 
         public delegate void CarrierChangedEvent(Carrier newCarrier, Mailtype mailtype, PieceFormat format, Service service);
@@ -472,6 +478,11 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
             }
         }
 
+        /// <summary>
+        /// The Mailmark INI file whose supply chain IDs the Mailmark form offers.
+        /// </summary>
+        public string MailmarkIniPath { get; set; }
+
         #region "Tree"
 
         private TNT Whistl => this.userOptions.Dsa as TNT ?? this.defaultOptions?.Whistl ?? new TNT();
@@ -479,6 +490,10 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
         private SecuredMail SecuredMail => this.userOptions.Dsa as SecuredMail ?? this.defaultOptions?.SecuredMail ?? new SecuredMail();
         private Citipost Citipost => this.userOptions.Dsa as Citipost ?? this.defaultOptions?.Citipost ?? new Citipost();
         private RoyalMail CommonRoyalMail => this.userOptions.RoyalMail?.getCarrierForDSA(this.userOptions.Dsa);
+        /// <summary>
+        /// The job's Mailmark settings: those handed in with a loaded job, else those for the job's DSA.
+        /// </summary>
+        private Mailmark JobMailmark => this.mailmark ?? this.userOptions.RoyalMail?.getMailmarkForDSA(this.userOptions.Dsa);
 
         /// <summary>
         /// Builds the settings tree from the options: a heading for each form, with the values
@@ -497,7 +512,17 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 AddHeading("Royal Mail", this.royalMailForm, "Account", rm.Account?.AccountNumber, "Cell reference", rm.CellReference, "Posting date", rm.PostingDate.ToShortDateString());
             RoyalMail common = CommonRoyalMail;
             if (common != null)
+            {
                 AddHeading("Mailing", this.mailingBitsForm, "Daily volume", common.DailyMailVolume, "Postal area", common.PostalArea, "JIC reference", common.JicRef);
+                Weight weight = common.Weight ?? new Weight();
+                AddHeading("Weights", this.weightsForm, "Style", weight.Style, "Weight", weight.WeightForFixed, "Mixed default", weight.DefaultMixedWeight);
+                AddHeading("Mailing house", this.mailingHouseForm, "Mailing reference", common.MailingReference, "Directory", common.MailHouseDirectory, "Future table", common.UseFutureTable);
+            }
+            if (this.allowMailmark)
+            {
+                Mailmark mm = JobMailmark;
+                AddHeading("Mailmark", this.mailmarkForm, "Owner", mm?.Owner, "Supply chain ID", mm?.SupplyChainID, "Campaign", mm?.CampaignName);
+            }
             TNT tnt = Whistl;
             AddHeading("Whistl", this.tntForm, "Account", tnt.Account, "Mailing house", tnt.MailingHouse, "Collection date", tnt.CollectionDate.ToShortDateString(), "Zonal", tnt.Zonal);
             UKMail ukMail = UkMail;
@@ -582,6 +607,43 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 this.mailingBitsForm.JicOptOut = common.JicOptoutAdmail;
                 this.mailingBitsForm.NewTitle = common.NewTitle;
             }
+            else if (form == this.weightsForm)
+            {
+                Weight weight = CommonRoyalMail.Weight ?? new Weight();
+                this.weightsForm.Style = weight.Style;
+                this.weightsForm.Weight = weight.WeightForFixed;
+                this.weightsForm.MixedWeightDefault = weight.DefaultMixedWeight;
+            }
+            else if (form == this.mailingHouseForm)
+            {
+                RoyalMail common = CommonRoyalMail;
+                this.mailingHouseForm.MailingReference = common.MailingReference;
+                this.mailingHouseForm.MailingHouseDirectory = common.MailHouseDirectory;
+                this.mailingHouseForm.MailOnOrAfter = common.UseFutureTable;
+            }
+            else if (form == this.mailmarkForm)
+            {
+                Mailmark mm = JobMailmark ?? new Mailmark();
+                this.mailmarkForm.MailmarkOwner = mm.Owner;
+                this.mailmarkForm.Payer = mm.Payer;
+                this.mailmarkForm.Agent = mm.Agent;
+                this.mailmarkForm.ReturnPostcode = mm.ReturnPostcode;
+                this.mailmarkForm.TwoDbarcode = mm.TwoD_Extra;
+                this.mailmarkForm.Campaign = mm.CampaignName;
+                this.mailmarkForm.Department = mm.Department;
+                this.mailmarkForm.Originator = mm.OriginatorField;
+                this.mailmarkForm.CustomerRef = mm.CustomerRef;
+                this.mailmarkForm.Spare4 = mm.Spare4;
+                this.mailmarkForm.Spare6 = mm.Spare6;
+                this.mailmarkForm.Spare10 = mm.Spare10;
+                this.mailmarkForm.BatchReferenceOrigin = mm.BatchReferenceOrigin;
+                this.mailmarkForm.BatchReferenceFreeText = mm.BatchReferenceFreeText;
+                this.mailmarkForm.Carrier = this.userOptions.MailProvider;
+                this.mailmarkForm.SysSettings = this.sysSettings;
+                this.mailmarkForm.Inputs = this.userOptions.Inputs;
+                this.mailmarkForm.MailmarkIniPath = MailmarkIniPath;
+                this.mailmarkForm.SupplyChainIDList = this.scidList;
+            }
             else if (form == this.tntForm)
             {
                 TNT tnt = Whistl;
@@ -648,6 +710,50 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 common.JicOptoutAdmail = this.mailingBitsForm.JicOptOut;
                 common.NewTitle = this.mailingBitsForm.NewTitle;
                 common.SelectionRange = this.mailingBitsForm.SelectionRange;
+                return null;
+            }
+            if (form == this.weightsForm)
+            {
+                RoyalMail common = CommonRoyalMail;
+                Weight weight = common.Weight ?? (common.Weight = new Weight());
+                weight.Style = this.weightsForm.Style;
+                weight.WeightForFixed = this.weightsForm.Weight;
+                weight.DefaultMixedWeight = this.weightsForm.MixedWeightDefault;
+                return null;
+            }
+            if (form == this.mailingHouseForm)
+            {
+                RoyalMail common = CommonRoyalMail;
+                common.MailingReference = this.mailingHouseForm.MailingReference;
+                common.MailHouseDirectory = this.mailingHouseForm.MailingHouseDirectory;
+                common.UseFutureTable = this.mailingHouseForm.MailOnOrAfter;
+                return null;
+            }
+            if (form == this.mailmarkForm)
+            {
+                Mailmark mm = JobMailmark;
+                if (mm == null)
+                {
+                    // A new Mailmark goes where JobMailmark looks for it.
+                    mm = new Mailmark();
+                    if (this.userOptions.Dsa != null) this.userOptions.Dsa.Mailmark = mm;
+                    else if (this.userOptions.RoyalMail != null) this.userOptions.RoyalMail.Mailmark = mm;
+                    else this.mailmark = mm;
+                }
+                mm.Owner = this.mailmarkForm.MailmarkOwner;
+                mm.Payer = this.mailmarkForm.Payer;
+                mm.Agent = this.mailmarkForm.Agent;
+                mm.ReturnPostcode = this.mailmarkForm.ReturnPostcode;
+                mm.TwoD_Extra = this.mailmarkForm.TwoDbarcode;
+                mm.CampaignName = this.mailmarkForm.Campaign;
+                mm.Department = this.mailmarkForm.Department;
+                mm.OriginatorField = this.mailmarkForm.Originator;
+                mm.CustomerRef = this.mailmarkForm.CustomerRef;
+                mm.Spare4 = this.mailmarkForm.Spare4;
+                mm.Spare6 = this.mailmarkForm.Spare6;
+                mm.Spare10 = this.mailmarkForm.Spare10;
+                mm.BatchReferenceOrigin = this.mailmarkForm.BatchReferenceOrigin;
+                mm.BatchReferenceFreeText = this.mailmarkForm.BatchReferenceFreeText;
                 return null;
             }
             if (form == this.royalMailForm)
