@@ -66,6 +66,34 @@ namespace SydaVan.Engine.Sort.Api
         }
 
         /// <summary>
+        /// The start every runner's cmdExecute shares: the licence check (its message audited),
+        /// then the options and the input files they name.
+        /// </summary>
+        /// <returns>OK with the inputs, else the SwiftCmdResult that ends the run</returns>
+        internal static SwiftCmdResult Start(ILicence licence, UserOptions mailOptions, Action<string> audit, out List<string> inputs)
+        {
+            inputs = null;
+            string message;
+            SwiftCmdResult result = CheckLicence(licence, out message);
+            audit(message);
+            if (result != SwiftCmdResult.OK)
+            {
+                return result;
+            }
+            if (mailOptions == null)
+            {
+                return SwiftCmdResult.NullUserOptions;
+            }
+            inputs = InputFiles(mailOptions);
+            if (inputs.Count == 0)
+            {
+                audit("No input files");
+                return SwiftCmdResult.NoInputFiles;
+            }
+            return SwiftCmdResult.OK;
+        }
+
+        /// <summary>
         /// Longest Mailmark batch (unique) reference
         /// </summary>
         internal const int UniqueRefLength = 12;

@@ -213,22 +213,11 @@ namespace SydaVan.Engine.Sort.Api.UseReport
         public int cmdExecute(SystemSettings systemSettings, TransferList transferList, UserOptions mailOptions, bool automation, ILicence cysalinLimeLmLicense, LicenceInfo licenceInfo, LicenceBandMethod licenseBandMethod)
         {
             licence = cysalinLimeLmLicense;
-            string message;
-            SwiftCmdResult result = PostalSortRun.CheckLicence(licence, out message);
-            OnAudit(message);
+            List<string> inputs;
+            SwiftCmdResult result = PostalSortRun.Start(licence, mailOptions, OnAudit, out inputs);
             if (result != SwiftCmdResult.OK)
             {
                 return (int)result;
-            }
-            if (mailOptions == null)
-            {
-                return (int)SwiftCmdResult.NullUserOptions;
-            }
-            List<string> inputs = PostalSortRun.InputFiles(mailOptions);
-            if (inputs.Count == 0)
-            {
-                OnAudit("No input files");
-                return (int)SwiftCmdResult.NoInputFiles;
             }
             this.systemSettings = systemSettings ?? this.systemSettings;
             int itemsPerBag = mailOptions.RoyalMail?.getCarrierForDSA(mailOptions.Dsa)?.MaxItems ?? 0;

@@ -167,21 +167,12 @@ public class PostalSortUSEunsorted1 : IPostalSort1
         Cysalin.LimeLicense.ILicence cysalinLimeLmLicense, Cysalin.LimeLicense.LicenceInfo licenceInfo, Cysalin.LimeLicense.LicenceBandMethod licenseBandMethod)
     {
         licence = cysalinLimeLmLicense;
-        string message;
-        SwiftCmdResult result = PostalSortRun.CheckLicence(licence, out message);
-        AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = message });
+        List<string> inputs;
+        SwiftCmdResult result = PostalSortRun.Start(licence, mailOptions,
+            message => AuditMessageReceived?.Invoke(this, new CYSALINMessageEventArgs { Str = message }), out inputs);
         if (result != SwiftCmdResult.OK)
         {
             return (int)result;
-        }
-        if (mailOptions == null)
-        {
-            return (int)SwiftCmdResult.NullUserOptions;
-        }
-        List<string> inputs = PostalSortRun.InputFiles(mailOptions);
-        if (inputs.Count == 0)
-        {
-            return (int)SwiftCmdResult.NoInputFiles;
         }
         userOptions = mailOptions;
         this.systemSettings = systemSettings;
