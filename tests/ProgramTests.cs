@@ -129,6 +129,7 @@ namespace SydaVan.Tests
       Choose(settings);
       Click("loadSettingsButton");
       Assert.Equal("Weekly", Field<SydaVan.LL.Swift.Options.GeneralSettings.SystemSettings>("systemSettings").JobCategory);
+      Assert.Same(Field<SydaVan.LL.Swift.Options.GeneralSettings.SystemSettings>("systemSettings"), UserOptions.SystemSettings);
     }
 
     [Fact]

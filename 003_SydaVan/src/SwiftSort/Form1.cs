@@ -415,7 +415,7 @@ public partial class Form1 : Office2007Form
 			Text = programTitle;
 			ShowSplash();
 			NewJob();
-			systemSettings = new SystemSettings();
+			systemSettings = UserOptions.SystemSettings;
 			transferList = new TransferList();
 			CheckLicence();
 		}
@@ -538,6 +538,8 @@ public partial class Form1 : Office2007Form
 			if (showDialog(openSettingsDialog) != DialogResult.OK)
 				return;
 			systemSettings = ReadXml<SystemSettings>(openSettingsDialog.FileName);
+			UserOptions.SystemSettings = systemSettings;
+			ShowSortation();
 			statusLabelItem.Text = "Loaded " + openSettingsDialog.FileName;
 		}
 
