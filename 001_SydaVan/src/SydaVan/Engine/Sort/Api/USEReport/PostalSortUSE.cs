@@ -73,7 +73,8 @@ namespace SydaVan.Engine.Sort.Api.UseReport
         private long inputRecordCount = 0;
         private long outputRecordCount = 0;
         /// <summary>
-        /// Readonly, created with the instance: the item positions where a bag starts.
+        /// Readonly, created with the instance: the item positions where a bag starts in the
+        /// input being sorted.
         /// </summary>
         private readonly List<int> bagBreaks = new List<int>();
         private string inputFileName;
@@ -252,6 +253,7 @@ namespace SydaVan.Engine.Sort.Api.UseReport
                     OnStatus("Writing the output", SortProcessingStage.GenerateOutput);
                     csvFileName = sort.GenerateCSVLineListing(System.IO.Path.Combine(tempFolder, System.IO.Path.GetFileNameWithoutExtension(input) + "_" + USESort<USEMailSortItem>.LineListingFileName), false);
                     outputFileName = sort.GenerateBagFile(System.IO.Path.Combine(tempFolder, System.IO.Path.GetFileNameWithoutExtension(input) + "_" + USESort<USEMailSortItem>.BagFileName), false);
+                    bagBreaks.Clear();
                     bagBreaks.AddRange(sort.ReadAll().Select((item, index) => item.BagBreak == "Y" ? index : -1).Where(i => i >= 0));
                     reportFileName = System.IO.Path.Combine(tempFolder, System.IO.Path.GetFileNameWithoutExtension(input) + "_report.txt");
                     using (var report = sort.Report())
