@@ -33,8 +33,11 @@ namespace SydaVan.Tests
       return (T)parent.Controls.Find(name, true)[0];
     }
 
-    /// <summary>Runs act on the dialog of type T once the code under test has opened it.</summary>
-    private static void WhenShown<T>(Action<T> act) where T : Form
+    /// <summary>
+    /// Runs act on the dialog of type T once the code under test has opened it; disposing the
+    /// timer returned stops the wait.
+    /// </summary>
+    internal static Timer WhenShown<T>(Action<T> act) where T : Form
     {
       Timer timer = new Timer { Interval = 50 };
       timer.Tick += (s, e) =>
@@ -46,6 +49,7 @@ namespace SydaVan.Tests
         act(form);
       };
       timer.Start();
+      return timer;
     }
 
     private static string TempFile(string text)
@@ -265,20 +269,31 @@ namespace SydaVan.Tests
       {
         using (var add = new fmNewScid(ini, Carrier.UKMail, null))
         {
-          add.Show();
-          Find<TextBoxX>(add, "textBoxX1").Text = "1150000000000000";
-          Find<TextBoxX>(add, "textBoxX2").Text = "1150000000000000900";
-          Find<TextBoxX>(add, "textBoxX3").Text = "Owner";
-          Find<TextBoxX>(add, "textBoxX4").Text = "Payer";
-          Find<TextBoxX>(add, "textBoxX5").Text = "Agent";
-          add.AcceptButton.PerformClick();
-          Assert.Equal(DialogResult.None, add.DialogResult);
-          Assert.Contains("same lengths", Find<LabelX>(add, "labelX6").Text);
-          Assert.Empty(MailmarkIni.GetMailmarkSCIDs(ini, "UK Mail"));
-
-          Find<TextBoxX>(add, "textBoxX2").Text = "2250000000000080";
-          add.AcceptButton.PerformClick();
-          Assert.Equal(DialogResult.OK, add.DialogResult);
+          // Modal, as fmScid opens it: a refused ID must keep the dialog open with its message.
+          string refused = null;
+          int writtenOnRefusal = -1;
+          Timer retry = null;
+          WhenShown<fmNewScid>(f =>
+          {
+            Find<TextBoxX>(f, "textBoxX1").Text = "1150000000000000";
+            Find<TextBoxX>(f, "textBoxX2").Text = "1150000000000000900";
+            Find<TextBoxX>(f, "textBoxX3").Text = "Owner";
+            Find<TextBoxX>(f, "textBoxX4").Text = "Payer";
+            Find<TextBoxX>(f, "textBoxX5").Text = "Agent";
+            f.AcceptButton.PerformClick();
+            retry = WhenShown<fmNewScid>(g =>
+            {
+              refused = Find<LabelX>(g, "labelX6").Text;
+              writtenOnRefusal = MailmarkIni.GetMailmarkSCIDs(ini, "UK Mail").Count;
+              Find<TextBoxX>(g, "textBoxX2").Text = "2250000000000080";
+              g.AcceptButton.PerformClick();
+            });
+          });
+          DialogResult result = add.ShowDialog();
+          retry?.Dispose();
+          Assert.Contains("same lengths", refused);
+          Assert.Equal(0, writtenOnRefusal);
+          Assert.Equal(DialogResult.OK, result);
         }
         Mailmark back = MailmarkIni.GetMailmarkSCIDs(ini, "UK Mail").Single();
         Assert.Equal("1150000000000000", back.SupplyChainID);

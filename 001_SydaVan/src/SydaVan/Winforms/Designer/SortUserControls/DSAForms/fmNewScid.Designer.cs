@@ -18,6 +18,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
             btnOk = new ButtonX { Name = "btnOk" };
             btnCancel = new ButtonX();
             DesignerLayout.Dialog(this, "New Supply Chain ID", panelEx1, btnOk, btnCancel);
+            btnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             btnOk.Click += btnOk_Click;
         }
     }

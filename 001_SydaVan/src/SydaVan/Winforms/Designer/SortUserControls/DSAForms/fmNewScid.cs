@@ -105,10 +105,10 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
                 else
                     MailmarkIni.OverwriteScidDefinition(iniFilePath, carrier, mailmark, zonal);
                 Mailmark = mailmark;
+                DialogResult = DialogResult.OK;
                 return;
             }
             labelX6.Text = message;
-            DialogResult = DialogResult.None;
         }
     }
 }
