@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.AdvTree;
 using SydaVan.LL.Swift.Options;
+using SydaVan.LL.Swift.Options.DSAs;
 using SydaVan.SwiftSort;
+using SydaVan.Winforms.Designer.SortUserControls;
 using Xunit;
 
 namespace SydaVan.Tests
@@ -71,6 +75,25 @@ namespace SydaVan.Tests
       };
     }
 
+    private AdvTree Tree => (AdvTree)Field<Control>("bulkSortControl").Controls["advTree1"];
+
+    private string[] Rows(string heading) => Tree.Nodes.First(n => n.Text == heading).Nodes.Select(n => n.Text).ToArray();
+
+    /// <summary>Clicks a heading of the Sortation tab's tree; answer handles the dialog it opens.</summary>
+    private void ClickHeading<T>(string heading, Action<T> answer) where T : Form
+    {
+      WinformsTests.WhenShown(answer);
+      Tree.PerformNodeClick(Tree.Nodes.First(n => n.Text == heading));
+    }
+
+    private void Analyse(int index)
+    {
+      var worker = Field<System.ComponentModel.BackgroundWorker>("analysisWorker");
+      Field<ListView>("filesListView").Items[index].Selected = true;
+      Click("analyseButton");
+      WaitFor(() => !worker.IsBusy && (string)Field<DataGridView>("inputGrid").Rows[index].Cells[3].Value != "AnalysisInProgress");
+    }
+
     private void WaitFor(Func<bool> done)
     {
       DateTime end = DateTime.Now.AddSeconds(30);
@@ -104,22 +127,37 @@ namespace SydaVan.Tests
       Click("saveToolStripButton");
       Assert.Equal(new[] { "Enter a job name before saving the job." }, said);
 
-      string input = Path.Combine(folder, "in.csv");
-      File.WriteAllText(input, "Name,Town\r\nA,Leeds\r\n");
-      Choose(input);
+      // An analysed CSV and an analysed fixed-width file (no separator, no qualifier).
+      string csv = Path.Combine(folder, "in.csv");
+      string fixedWidth = Path.Combine(folder, "in.txt");
+      File.WriteAllText(csv, "Name,Town,Note\r\nAnn,Leeds,\"a, b\"\r\nBob,York,c\r\n");
+      File.WriteAllText(fixedWidth, "ANN       LEEDS     LS1 1AA\r\nBOB       YORK      YO1 1AA\r\nCY        HULL      HU1 1AA\r\n");
+      Choose(csv);
       Click("addFileButton");
+      Choose(fixedWidth);
+      Click("addFileButton");
+      Analyse(0);
+      Analyse(1);
       Field<Control>("jobNameTextBox").Text = "Mailing";
       string job = Path.Combine(folder, "Mailing.xml");
       Choose(job);
       Click("saveToolStripButton");
       Assert.True(File.Exists(job));
 
-      Click("newToolStripButton");
-      Assert.Empty(Field<UserOptions>("userOptions").Inputs);
+      // An opened job's files start NotAnalysed; a new job starts with no analysis states.
+      var grid = Field<DataGridView>("inputGrid");
+      Field<Control>("jobNameTextBox").Text = "";
       Choose(job);
       Click("openToolStripButton");
       Assert.Equal("Mailing", Field<Control>("jobNameTextBox").Text);
-      Assert.Equal("in.csv", Field<UserOptions>("userOptions").Inputs[0].FileDetails.FileName);
+      Assert.Equal(new object[] { "in.csv", "Xsv", "2", "NotAnalysed", "in.txt", "Fxd", "3", "NotAnalysed" },
+        grid.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[0].Value, r.Cells[1].Value, r.Cells[2].Value, r.Cells[3].Value }));
+      Analyse(0);
+      Click("newToolStripButton");
+      Assert.Empty(Field<UserOptions>("userOptions").Inputs);
+      Choose(csv);
+      Click("addFileButton");
+      Assert.Equal("NotAnalysed", grid.Rows[0].Cells[3].Value);
 
       string settings = Path.Combine(folder, "SystemSettings.xml");
       Field<SydaVan.LL.Swift.Options.GeneralSettings.SystemSettings>("systemSettings").JobCategory = "Weekly";
@@ -224,6 +262,71 @@ namespace SydaVan.Tests
       string log = Field<Control>("logTextBox").Text;
       Assert.Contains("Result: Licence", log);
       Assert.Equal("Failed", Field<Control>("completeLabel").Text);
+      Assert.False(Field<Control>("readingLabel").Enabled || Field<Control>("sortingLabel").Enabled || Field<Control>("reportingLabel").Enabled);
+    }
+
+    [Fact]
+    public void NewJobsRoyalMailHeadingsOpenTheirForms_OkWritesBack()
+    {
+      Click("newToolStripButton");
+      Assert.DoesNotContain(Tree.Nodes, n => n.Text == "No DSA settings for Royal Mail");
+      ClickHeading<fmRoyalMail>("Royal Mail", f => { f.CellRef = "C1"; f.AcceptButton.PerformClick(); });
+      ClickHeading<fmMailingBits>("Mailing", f => { f.JicReference = "J1"; f.AcceptButton.PerformClick(); });
+      ClickHeading<fmWeights>("Weights", f => { f.Weight = 95; f.AcceptButton.PerformClick(); });
+      ClickHeading<fmMailingHouse>("Mailing house", f => { f.MailingReference = "MH-1"; f.AcceptButton.PerformClick(); });
+      RoyalMailParameters rm = Field<UserOptions>("userOptions").RoyalMail;
+      Assert.Equal("C1", rm.CellReference);
+      Assert.Equal("J1", rm.RoyalMail.JicRef);
+      Assert.Equal(95, rm.RoyalMail.Weight.WeightForFixed);
+      Assert.Equal("MH-1", rm.RoyalMail.MailingReference);
+      Assert.Contains("Cell reference: C1", Rows("Royal Mail"));
+    }
+
+    [Fact]
+    public void UkMailZonalBoxIsWrittenToTheJobAndShownAgain()
+    {
+      Func<Form, CheckBox> zonal = f => (CheckBox)f.Controls.Find("chkUseZonals", true)[0];
+      ClickHeading<fmUKMail>("UK Mail", f => { zonal(f).Checked = true; f.AcceptButton.PerformClick(); });
+      Assert.True(((UKMail)Field<UserOptions>("userOptions").Dsa).Zonal);
+      Assert.Contains("Zonal: True", Rows("UK Mail"));
+      ClickHeading<fmUKMail>("UK Mail", f => { zonal(f).Checked = false; f.CancelButton.PerformClick(); });
+      bool shown = false;
+      ClickHeading<fmUKMail>("UK Mail", f => { shown = zonal(f).Checked; f.CancelButton.PerformClick(); });
+      Assert.True(shown);
+    }
+
+    [Fact]
+    public void SupplyChainIdPickedInTheMailmarkDialogReachesTheJob()
+    {
+      string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mailmark.ini");
+      File.WriteAllText(ini, "[Mailmark Royal Mail Supply Chain IDs]\n1234567=Acme / PayCo / AgentX\n7654321=Beta / PayB / AgB\n");
+      try
+      {
+        Field<CheckBox>("mailmarkCheckBox").Checked = true;
+        // Picks the ID from the list in the Mailmark dialog, then presses OK or Cancel.
+        Action<string, bool> pick = (id, ok) => ClickHeading<fmMailmarkOptions>("Mailmark", f =>
+        {
+          WinformsTests.WhenShown<SydaVan.Winforms.Designer.SortUserControls.DSAForms.fmScid>(list =>
+          {
+            var ids = (DataGridView)list.Controls.Find("dgSCIDlist", true)[0];
+            ids.CurrentCell = ids.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == id).Cells[1];
+            list.AcceptButton.PerformClick();
+          });
+          ((Button)f.Controls.Find("btnZonalSCID", true)[0]).PerformClick();
+          (ok ? f.AcceptButton : f.CancelButton).PerformClick();
+        });
+        pick("7654321", true);
+        Assert.Equal("7654321", Field<UserOptions>("userOptions").RoyalMail.Mailmark.SupplyChainID);
+        Assert.Contains("Supply chain ID: 7654321", Rows("Mailmark"));
+        pick("1234567", false);
+        string shown = null;
+        ClickHeading<fmMailmarkOptions>("Mailmark", f => { shown = f.Controls.Find("txtNationalUCID", true)[0].Text; f.CancelButton.PerformClick(); });
+        Assert.Equal("7654321", shown);
+      }
+      finally
+      {
+        File.Delete(ini);
+      }
     }
 
     [Fact]

@@ -488,11 +488,17 @@ public partial class Form1 : Office2007Form
 		#region Job files
 
 		/// <summary>
-		/// Starts an empty job.
+		/// Starts an empty job, with the Royal Mail parameters that the Sortation tab's forms edit.
 		/// </summary>
 		private void NewJob()
 		{
-			userOptions = new UserOptions { Inputs = new List<InputDataFile>() };
+			userOptions = new UserOptions
+			{
+				Inputs = new List<InputDataFile>(),
+				// Level has no member for 0, and the job must save, so it starts at the first level.
+				RoyalMail = new SydaVan.LL.Swift.Options.DSAs.RoyalMailParameters { RoyalMail = new SydaVan.LL.Swift.Options.Mailing.RoyalMailForDsa { Level = SydaVan.LL.Swift.Options.Mailing.Level.First } }
+			};
+			analysingStates.Clear();
 			jobName = string.Empty;
 			jobNameTextBox.Text = jobName;
 			ShowInputs();
@@ -509,6 +515,7 @@ public partial class Form1 : Office2007Form
 			if (userOptions.Inputs == null)
 				userOptions.Inputs = new List<InputDataFile>();
 			userOptions.Filepath = openFileDialog.FileName;
+			analysingStates.Clear();
 			jobName = System.IO.Path.GetFileNameWithoutExtension(openFileDialog.FileName);
 			jobNameTextBox.Text = jobName;
 			ShowInputs();
@@ -708,7 +715,8 @@ public partial class Form1 : Office2007Form
 
 		/// <summary>
 		/// The file definition that the analysis found: format, separator, qualifier, header and
-		/// record count, with the field lengths of a fixed-width file.
+		/// record count, with the field lengths of a fixed-width file. A separator or qualifier
+		/// that the analysis did not find ('\0') is left out, as XML cannot hold it.
 		/// </summary>
 		private static FileDefinitionInput ToDefinition(string path, SydaVan.LL.SimpleFileAnalysis.SomeStruct result)
 		{
@@ -718,9 +726,9 @@ public partial class Form1 : Office2007Form
 				filepath = path,
 				format = result.Format.ToString(),
 				quantity = result.Records.ToString(),
-				seperator = result.CsvFieldSeperator.ToString(),
+				seperator = result.CsvFieldSeperator == '\0' ? null : result.CsvFieldSeperator.ToString(),
 				qualified = result.CsvQualified,
-				qualifier = result.CsvQualifier.ToString(),
+				qualifier = result.CsvQualifier == '\0' ? null : result.CsvQualifier.ToString(),
 				header_rec = result.Fields != null
 			};
 			if (result.Fields == null && result.MaxLengths != null)
@@ -868,14 +876,18 @@ public partial class Form1 : Office2007Form
 		}
 
 		/// <summary>
-		/// Marks the stage that the run has reached on the progress labels.
+		/// Marks the stage that the run has reached on the progress labels. An end state after
+		/// Completed (Failed, Cancelled) leaves them as they are and shows on completeLabel.
 		/// </summary>
 		private void ShowStage(ProcessStage stage)
 		{
-			readingLabel.Enabled = stage >= ProcessStage.Reading;
-			sortingLabel.Enabled = stage >= ProcessStage.Sorting;
-			reportingLabel.Enabled = stage >= ProcessStage.Reporting;
-			completeLabel.Enabled = stage == ProcessStage.Completed;
+			if (stage <= ProcessStage.Completed)
+			{
+				readingLabel.Enabled = stage >= ProcessStage.Reading;
+				sortingLabel.Enabled = stage >= ProcessStage.Sorting;
+				reportingLabel.Enabled = stage >= ProcessStage.Reporting;
+			}
+			completeLabel.Enabled = stage >= ProcessStage.Completed;
 			completeLabel.Text = stage >= ProcessStage.Completed ? stage.ToString() : "Complete";
 		}
 

@@ -82,6 +82,15 @@ namespace SydaVan.Winforms.Designer.SortUserControls
             set { ucMailmarkOptions1.SCIDlist = value; }
         }
 
+        /// <summary>
+        /// The supply chain IDs shown, or picked from the list, in the embedded control.
+        /// </summary>
+        public Mailmark SupplyChainIDs
+        {
+            get { return ucMailmarkOptions1.SupplyChainIDs; }
+            set { ucMailmarkOptions1.SupplyChainIDs = value; }
+        }
+
         public string Campaign
         {
             get { return ucMailmarkOptions1.Campaign; }

@@ -54,6 +54,12 @@ namespace SydaVan.Winforms.Designer.SortUserControls
             set { ucUKMailOptions1.CollectionDate=value;}
         }
 
+        public bool Zonal
+        {
+            get { return ucUKMailOptions1.Zonal; }
+            set { ucUKMailOptions1.Zonal=value;}
+        }
+
         public USEDSAParams.DSASplitTypes SplitType
         {
             get { return ucUKMailOptions1.SplitType; }

@@ -129,6 +129,14 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         public SystemSettings SysSettings { set { SCIDs.SysSettings = value; } }
         public List<InputDataFile> Inputs { set { SCIDs.CurrentInputs = value; } }
         public string MailmarkIniPath { set { SCIDs.MailmarkIniPath = value; } }
+        /// <summary>
+        /// The supply chain IDs shown, or picked from the list, in the supply-chain ID control.
+        /// </summary>
+        public Mailmark SupplyChainIDs
+        {
+            get { return SCIDs.Mailmark; }
+            set { SCIDs.Mailmark = value; }
+        }
         public string Originator
         {
             get { return txtOriginator.Text; }

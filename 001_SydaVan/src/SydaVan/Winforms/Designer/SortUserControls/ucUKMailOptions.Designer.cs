@@ -14,7 +14,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls
         {
             cbxAccount = new ComboBoxEx { Name = "cbxAccount" };
             dtpCollectionDate = new DateTimeInput();
-            chkUseZonals = new CheckBoxX { Text = "Zonal" };
+            chkUseZonals = new CheckBoxX { Name = "chkUseZonals", Text = "Zonal" };
             chkPenniless = new CheckBoxX { Name = "chkPenniless", Text = "Reject penniless" };
             chkTariff1 = new CheckBoxX { Text = "Reject tariff 1" };
             chkTariff2 = new CheckBoxX { Name = "chkTariff2", Text = "Reject tariff 2" };

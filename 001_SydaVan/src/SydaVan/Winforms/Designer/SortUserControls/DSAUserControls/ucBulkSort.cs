@@ -643,6 +643,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 this.mailmarkForm.Inputs = this.userOptions.Inputs;
                 this.mailmarkForm.MailmarkIniPath = MailmarkIniPath;
                 this.mailmarkForm.SupplyChainIDList = this.scidList;
+                this.mailmarkForm.SupplyChainIDs = mm;
             }
             else if (form == this.tntForm)
             {
@@ -662,6 +663,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 this.ukMailForm.Account = ukMail.Account;
                 this.ukMailForm.RejectTariff = ukMail.RejectTariff;
                 this.ukMailForm.CollectionDate = ToDate(ukMail.CollectionDate);
+                this.ukMailForm.Zonal = ukMail.Zonal;
                 this.ukMailForm.SplitType = ukMail.SplitType;
             }
             else if (form == this.securedMailForm)
@@ -754,6 +756,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 mm.Spare10 = this.mailmarkForm.Spare10;
                 mm.BatchReferenceOrigin = this.mailmarkForm.BatchReferenceOrigin;
                 mm.BatchReferenceFreeText = this.mailmarkForm.BatchReferenceFreeText;
+                mm.SupplyChainID = this.mailmarkForm.SupplyChainIDs?.SupplyChainID;
+                mm.ZonalSupplyChainID = this.mailmarkForm.SupplyChainIDs?.ZonalSupplyChainID;
                 return null;
             }
             if (form == this.royalMailForm)
@@ -793,6 +797,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 ukMail.Account = this.ukMailForm.Account;
                 ukMail.RejectTariff = this.ukMailForm.RejectTariff;
                 ukMail.CollectionDate = FromDate(this.ukMailForm.CollectionDate);
+                ukMail.Zonal = this.ukMailForm.Zonal;
                 ukMail.SplitType = this.ukMailForm.SplitType;
                 chosen = ukMail;
                 carrier = Carrier.UKMail;

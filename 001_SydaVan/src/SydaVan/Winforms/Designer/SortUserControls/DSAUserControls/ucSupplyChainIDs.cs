@@ -306,6 +306,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
             set
             {
                 this.mailmark = value;
+                this.txtNationalUCID.Text = value?.SupplyChainID;
+                this.txtZonalUCID.Text = value?.ZonalSupplyChainID;
             }
         }
 
