@@ -604,7 +604,6 @@ public partial class Form1 : Office2007Form
 				{
 					FileDetails = new InputFile { FileName = info.Name, Path = info.FullName, Size = info.Exists ? info.Length : 0 }
 				});
-				analysingStates.Add(new AnalysingObjectState());
 			}
 			ShowInputs();
 		}

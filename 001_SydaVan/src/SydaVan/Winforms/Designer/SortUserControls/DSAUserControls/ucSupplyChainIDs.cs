@@ -333,15 +333,8 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
         {
             if (this._scidlist != null && this._scidlist.Count > 0)
             {
-                ShowMailmark(this._scidlist[0]);
+                this.Mailmark = this._scidlist[0];
             }
-        }
-
-        private void ShowMailmark(Mailmark value)
-        {
-            this.mailmark = value;
-            this.txtNationalUCID.Text = value.SupplyChainID;
-            this.txtZonalUCID.Text = value.ZonalSupplyChainID;
         }
 
         /// <summary>
@@ -368,7 +361,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                 }
             }
             if (picked == null) return;
-            ShowMailmark(picked);
+            this.Mailmark = picked;
             ScidSelected?.Invoke(this, EventArgs.Empty);
         }
 
