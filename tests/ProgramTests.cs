@@ -233,9 +233,7 @@ namespace SydaVan.Tests
       string gone = Path.Combine(folder, "gone.csv");
       Choose(gone);
       Click("addFileButton");
-      Click("analyseButton");
-      var worker = Field<System.ComponentModel.BackgroundWorker>("analysisWorker");
-      WaitFor(() => !worker.IsBusy && (string)Field<DataGridView>("inputGrid").Rows[0].Cells[3].Value != "AnalysisInProgress");
+      Analyse(0);
       Assert.Equal("AnalysedFailed", Field<DataGridView>("inputGrid").Rows[0].Cells[3].Value);
       Assert.Contains(gone, Field<Control>("logTextBox").Text);
     }
@@ -247,10 +245,9 @@ namespace SydaVan.Tests
       Assert.Same(Field<UserOptions>("userOptions"), tree.UserOptions);
       Click("newToolStripButton");
       Assert.Same(Field<UserOptions>("userOptions"), tree.UserOptions);
-      var headings = (DevComponents.AdvTree.AdvTree)tree.Controls["advTree1"];
-      Assert.DoesNotContain(headings.Nodes, n => n.Text == "Mailmark");
+      Assert.DoesNotContain(Tree.Nodes, n => n.Text == "Mailmark");
       Field<CheckBox>("mailmarkCheckBox").Checked = true;
-      Assert.Contains(headings.Nodes, n => n.Text == "Mailmark");
+      Assert.Contains(Tree.Nodes, n => n.Text == "Mailmark");
     }
 
     [Fact]
