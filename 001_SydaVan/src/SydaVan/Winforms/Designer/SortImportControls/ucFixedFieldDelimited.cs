@@ -43,7 +43,7 @@ namespace SydaVan.Winforms.Designer.SortImportControls
         private LabelX labelX1;
         private ExpandableSplitter expandableSplitter1;
         private DataGridViewX dataGridViewX1;
-        private UserControls.CYSALINNavigator cysalinNavigator1;
+        private UserControls.CYSALINNavigator2 cysalinNavigator1;
 
         #endregion
 

@@ -64,7 +64,7 @@ namespace SydaVan.Winforms.Designer.SortImportControls
 
         private IContainer components;
         private GroupPanel groupPanel1;
-        private UserControls.CYSALINNavigator cysalinNavigator1;
+        private UserControls.CYSALINNavigator2 cysalinNavigator1;
         private ButtonX buttonX1;
         private ButtonX buttonX2;
         private LabelX labelX1;

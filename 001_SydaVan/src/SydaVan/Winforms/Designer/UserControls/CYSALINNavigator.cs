@@ -9,7 +9,7 @@ namespace SydaVan.Winforms.Designer.UserControls
     /// <summary>
     /// Same fields as CYSALINNavigator2, without the event args class.
     /// </summary>
-    public partial class CYSALINNavigator : UserControl
+    public class CYSALINNavigator : UserControl
     {
         private CysalinDataReader Reader;
         private DataRecord _CurrentRecord;
@@ -38,52 +38,5 @@ namespace SydaVan.Winforms.Designer.UserControls
         /// The current datarecord is available from this parameter
         /// </summary>
         public DataRecord CurrentRecord => _CurrentRecord;
-
-        /// <summary>
-        /// The reader navigated; setting it shows its first record.
-        /// </summary>
-        public CysalinDataReader DataReader
-        {
-            get => Reader;
-            set
-            {
-                Reader = value;
-                NavigatorEnabled = value != null;
-                if (NavigatorEnabled) GoTo(1);
-            }
-        }
-
-        /// <summary>
-        /// Goes to the given record (counted from 1); stays put when there is none.
-        /// </summary>
-        public void GoTo(long recordNumber)
-        {
-            if (NavigatorEnabled && recordNumber > 0 && recordNumber <= int.MaxValue) Moved(Reader.GoTo((int)recordNumber));
-        }
-
-        private void MoveLast()
-        {
-            if (!NavigatorEnabled) return;
-            bool moved = false;
-            while (Reader.Next()) moved = true;
-            Moved(moved);
-        }
-
-        /// <summary>
-        /// Shows the reader's record and raises Navigated with it.
-        /// </summary>
-        private void Moved(bool moved)
-        {
-            if (!moved) return;
-            _CurrentRecord = Reader.Current;
-            textBoxX1.Text = Reader.CurrentRecordNumber.ToString();
-            Navigated?.Invoke(this, new CYSALINNavigatedEventArgs { Row = _CurrentRecord, CurrentRecordNumber = Reader.CurrentRecordNumber });
-        }
-
-        private void textBoxX1_KeyDown(object sender, KeyEventArgs e)
-        {
-            long recordNumber;
-            if (e.KeyCode == Keys.Enter && long.TryParse(textBoxX1.Text, out recordNumber)) GoTo(recordNumber);
-        }
     }
 }
