@@ -189,7 +189,7 @@ namespace SydaVan.Tests
       settings.PostcodeLUPWeight = 9;
       settings.AddCompanies = false;
       Assert.NotEqual(lup, settings.ToLUPKey());
-      Assert.Equal("000900000009", settings.ToScoreKey());
+      Assert.Equal("0,0,0,9,0,0,0,0,0,0,0,9", settings.ToScoreKey());
     }
 
     [Fact]

@@ -163,17 +163,17 @@ namespace SydaVan.Core.PAF
         public string ToScoreKey()
         {
             StringBuilder builder = new StringBuilder(KeyCapacity * 3);
-            builder.Append(this.OrganisationScoringWeight.ToString());
-            builder.Append(this.BuildingScoreNumberWeight.ToString());
-            builder.Append(this.TFareScoreWeight.ToString());
-            builder.Append(this.TownScoreWeight.ToString());
-            builder.Append(this.OutcodeScoreWeight.ToString());
-            builder.Append(this.IncodeScoreWeight.ToString());
-            builder.Append(this.WeightScoreThreshold.ToString());
-            builder.Append(this.TimeoutInMilliSeconds.ToString());
-            builder.Append(this.MaxPhrases.ToString());
-            builder.Append(this.MaxPostcodes.ToString());
-            builder.Append(this.MaxTFares.ToString());
+            builder.Append(this.OrganisationScoringWeight.ToString()).Append(',');
+            builder.Append(this.BuildingScoreNumberWeight.ToString()).Append(',');
+            builder.Append(this.TFareScoreWeight.ToString()).Append(',');
+            builder.Append(this.TownScoreWeight.ToString()).Append(',');
+            builder.Append(this.OutcodeScoreWeight.ToString()).Append(',');
+            builder.Append(this.IncodeScoreWeight.ToString()).Append(',');
+            builder.Append(this.WeightScoreThreshold.ToString()).Append(',');
+            builder.Append(this.TimeoutInMilliSeconds.ToString()).Append(',');
+            builder.Append(this.MaxPhrases.ToString()).Append(',');
+            builder.Append(this.MaxPostcodes.ToString()).Append(',');
+            builder.Append(this.MaxTFares.ToString()).Append(',');
             builder.Append(this.MaxTowns.ToString());
             return builder.ToString();
         }
