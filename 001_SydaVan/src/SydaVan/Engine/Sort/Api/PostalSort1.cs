@@ -136,13 +136,13 @@ public class PostalSort1 : IPostalSort1
     ///     Entry point for Sorting when used by the .DLL - The method is called by the SWIFT code.
     /// </summary>
     [DllImport("PostalSort.dll", EntryPoint = "PostalSorter")]
-    private static extern int SortWithDll(StatusDelegate statusCallback, string settings, int settingsLength, ref StringBuilder message, ref int resultCode);
+    private static extern int SortWithDll(StatusDelegate statusCallback, string settings, int settingsLength, StringBuilder message, ref int resultCode);
 
     /// <summary>
     ///     Entry point for Validating when used by the .DLL - The method is called by the SWIFT code.
     /// </summary>
     [DllImport("PostalSort.dll", EntryPoint = "PostalSorterValidator")]
-    private static extern int ValidateWithDll(string settings, int settingsLength, ref StringBuilder message);
+    private static extern int ValidateWithDll(string settings, int settingsLength, StringBuilder message);
 
     public delegate void AuditDelegate(string message);
 
