@@ -19,7 +19,7 @@ namespace SydaVan.Winforms.Designer.SortUserControls.Properties {
         internal static global::System.Resources.ResourceManager ResourceManagerInstance {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SydaVan.Winforms.Designer.SortUserControls.ucCitipost", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SydaVan.Winforms.Designer.SortUserControls.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
