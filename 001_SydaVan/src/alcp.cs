@@ -33,7 +33,7 @@ internal sealed class ExactTypeBinder : Binder
         {
             // This is an exact runtime-type match with no conversion. A value of a derived type
             // does not select a field declared as its base type.
-            if (field.FieldType.Equals(value.GetType()))
+            if (value == null ? AcceptsNull(field.FieldType) : field.FieldType.Equals(value.GetType()))
                 return field;
         }
         return null;
@@ -53,8 +53,22 @@ internal sealed class ExactTypeBinder : Binder
             // only non-definitions are accepted, so the two sets never mix.
             if (isGenericBinding != method.IsGenericMethodDefinition)
                 continue;
-            if (ArgumentsMatch(method.GetParameters(), args))
-                return method;
+            MethodBase candidate = method;
+            if (isGenericBinding)
+            {
+                if (!HasMatchingGenericArity(method))
+                    continue;
+                try
+                {
+                    candidate = ((MethodInfo)method).MakeGenericMethod(genericArguments);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+            }
+            if (ArgumentsMatch(candidate.GetParameters(), args))
+                return candidate;
         }
         return null;
     }
@@ -152,7 +166,7 @@ internal sealed class ExactTypeBinder : Binder
             return false;
         for (int i = 0; i < parameters.Length; i++)
         {
-            if (!parameters[i].ParameterType.Equals(args[i].GetType()))
+            if (args[i] == null ? !AcceptsNull(parameters[i].ParameterType) : !parameters[i].ParameterType.Equals(args[i].GetType()))
                 return false;
         }
         return true;
@@ -168,6 +182,11 @@ internal sealed class ExactTypeBinder : Binder
                 return false;
         }
         return true;
+    }
+
+    private static bool AcceptsNull(Type type)
+    {
+        return !type.IsValueType || Nullable.GetUnderlyingType(type) != null;
     }
 }
 
