@@ -6,7 +6,7 @@ internal enum ProcessStage
 	Step3,
 	Step4,
 	Step5,
-	// The kinds of TypeReference (alcp.cs).
+	// The kinds of TypeReference (ExactTypeBinder.cs).
 	Named,
 	Array,
 	Generic,

@@ -1,7 +1,7 @@
 using System.Text;
 
 /// <summary>
-/// A type by name, the base of the named, generic-parameter and wrapper types in alcp.cs. The
+/// A type by name, the base of the named, generic-parameter and wrapper types in ExactTypeBinder.cs. The
 /// wrappers (array, generic, by-ref, pointer) override Name to add their suffix to the element's.
 /// </summary>
 internal abstract class TypeReference
