@@ -78,7 +78,7 @@ namespace SydaVan.Tests
             use.AuditMessageReceived += (s, e) => audits.Add(e.Str);
             Assert.Equal((int)SwiftCmdResult.NotLicensed, use.cmdExecute(UserOptions.SystemSettings, null, Options(), true, null, Info(), null));
 
-            var unsorted = new PostalSortUSEunsorted1();
+            var unsorted = new PostalSortUSEunsorted();
             unsorted.AuditMessageReceived += (s, e) => audits.Add(e.Str);
             Assert.Equal((int)SwiftCmdResult.LicenceNotActivated,
                 unsorted.cmdExecute(UserOptions.SystemSettings, null, Options(), true, new FixedLicence(Info(), null), Info(), null));

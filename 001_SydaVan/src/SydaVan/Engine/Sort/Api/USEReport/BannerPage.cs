@@ -11,7 +11,7 @@ using Path = System.IO.Path;
 namespace SydaVan.Engine.Sort.Api.UseReport;
 
 // ReSharper disable once InconsistentNaming
-public class BannerPage1
+public class BannerPage
 {
     private string client;
     private string projectName;

@@ -5,7 +5,7 @@ namespace SydaVan.Engine.Sort.Api.ControlFiles;
 /// <summary>
 ///     This class records the sequence numbers for the SupplyChainIDs.
 /// </summary>
-public class SupplyChainSequence1
+public class SupplyChainSequence
 {
     private string supplyChainId;
     private int nextSequence;

@@ -9,7 +9,7 @@ namespace SydaVan.Engine.Sort.Api.ControlFiles
     /// <summary>
     /// Class to hold read/and write routines for the Mailmark Supply Chain IDs BP1 type segment control file
     /// </summary>
-    public class SupplyChainSequences1
+    public class SupplyChainSequences
     {
         /// <summary>
         /// Represents the control header marker within the output file
@@ -57,7 +57,7 @@ namespace SydaVan.Engine.Sort.Api.ControlFiles
         /// Backing list for Chains; Chains is an auto-property, so reads of it never see this
         /// field.
         /// </summary>
-        private List<SupplyChainSequence1> chains;
+        private List<SupplyChainSequence> chains;
 
         #endregion
 
@@ -82,7 +82,7 @@ namespace SydaVan.Engine.Sort.Api.ControlFiles
         /// <summary>
         /// List of the Chains and their (converted) codes as loaded from file
         /// </summary>
-        public List<SupplyChainSequence1> Chains { get; private set; }
+        public List<SupplyChainSequence> Chains { get; private set; }
 
         #endregion
 

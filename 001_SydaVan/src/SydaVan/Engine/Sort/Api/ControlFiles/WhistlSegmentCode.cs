@@ -8,7 +8,7 @@ namespace SydaVan.Engine.Sort.Api.ControlFiles
     /// <summary>
     /// Class to hold read/and write routines for the Whistl Segment Code control file
     /// </summary>
-    public class WhistlSegmentCode1
+    public class WhistlSegmentCode
     {
         /// <summary>
         /// Enum denoting the status of the control file

@@ -29,7 +29,7 @@ namespace SydaVan.Engine.Sort.Api.UseReport;
 ///     This is the main class that controls the unsorted USE.
 /// </summary>
 // ReSharper disable once UnusedType.Global
-public class PostalSortUSEunsorted1 : IPostalSort1
+public class PostalSortUSEunsorted : IPostalSort1
 {
     private const string Utf8EncodingName = "Unicode (UTF-8)";
     private int encodingCodePage;

@@ -5,7 +5,7 @@ namespace SydaVan.Engine.Sort.Api.UseReport;
 ///     This class holds the information about every file generated
 /// </summary>
 // ReSharper disable once UnusedMember.Global
-public class ReportOutputFile1
+public class ReportOutputFile
 {
     /// <summary>
     /// These values are stored in FileDescription to identify each file type; renaming one breaks

@@ -9,15 +9,15 @@ using SydaVan.LL.SortMessages;
 namespace SydaVan.Engine.Sort.Api.ControlFiles;
 
 // ReSharper disable once InconsistentNaming
-public class BagStarts1
+public class BagStarts
 {
     private AuditMessageReceivedHandler auditHandler;
     // ReSharper disable once InconsistentNaming
     public const string CONTROLHEADER = "[OnePost UCIDs]";
     private const string ControlFileName = "StartControl.op";
-#pragma warning disable CS0414 // The field 'BagStarts1.MaxStartNumber' is assigned but its value is never used
+#pragma warning disable CS0414 // The field 'BagStarts.MaxStartNumber' is assigned but its value is never used
     private const int MaxStartNumber = 99999999;
-#pragma warning restore CS0414 // The field 'BagStarts1.MaxStartNumber' is assigned but its value is never used
+#pragma warning restore CS0414 // The field 'BagStarts.MaxStartNumber' is assigned but its value is never used
     /// <summary>
     /// The control file stays open through these readonly handles for the object's lifetime, so it
     /// has to be closed explicitly when the object is finished with.
@@ -27,7 +27,7 @@ public class BagStarts1
 
     // ReSharper disable once InconsistentNaming
     private static OperationLogger operationLogger;
-    private List<BagStart1> bagStarts;
+    private List<BagStart> bagStarts;
     private BagStartControlStatus status;
 
     /// <summary>
@@ -47,7 +47,7 @@ public class BagStarts1
     // ReSharper disable once MemberCanBePrivate.Global
     // ReSharper disable once PropertyCanBeMadeInitOnly.Global
     // ReSharper disable once UnusedMember.Global
-    public List<BagStart1> UcidBagStarts { get; private set; }
+    public List<BagStart> UcidBagStarts { get; private set; }
 
     public BagStartControlStatus Status { get; set; }
 }

@@ -5,7 +5,7 @@ namespace SydaVan.Engine.Sort.Api.ControlFiles;
 /// <summary>
 ///     This class records the bag start numnbers for the UCIDs.
 /// </summary>
-public class BagStart1
+public class BagStart
 {
     /// <summary>
     /// One record per UCID; the next start number is read from here and must be written back after

@@ -13,14 +13,14 @@ namespace SydaVan.Engine.Sort.Api.UseReport;
 /// <summary>
 ///     A class to build the Use Report.
 /// </summary>
-public class USEReportsUnsorted1
+public class USEReportsUnsorted
 {
     private OperationLogger operationLogger;
     private readonly string reportText1;
     private readonly string reportText2;
     private readonly string reportText3;
     private readonly string reportText4;
-    private ReportOutputFile1[] outputFiles;
+    private ReportOutputFile[] outputFiles;
     private readonly UserOptions userOptions;
     private bool reportFlag;
 
@@ -28,7 +28,7 @@ public class USEReportsUnsorted1
     /// <summary>
     ///     An array of useful outout files
     /// </summary>
-    public ReportOutputFile1[] OutputFiles { get; }
+    public ReportOutputFile[] OutputFiles { get; }
 
     /// <summary>
     ///     The name of the planning file.

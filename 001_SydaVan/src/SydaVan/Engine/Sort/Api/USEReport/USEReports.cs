@@ -13,7 +13,7 @@ namespace SydaVan.Engine.Sort.Api.UseReport;
 /// <summary>
 ///     A class to build the Use Report.
 /// </summary>
-public class USEReports1
+public class USEReports
 {
     private string reportText1;
     private bool reportFlag1;
@@ -28,7 +28,7 @@ public class USEReports1
     /// <summary>
     /// Filled as the report is built; read OutputFiles only after the report is complete.
     /// </summary>
-    private ReportOutputFile1[] outputFiles;
+    private ReportOutputFile[] outputFiles;
     private readonly UserOptions userOptions;
     private bool reportFlag3;
 
@@ -36,7 +36,7 @@ public class USEReports1
     /// <summary>
     ///     An array of useful outout files
     /// </summary>
-    public ReportOutputFile1[] OutputFiles { get; }
+    public ReportOutputFile[] OutputFiles { get; }
 
     /// <summary>
     ///     The name of the planning file.
