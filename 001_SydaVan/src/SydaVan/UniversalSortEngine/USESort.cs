@@ -32,7 +32,7 @@ namespace SydaVan.UniversalSortEngine
         /// <summary>
         /// The items added, in sort order once Prepare has run
         /// </summary>
-        protected readonly Sorter2<T> MItems = new Sorter2<T>();
+        protected readonly Sorter<T> MItems = new Sorter<T>();
 
         /// <summary>
         /// Parameters of the sort handed to Setup

@@ -66,7 +66,7 @@ namespace SydaVan.UniversalSortEngine
         public string MailmarkFilename => MMailmarkFilename;
 
         //protected
-        protected SydaVan.Core.Sort.Sorter2<T> MDataSorter;
+        protected SydaVan.Core.Sort.Sorter<T> MDataSorter;
 
         protected DSACodes MDSACodeLup;
 
@@ -204,7 +204,7 @@ namespace SydaVan.UniversalSortEngine
             SettingUp?.Invoke(this, "Setting up the unsorted process");
             MUSEParams = useparams ?? new USEParams();
             MItemsPerBag = MUSEParams.ItemsPerBag;
-            MDataSorter = new Sorter2<T>();
+            MDataSorter = new Sorter<T>();
             MBags = new Dictionary<string, int>();
             MBagType = new Dictionary<string, int>();
             MTotalUK = MTotalInternationals = MTotalBFPO = MTotalRejects = MTotalItems = itemOrder = 0;

@@ -6,7 +6,7 @@ using System.Resources;
 using System.ComponentModel;
 namespace SydaVan.Core.PAF
 {
-    public partial class Splash : Form, ISplash1
+    public partial class Splash : Form, ISplash
     {
         /// <summary>
         /// Sending WM_NCLBUTTONDOWN with HT_CAPTION after ReleaseCapture makes Windows handle the

@@ -5,6 +5,6 @@ namespace SydaVan.Core.PAF.Resources
         /// <summary>
         /// Shared by all callers and null until some code assigns it.
         /// </summary>
-        public static ISplash1 Splash;
+        public static ISplash Splash;
     }
 }

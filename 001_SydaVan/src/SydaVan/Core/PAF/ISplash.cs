@@ -3,7 +3,7 @@ namespace SydaVan.Core.PAF
     /// <summary>
     /// The splash screen as shared through SmallStatic.Splash.
     /// </summary>
-    public interface ISplash1
+    public interface ISplash
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SydaVan.Core.Sort
     /// Holds sortable items in the order they were added until Sort orders them (stable: items
     /// with equal keys keep their input order).
     /// </summary>
-    public class Sorter2<T> : IEnumerable<T> where T : ISortable
+    public class Sorter<T> : IEnumerable<T> where T : ISortable
     {
         private List<T> items = new List<T>();
 
