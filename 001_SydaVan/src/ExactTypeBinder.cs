@@ -276,7 +276,7 @@ internal sealed class GenericType : TypeWrapper
         get { return true; }
     }
 
-    public bool HasGenericArguments2
+    public bool HasGenericArguments
     {
         get { return GenericArguments != null && GenericArguments.Length != 0; }
     }
@@ -295,7 +295,7 @@ internal sealed class GenericType : TypeWrapper
         // The suffix is cached on first read. GenericArguments must therefore be assigned before
         // Name is first used, or later changes will not show.
         if (argumentsSuffix == null)
-            argumentsSuffix = HasGenericArguments2 ? FormatGenericArguments(GenericArguments) : "";
+            argumentsSuffix = HasGenericArguments ? FormatGenericArguments(GenericArguments) : "";
         return argumentsSuffix;
     }
 }
