@@ -204,6 +204,22 @@ namespace SydaVan.Tests
         check.PerformClick();
         Assert.Equal("", ids.ValidationMessage);
 
+        // Check digit 8 stands before the suffix: the ID is valid and no mismatch box opens.
+        string box = null;
+        using (var closer = new Timer { Interval = 50 })
+        {
+          closer.Tick += (s, e) =>
+          {
+            Form modal = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Modal);
+            if (modal != null) { box = modal.Text; modal.Close(); }
+          };
+          closer.Start();
+          ids.SupplyChainIDList = new List<Mailmark> { new Mailmark { SupplyChainID = "1250000000008000", ZonalSupplyChainID = "1150000000000000900" } };
+          check.PerformClick();
+        }
+        Assert.Null(box);
+        Assert.Equal("", ids.ValidationMessage);
+
         ids.SupplyChainIDList = new List<Mailmark> { new Mailmark { SupplyChainID = "1150000000000123", ZonalSupplyChainID = "115000000000000090" } };
         check.PerformClick();
         Assert.Equal("Invalid SCID Number!\nInvalid SCID 19 (Zonal)!", ids.ValidationMessage);

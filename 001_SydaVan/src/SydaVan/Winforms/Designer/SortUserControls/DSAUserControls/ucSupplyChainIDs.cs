@@ -186,10 +186,10 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAUserControls
                                 // [ Step 5 - Find the weighted sum ].
                                 //====================================================================
 
-                                ucid_check_digit = Convert.ToInt32(temp.Substring(13, 1));
+                                ucid_check_digit = Convert.ToInt32(temp.Substring(12, 1));
                                 // The check digit is (10 - sum % 10) % 10; for example, a sum of
                                 // 47 gives 3 and a sum of 50 gives 0. It is compared with the
-                                // character at index 13.
+                                // character at index 12, the one before the suffix.
                                 calculated_check_digit = 10 - (sum % 10) == 10 ? 0 : 10 - (sum % 10);
 
                                 if (ucid_check_digit != calculated_check_digit)
