@@ -360,7 +360,7 @@ internal abstract class TypeWrapper : TypeReference
 
     public override bool IsFunctionPointer
     {
-        get { return true; }
+        get { return false; }
     }
 
     public override string QualifiedName
