@@ -159,6 +159,15 @@ namespace SydaVan.Tests
       Assert.Equal(MailmarkIni.ResultCode.OK,
         MailmarkIni.IsValidScid(ini, MailmarkIni.UKMAIL, Mark("1111111", "2222222", "O"), true, ref error));
       Assert.Equal("2222222", MailmarkIni.GetMailmarkFromSCID("1111111", MailmarkIni.UKMAIL, ini).ZonalSupplyChainID);
+
+      // An ID that another owner, payer and agent hold is a conflict, and the INI keeps theirs.
+      Assert.Equal(MailmarkIni.ResultCode.ScidExistsNewPop,
+        MailmarkIni.IsValidScid(ini, MailmarkIni.UKMAIL, Mark("1111111", "3333333", "N"), true, ref error));
+      Assert.Contains("Owner: O,", error);
+      Assert.Equal(MailmarkIni.ResultCode.ZonalScidExistsNewPop,
+        MailmarkIni.IsValidScid(ini, MailmarkIni.UKMAIL, Mark("4444444", "2222222", "N"), true, ref error));
+      Assert.Equal("O", MailmarkIni.GetMailmarkFromSCID("1111111", MailmarkIni.UKMAIL, ini).Owner);
+      Assert.Null(MailmarkIni.GetMailmarkFromSCID("4444444", MailmarkIni.UKMAIL, ini));
       Assert.False(MailmarkIni.IsNewOPA(ini, MailmarkIni.UKMAIL, Mark("5555555", null, "o"), false));
     }
 

@@ -52,6 +52,25 @@ namespace SydaVan.Tests
       return timer;
     }
 
+    /// <summary>
+    /// Gives answer to the next message box that the code under test opens, and hands its
+    /// caption to seen.
+    /// </summary>
+    internal static Timer AnswerBox(DialogResult answer, Action<string> seen = null)
+    {
+      Timer timer = new Timer { Interval = 50 };
+      timer.Tick += (s, e) =>
+      {
+        Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Modal && f.GetType().Assembly == typeof(Form).Assembly);
+        if (box == null) return;
+        timer.Stop();
+        seen?.Invoke(box.Text);
+        box.DialogResult = answer;
+      };
+      timer.Start();
+      return timer;
+    }
+
     private static string TempFile(string text)
     {
       string path = Path.GetTempFileName();
@@ -206,14 +225,8 @@ namespace SydaVan.Tests
 
         // Check digit 8 stands before the suffix: the ID is valid and no mismatch box opens.
         string box = null;
-        using (var closer = new Timer { Interval = 50 })
+        using (AnswerBox(DialogResult.Cancel, text => box = text))
         {
-          closer.Tick += (s, e) =>
-          {
-            Form modal = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Modal);
-            if (modal != null) { box = modal.Text; modal.Close(); }
-          };
-          closer.Start();
           ids.SupplyChainIDList = new List<Mailmark> { new Mailmark { SupplyChainID = "1250000000008000", ZonalSupplyChainID = "1150000000000000900" } };
           check.PerformClick();
         }
@@ -315,6 +328,29 @@ namespace SydaVan.Tests
         Assert.Equal("1150000000000000", back.SupplyChainID);
         Assert.Equal("2250000000000080", back.ZonalSupplyChainID);
         Assert.Equal("Payer", back.Payer);
+
+        // The same national ID for another owner asks first: No keeps the old definition and
+        // the dialog, Yes replaces it.
+        using (var other = new fmNewScid(ini, Carrier.UKMail, null))
+        {
+          string asked = null, keptOwner = null;
+          WhenShown<fmNewScid>(f =>
+          {
+            Find<TextBoxX>(f, "textBoxX1").Text = "1150000000000000";
+            Find<TextBoxX>(f, "textBoxX3").Text = "Other";
+            Find<TextBoxX>(f, "textBoxX4").Text = "Payer";
+            Find<TextBoxX>(f, "textBoxX5").Text = "Agent";
+            using (AnswerBox(DialogResult.No, text => asked = text))
+              f.AcceptButton.PerformClick();
+            keptOwner = MailmarkIni.GetMailmarkFromSCID("1150000000000000", "UK Mail", ini).Owner;
+            using (AnswerBox(DialogResult.Yes))
+              f.AcceptButton.PerformClick();
+          });
+          Assert.Equal(DialogResult.OK, other.ShowDialog());
+          Assert.Equal("Supply Chain ID", asked);
+          Assert.Equal("Owner", keptOwner);
+        }
+        Assert.Equal("Other", MailmarkIni.GetMailmarkSCIDs(ini, "UK Mail").Single().Owner);
       }
       finally
       {

@@ -361,7 +361,7 @@ namespace SydaVan.LL.Inifiles
                     if (mailmark.Owner.ToUpper() == item.Owner.ToUpper() && mailmark.Payer.ToUpper() == item.Payer.ToUpper() && mailmark.Agent.ToUpper() == item.Agent.ToUpper())
                     {
                         // Order matters: later checks can set addNew back to true after this
-                        // clears it, so any differing or colliding ID still triggers a write.
+                        // clears it, so any differing ID still triggers a write.
                         if (!string.IsNullOrEmpty(item.SupplyChainID) && !string.IsNullOrEmpty(mailmark.SupplyChainID) && !string.IsNullOrEmpty(item.ZonalSupplyChainID) && !string.IsNullOrEmpty(mailmark.ZonalSupplyChainID) && (item.ZonalSupplyChainID == mailmark.ZonalSupplyChainID || item.SupplyChainID == mailmark.SupplyChainID))
                         {
                             addNew = false;
@@ -385,14 +385,16 @@ namespace SydaVan.LL.Inifiles
                     {
                         if (!string.IsNullOrEmpty(item.SupplyChainID) && !string.IsNullOrEmpty(mailmark.SupplyChainID) && item.SupplyChainID == mailmark.SupplyChainID)
                         {
-                            addNew = true;
+                            errorMessage = "Mailmark.Ini already has a definition for \n\nNational SCID " + item.SupplyChainID + "\nOwner: " + item.Owner + ",\nPayer: " + item.Payer + ",\nProducer:" + item.Agent;
+                            return ResultCode.ScidExistsNewPop;
                         }
 
                         if (zonal)
                         {
                             if (!string.IsNullOrEmpty(item.ZonalSupplyChainID) && !string.IsNullOrEmpty(mailmark.ZonalSupplyChainID) && item.ZonalSupplyChainID == mailmark.ZonalSupplyChainID)
                             {
-                                addNew = true;
+                                errorMessage = "Mailmark.Ini already has a definition for \n\nZonal SCID " + item.ZonalSupplyChainID + "\nOwner: " + item.Owner + ",\nPayer: " + item.Payer + ",\nProducer:" + item.Agent;
+                                return ResultCode.ZonalScidExistsNewPop;
                             }
                         }
                     }
@@ -404,8 +406,8 @@ namespace SydaVan.LL.Inifiles
 
             }
             // The write needs all three triple parts, and each ID is written only when it is
-            // non-empty. Every path after the length check returns OK, whether or not anything was
-            // written.
+            // non-empty. An ID that another triple already holds returns its conflict code above
+            // and writes nothing; every other path returns OK, whether or not anything was written.
             if (addNew && !string.IsNullOrEmpty(mailmark.Owner) && !string.IsNullOrEmpty(mailmark.Payer) && !string.IsNullOrEmpty(mailmark.Agent))
             {
                 string section = string.Format("Mailmark {0} Supply Chain IDs", carrierString);

@@ -82,7 +82,9 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
 
         /// <summary>
         /// Checks the definition against the INI and writes it: added when its owner, payer and
-        /// agent are new, else written over the old definition. A refused ID keeps the form open.
+        /// agent are new, else written over the old definition. An ID that another owner, payer
+        /// and agent hold replaces their definition only when the user says so. A refused ID keeps
+        /// the form open.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -98,9 +100,12 @@ namespace SydaVan.Winforms.Designer.SortUserControls.DSAForms
             bool zonal = mailmark.ZonalSupplyChainID.Length > 0;
             string message = "";
             bool newOpa = MailmarkIni.IsNewOPA(iniFilePath, carrier, mailmark, zonal);
-            if (MailmarkIni.IsValidScid(iniFilePath, carrier, mailmark, zonal, ref message) == MailmarkIni.ResultCode.OK)
+            MailmarkIni.ResultCode result = MailmarkIni.IsValidScid(iniFilePath, carrier, mailmark, zonal, ref message);
+            bool replace = (result == MailmarkIni.ResultCode.ScidExistsNewPop || result == MailmarkIni.ResultCode.ZonalScidExistsNewPop)
+                && MessageBox.Show(message + "\n\nReplace it?", "Supply Chain ID", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            if (result == MailmarkIni.ResultCode.OK || replace)
             {
-                if (newOpa)
+                if (newOpa && !replace)
                     MailmarkIni.AddMailmarkToIni(iniFilePath, carrier, mailmark);
                 else
                     MailmarkIni.OverwriteScidDefinition(iniFilePath, carrier, mailmark, zonal);
