@@ -34,15 +34,15 @@ namespace SydaVan.Tests
     }
 
     /// <summary>
-    /// Runs act on the dialog of type T once the code under test has opened it; disposing the
-    /// timer returned stops the wait.
+    /// Runs act on the dialog of type T (and, when given, passing which) once the code under test
+    /// has opened it; disposing the timer returned stops the wait.
     /// </summary>
-    internal static Timer WhenShown<T>(Action<T> act) where T : Form
+    internal static Timer WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
     {
       Timer timer = new Timer { Interval = 50 };
       timer.Tick += (s, e) =>
       {
-        T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
         if (form == null) return;
         timer.Stop();
         timer.Dispose();
@@ -58,17 +58,11 @@ namespace SydaVan.Tests
     /// </summary>
     internal static Timer AnswerBox(DialogResult answer, Action<string> seen = null)
     {
-      Timer timer = new Timer { Interval = 50 };
-      timer.Tick += (s, e) =>
+      return WhenShown<Form>(box =>
       {
-        Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Modal && f.GetType().Assembly == typeof(Form).Assembly);
-        if (box == null) return;
-        timer.Stop();
         seen?.Invoke(box.Text);
         box.DialogResult = answer;
-      };
-      timer.Start();
-      return timer;
+      }, f => f.Modal && f.GetType().Assembly == typeof(Form).Assembly);
     }
 
     private static string TempFile(string text)
